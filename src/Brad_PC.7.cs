@@ -1,0 +1,1561 @@
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Ionic.Zlib;
+
+public partial class Brad_PC : MonoBehaviour
+{
+	/// <summary>
+	/// Each call plays at most one step, in a fixed priority. The order is: a Slot1 combo in
+	/// progress, then a rolled grapple outcome, then Slot2 (combo in progress, combo start, strike,
+	/// grapple roll, item, super), then the same for Slot3, then a super in Slot4, and last the
+	/// turn end. Only the first matching branch runs, so reordering the branches changes which
+	/// queued action plays first.
+	/// </summary>
+	private void NX_Roll_Strike()
+	{
+		// Runs on every call, before any branch is chosen.
+		this.ST_Down();
+		// ComboNum counts down one step per call. At 2 it plays HeelPunchR, then at 1 it plays
+		// HeelPunchL and stops. At 4 it plays GutSmash, then at 3 it plays DustyElbow and stops.
+		// Only the final step sets PC_HUD.LastSafeHit.
+		if (MCursor.ComboNum1 == 2)
+		{
+			this.SetAnimation("HeelPunchR", 2);
+			MCursor.Slot1 = 0;
+			// Every branch that starts an animation resets AnimationEnd to 0.
+			this.AnimationEnd = 0;
+			MCursor.ComboNum1 = 1;
+		}
+		else if (MCursor.ComboNum1 == 1)
+		{
+			this.SetAnimation("HeelPunchL", 1);
+			MCursor.Slot1 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum1 = 0;
+			PC_HUD.LastSafeHit = true;
+		}
+		else if (MCursor.ComboNum1 == 4)
+		{
+			this.SetAnimation("GutSmash", 4);
+			MCursor.Slot1 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum1 = 3;
+		}
+		else if (MCursor.ComboNum1 == 3)
+		{
+			this.SetAnimation("DustyElbow", 3);
+			MCursor.Slot1 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum1 = 0;
+			PC_HUD.LastSafeHit = true;
+		}
+		else if (this.MyGrapple == "GrapplePunch" && PC_HUD.IsSet)
+		{
+			bool flipState = this.FlipState;
+			if (!flipState)
+			{
+				bool globalBack = MCursor.GlobalBack;
+				if (!globalBack)
+				{
+					// Snaps the fighter beside the held opponent. It goes 5 units to the right
+					// when not flipped and 5 to the left when flipped, and does not move while
+					// MCursor.GlobalBack is set. The z comes from HeldPosition.y minus 2, so a
+					// held position of (10, 3, 0) gives (15, 3, 1).
+					base.transform.position = new Vector3(PC_HUD.HeldPosition.x + 5f, PC_HUD.HeldPosition.y, PC_HUD.HeldPosition.y - 2f);
+				}
+			}
+			bool flipState2 = this.FlipState;
+			if (flipState2)
+			{
+				bool globalBack2 = MCursor.GlobalBack;
+				if (!globalBack2)
+				{
+					base.transform.position = new Vector3(PC_HUD.HeldPosition.x - 5f, PC_HUD.HeldPosition.y, PC_HUD.HeldPosition.y - 2f);
+				}
+			}
+			// Clears either queue slot that still holds this grapple's id so the grapple is not
+			// chosen again on a later call.
+			int slot = MCursor.Slot2;
+			if (slot == 9)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot2 = MCursor.Slot3;
+			if (slot2 == 9)
+			{
+				MCursor.Slot3 = 0;
+			}
+			this.SetAnimation("GrapplePunch", 9);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			BattleCameraController.nextPixelSize += 1f;
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+			PC_HUD.GP_Follow = "Combo";
+		}
+		else if (this.MyGrapple == "GrapplePunchC" && PC_HUD.IsSet)
+		{
+			// On a failed grapple the failure and refund flags are set for PC_HUD and FailMet is
+			// called. The fighter does not move, the camera is not zoomed and GP_Follow is not
+			// set.
+			this.SetAnimation("GrapplePunchC", 109);
+			this.AnimationEnd = 0;
+			PC_HUD.GrappleFail = 1;
+			PC_HUD.Refunder = true;
+			this.FailMet();
+			int slot3 = MCursor.Slot2;
+			if (slot3 == 9)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot4 = MCursor.Slot3;
+			if (slot4 == 9)
+			{
+				MCursor.Slot3 = 0;
+			}
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+		}
+		else if (this.MyGrapple == "GrappleHeadbutt" && PC_HUD.IsSet)
+		{
+			bool flipState3 = this.FlipState;
+			if (!flipState3)
+			{
+				bool globalBack3 = MCursor.GlobalBack;
+				if (!globalBack3)
+				{
+					base.transform.position = new Vector3(PC_HUD.HeldPosition.x + 5f, PC_HUD.HeldPosition.y, PC_HUD.HeldPosition.y - 2f);
+				}
+			}
+			bool flipState4 = this.FlipState;
+			if (flipState4)
+			{
+				bool globalBack4 = MCursor.GlobalBack;
+				if (!globalBack4)
+				{
+					base.transform.position = new Vector3(PC_HUD.HeldPosition.x - 5f, PC_HUD.HeldPosition.y, PC_HUD.HeldPosition.y - 2f);
+				}
+			}
+			int slot5 = MCursor.Slot2;
+			if (slot5 == 10)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot6 = MCursor.Slot3;
+			if (slot6 == 10)
+			{
+				MCursor.Slot3 = 0;
+			}
+			this.SetAnimation("GrappleHeadbutt", 10);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			BattleCameraController.nextPixelSize += 1f;
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+			PC_HUD.GP_Follow = "Combo";
+		}
+		else if (this.MyGrapple == "GrappleHeadbuttC" && PC_HUD.IsSet)
+		{
+			this.SetAnimation("GrappleHeadbuttC", 111);
+			this.AnimationEnd = 0;
+			PC_HUD.GrappleFail = 1;
+			PC_HUD.Refunder = true;
+			this.FailMet();
+			int slot7 = MCursor.Slot2;
+			if (slot7 == 10)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot8 = MCursor.Slot3;
+			if (slot8 == 10)
+			{
+				MCursor.Slot3 = 0;
+			}
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+		}
+		else if (this.MyGrapple == "BodySlam" && PC_HUD.IsSet)
+		{
+			int slot9 = MCursor.Slot2;
+			if (slot9 == 9)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot10 = MCursor.Slot3;
+			if (slot10 == 9)
+			{
+				MCursor.Slot3 = 0;
+			}
+			// Slam outcomes start through SlamMaster1 instead of SetAnimation, and they set
+			// HoldCam where the punch and headbutt set GP_Follow.
+			this.SlamMaster1();
+			this.AnimationEnd = 0;
+			BattleCameraController.nextPixelSize += 1f;
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+			PC_HUD.HoldCam = true;
+		}
+		else if (this.MyGrapple == "BodySlamC" && PC_HUD.IsSet)
+		{
+			this.SetAnimation("BodySlamC", 111);
+			this.AnimationEnd = 0;
+			PC_HUD.GrappleFail = 1;
+			PC_HUD.Refunder = true;
+			this.FailMet();
+			int slot11 = MCursor.Slot2;
+			if (slot11 == 11)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot12 = MCursor.Slot3;
+			if (slot12 == 11)
+			{
+				MCursor.Slot3 = 0;
+			}
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+		}
+		else if (this.MyGrapple == "BrainBuster" && PC_HUD.IsSet)
+		{
+			int slot13 = MCursor.Slot2;
+			if (slot13 == 9)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot14 = MCursor.Slot3;
+			if (slot14 == 9)
+			{
+				MCursor.Slot3 = 0;
+			}
+			this.SlamMaster2();
+			this.AnimationEnd = 0;
+			BattleCameraController.nextPixelSize += 1f;
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+			PC_HUD.HoldCam = true;
+		}
+		else if (this.MyGrapple == "BrainBusterC" && PC_HUD.IsSet)
+		{
+			this.SetAnimation("BrainBusterC", 112);
+			this.AnimationEnd = 0;
+			PC_HUD.GrappleFail = 1;
+			PC_HUD.Refunder = true;
+			this.FailMet();
+			int slot15 = MCursor.Slot2;
+			if (slot15 == 12)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot16 = MCursor.Slot3;
+			if (slot16 == 12)
+			{
+				MCursor.Slot3 = 0;
+			}
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+		}
+		else if (this.MyGrapple == "PileDriver" && PC_HUD.IsSet)
+		{
+			int slot17 = MCursor.Slot2;
+			if (slot17 == 9)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot18 = MCursor.Slot3;
+			if (slot18 == 9)
+			{
+				MCursor.Slot3 = 0;
+			}
+			this.SlamMaster3();
+			this.AnimationEnd = 0;
+			BattleCameraController.nextPixelSize += 1f;
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+			PC_HUD.HoldCam = true;
+		}
+		else if (this.MyGrapple == "PileDriverC" && PC_HUD.IsSet)
+		{
+			this.SetAnimation("PileDriverC", 113);
+			this.AnimationEnd = 0;
+			PC_HUD.GrappleFail = 1;
+			PC_HUD.Refunder = true;
+			this.FailMet();
+			int slot19 = MCursor.Slot2;
+			if (slot19 == 13)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot20 = MCursor.Slot3;
+			if (slot20 == 13)
+			{
+				MCursor.Slot3 = 0;
+			}
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+		}
+		else if (this.MyGrapple == "MexPlex" && PC_HUD.IsSet)
+		{
+			int slot21 = MCursor.Slot2;
+			if (slot21 == 9)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot22 = MCursor.Slot3;
+			if (slot22 == 9)
+			{
+				MCursor.Slot3 = 0;
+			}
+			this.SlamMaster4();
+			this.AnimationEnd = 0;
+			BattleCameraController.nextPixelSize += 1f;
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+			PC_HUD.HoldCam = true;
+		}
+		else if (this.MyGrapple == "MexPlexC" && PC_HUD.IsSet)
+		{
+			this.SetAnimation("MexPlexC", 114);
+			this.AnimationEnd = 0;
+			PC_HUD.GrappleFail = 1;
+			PC_HUD.Refunder = true;
+			this.FailMet();
+			int slot23 = MCursor.Slot2;
+			if (slot23 == 14)
+			{
+				MCursor.Slot2 = 0;
+			}
+			int slot24 = MCursor.Slot3;
+			if (slot24 == 14)
+			{
+				MCursor.Slot3 = 0;
+			}
+			this.MyGrapple = "None";
+			PC_HUD.IsSet = false;
+		}
+		else if (MCursor.ComboNum2 == 2)
+		{
+			this.SetAnimation("HeelPunchR", 2);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum2 = 1;
+		}
+		else if (MCursor.ComboNum2 == 1)
+		{
+			this.SetAnimation("HeelPunchL", 1);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum2 = 0;
+			PC_HUD.LastSafeHit = true;
+		}
+		else if (MCursor.ComboNum2 == 4)
+		{
+			this.SetAnimation("GutSmash", 4);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum2 = 3;
+		}
+		else if (MCursor.ComboNum2 == 3)
+		{
+			this.SetAnimation("DustyElbow", 3);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum2 = 0;
+			PC_HUD.LastSafeHit = true;
+		}
+		else if (MCursor.Slot2 == 100)
+		{
+			this.SetAnimation("HeelPunchL", 1);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum2 = 2;
+			PC_HUD.GP_Follow = "Combo";
+			// Nothing in this method lowers nextPixelSize. Combo starts, Grab and successful
+			// grapple outcomes each add 1, and SwitchBack adds 0.2, so successive calls stack: a
+			// combo start followed by a grapple outcome adds 2.
+			BattleCameraController.nextPixelSize += 1f;
+		}
+		else if (MCursor.Slot2 == 101)
+		{
+			this.SetAnimation("DustyElbow", 3);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum2 = 4;
+			PC_HUD.GP_Follow = "Combo";
+			BattleCameraController.nextPixelSize += 1f;
+		}
+		else if (MCursor.Slot2 == 1)
+		{
+			this.SetAnimation("HeelPunchL", 1);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot2 == 2)
+		{
+			this.SetAnimation("HeelPunchR", 2);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot2 == 3)
+		{
+			this.SetAnimation("DustyElbow", 3);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot2 == 4)
+		{
+			this.SetAnimation("GutSmash", 4);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot2 == 5)
+		{
+			this.SetAnimation("ToeKick", 5);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot2 == 6)
+		{
+			this.SetAnimation("Uppercut", 6);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot2 == 7)
+		{
+			// Grab resets PC_HUD.Gpid to 0. Unlike SwitchBack and slots 9 to 14, it does not
+			// require an active grapple.
+			this.SetAnimation("Grab", 7);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			PC_HUD.GP_Follow = "Combo";
+			BattleCameraController.nextPixelSize += 1f;
+			PC_HUD.Gpid = 0;
+		}
+		else if (MCursor.Slot2 == 8 && PC_HUD.ActiveGrapple)
+		{
+			this.SetAnimation("SwitchBack", 8);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			PC_HUD.RegShock = true;
+			BattleCameraController.nextPixelSize += 0.2f;
+			PC_HUD.GP_Follow = "Combo";
+		}
+		else if (MCursor.Slot2 == 9 && PC_HUD.ActiveGrapple)
+		{
+			// This branch only picks the outcome; it plays no animation and leaves AnimationEnd
+			// unchanged. The stored MyGrapple is played by the outcome branches near the top on a
+			// later call, once PC_HUD.IsSet is true. Only a success sets PC_HUD.Setter.
+			int num = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow = PC_HUD.FreeThrow;
+			if (freeThrow)
+			{
+				// FreeThrow skips the roll and always takes the success outcome.
+				this.MyGrapple = "GrapplePunch";
+				PC_HUD.Setter = true;
+				MCursor.Slot2 = 0;
+			}
+			else
+			{
+				// Success needs 90 minus PC_HUD.GrappleChance to be at least the roll.
+				// Random.Range with int bounds excludes the upper bound, so the roll runs from 0
+				// to 100. With GrappleChance 20 the threshold is 70, so rolls 0 through 70
+				// succeed: 71 of 101 outcomes. A GrappleChance of -10 or lower always succeeds,
+				// and 91 or higher always fails.
+				bool flag = this.GrapChance - PC_HUD.GrappleChance >= num;
+				if (flag)
+				{
+					this.MyGrapple = "GrapplePunch";
+					PC_HUD.Setter = true;
+					MCursor.Slot2 = 0;
+				}
+				// This test is the exact complement of the one above, so exactly one of the two
+				// branches runs and Slot2 is always cleared.
+				bool flag2 = this.GrapChance - PC_HUD.GrappleChance < num;
+				if (flag2)
+				{
+					this.MyGrapple = "GrapplePunchC";
+					MCursor.Slot2 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot2 == 10 && PC_HUD.ActiveGrapple)
+		{
+			int num2 = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow2 = PC_HUD.FreeThrow;
+			if (freeThrow2)
+			{
+				this.MyGrapple = "GrappleHeadbutt";
+				PC_HUD.Setter = true;
+				MCursor.Slot2 = 0;
+			}
+			else
+			{
+				bool flag3 = this.GrapChance - PC_HUD.GrappleChance >= num2;
+				if (flag3)
+				{
+					this.MyGrapple = "GrappleHeadbutt";
+					PC_HUD.Setter = true;
+					MCursor.Slot2 = 0;
+				}
+				bool flag4 = this.GrapChance - PC_HUD.GrappleChance < num2;
+				if (flag4)
+				{
+					this.MyGrapple = "GrappleHeadbuttC";
+					MCursor.Slot2 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot2 == 11 && PC_HUD.ActiveGrapple)
+		{
+			int num3 = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow3 = PC_HUD.FreeThrow;
+			if (freeThrow3)
+			{
+				this.MyGrapple = "BodySlam";
+				PC_HUD.Setter = true;
+				MCursor.Slot2 = 0;
+			}
+			else
+			{
+				bool flag5 = this.GrapChance - PC_HUD.GrappleChance >= num3;
+				if (flag5)
+				{
+					this.MyGrapple = "BodySlam";
+					PC_HUD.Setter = true;
+					MCursor.Slot2 = 0;
+				}
+				bool flag6 = this.GrapChance - PC_HUD.GrappleChance < num3;
+				if (flag6)
+				{
+					this.MyGrapple = "BodySlamC";
+					MCursor.Slot2 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot2 == 12 && PC_HUD.ActiveGrapple)
+		{
+			int num4 = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow4 = PC_HUD.FreeThrow;
+			if (freeThrow4)
+			{
+				this.MyGrapple = "BrainBuster";
+				PC_HUD.Setter = true;
+				MCursor.Slot2 = 0;
+			}
+			else
+			{
+				bool flag7 = this.GrapChance - PC_HUD.GrappleChance >= num4;
+				if (flag7)
+				{
+					this.MyGrapple = "BrainBuster";
+					PC_HUD.Setter = true;
+					MCursor.Slot2 = 0;
+				}
+				bool flag8 = this.GrapChance - PC_HUD.GrappleChance < num4;
+				if (flag8)
+				{
+					this.MyGrapple = "BrainBusterC";
+					MCursor.Slot2 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot2 == 13 && PC_HUD.ActiveGrapple)
+		{
+			int num5 = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow5 = PC_HUD.FreeThrow;
+			if (freeThrow5)
+			{
+				this.MyGrapple = "PileDriver";
+				PC_HUD.Setter = true;
+				MCursor.Slot2 = 0;
+			}
+			else
+			{
+				bool flag9 = this.GrapChance - PC_HUD.GrappleChance >= num5;
+				if (flag9)
+				{
+					this.MyGrapple = "PileDriver";
+					PC_HUD.Setter = true;
+					MCursor.Slot2 = 0;
+				}
+				bool flag10 = this.GrapChance - PC_HUD.GrappleChance < num5;
+				if (flag10)
+				{
+					this.MyGrapple = "PileDriverC";
+					MCursor.Slot2 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot2 == 14 && PC_HUD.ActiveGrapple)
+		{
+			int num6 = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow6 = PC_HUD.FreeThrow;
+			if (freeThrow6)
+			{
+				this.MyGrapple = "MexPlex";
+				PC_HUD.Setter = true;
+				MCursor.Slot2 = 0;
+			}
+			else
+			{
+				bool flag11 = this.GrapChance - PC_HUD.GrappleChance >= num6;
+				if (flag11)
+				{
+					this.MyGrapple = "MexPlex";
+					PC_HUD.Setter = true;
+					MCursor.Slot2 = 0;
+				}
+				bool flag12 = this.GrapChance - PC_HUD.GrappleChance < num6;
+				if (flag12)
+				{
+					this.MyGrapple = "MexPlexC";
+					MCursor.Slot2 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot2 == 200)
+		{
+			// Every item from 200 to 225 uses animation id 501; the branches differ only in the
+			// clip name.
+			this.SetAnimation("Apple", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			// Slot2 was just cleared, so this is true when Slot1 and Slot3 are also empty, and
+			// CN_Fall then runs in the same call. Slot4 is not part of this check.
+			bool flag13 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag13)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 201)
+		{
+			this.SetAnimation("Orange", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag14 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag14)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 202)
+		{
+			this.SetAnimation("HotDog", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag15 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag15)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 203)
+		{
+			this.SetAnimation("ChickenSm", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag16 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag16)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 204)
+		{
+			this.SetAnimation("BBQRibs", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag17 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag17)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 205)
+		{
+			this.SetAnimation("MixedGreens", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag18 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag18)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 206)
+		{
+			this.SetAnimation("ChickenMd", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag19 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag19)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 207)
+		{
+			this.SetAnimation("ChickenLg", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag20 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag20)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 208)
+		{
+			this.SetAnimation("FPColaSm", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag21 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag21)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 209)
+		{
+			this.SetAnimation("FPColaMd", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag22 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag22)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 210)
+		{
+			this.SetAnimation("FPColaLg", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag23 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag23)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 211)
+		{
+			this.SetAnimation("StickyBandage", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag24 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag24)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 212)
+		{
+			this.SetAnimation("FirstAidSm", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag25 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag25)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 213)
+		{
+			this.SetAnimation("FirstAidLg", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag26 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag26)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 214)
+		{
+			this.SetAnimation("AntidoteX", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag27 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag27)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 215)
+		{
+			this.SetAnimation("EyeDrops", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag28 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag28)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 216)
+		{
+			this.SetAnimation("RKOEnergy", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag29 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag29)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 217)
+		{
+			this.SetAnimation("TripleShot", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag30 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag30)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 218)
+		{
+			this.SetAnimation("Ragingsky", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag31 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag31)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 219)
+		{
+			this.SetAnimation("ChickenLgx", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag32 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag32)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 220)
+		{
+			this.SetAnimation("ChickenMdx", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag33 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag33)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 221)
+		{
+			this.SetAnimation("Tofudog", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag34 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag34)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 222)
+		{
+			this.SetAnimation("Chocolatebar", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag35 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag35)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 223)
+		{
+			this.SetAnimation("Accusense", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag36 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag36)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 224)
+		{
+			this.SetAnimation("Defenderade", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag37 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag37)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 225)
+		{
+			this.SetAnimation("Speeddemon", 501);
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag38 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag38)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot2 == 500)
+		{
+			// Stores the fighter's facing and position in PC_HUD as they are when the super
+			// starts. This branch does not move the fighter.
+			this.SetAnimation("BlazingLariat", 223);
+			PC_HUD.SuperActive = true;
+			PC_HUD.AggressorFlip = this.FlipState;
+			PC_HUD.AggressorPosition = base.transform.position;
+			MCursor.Slot2 = 0;
+			this.AnimationEnd = 0;
+			bool flag39 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag39)
+			{
+				this.CN_Fall();
+			}
+			// PC_HUD.HitSomething is read right after the super starts, so it holds whatever value
+			// it had at that moment.
+			bool hitSomething = PC_HUD.HitSomething;
+			if (hitSomething)
+			{
+				PC_HUD.HoldCam = true;
+			}
+		}
+		else if (MCursor.ComboNum3 == 2)
+		{
+			// ComboNum3 is checked only after every Slot2 case, so anything queued in Slot2 plays
+			// before a Slot3 combo continues.
+			this.SetAnimation("HeelPunchR", 2);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum3 = 1;
+		}
+		else if (MCursor.ComboNum3 == 1)
+		{
+			this.SetAnimation("HeelPunchL", 1);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum3 = 0;
+			PC_HUD.LastSafeHit = true;
+		}
+		else if (MCursor.ComboNum3 == 4)
+		{
+			this.SetAnimation("GutSmash", 4);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum3 = 3;
+		}
+		else if (MCursor.ComboNum3 == 3)
+		{
+			this.SetAnimation("DustyElbow", 3);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum3 = 0;
+			PC_HUD.LastSafeHit = true;
+		}
+		else if (MCursor.Slot3 == 100)
+		{
+			this.SetAnimation("HeelPunchL", 1);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum3 = 2;
+			PC_HUD.GP_Follow = "Combo";
+			BattleCameraController.nextPixelSize += 1f;
+		}
+		else if (MCursor.Slot3 == 101)
+		{
+			this.SetAnimation("DustyElbow", 3);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			MCursor.ComboNum3 = 4;
+			PC_HUD.GP_Follow = "Combo";
+			BattleCameraController.nextPixelSize += 1f;
+		}
+		else if (MCursor.Slot3 == 1)
+		{
+			this.SetAnimation("HeelPunchL", 1);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot3 == 2)
+		{
+			this.SetAnimation("HeelPunchR", 2);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot3 == 3)
+		{
+			this.SetAnimation("DustyElbow", 3);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot3 == 4)
+		{
+			this.SetAnimation("GutSmash", 4);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot3 == 5)
+		{
+			this.SetAnimation("ToeKick", 5);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot3 == 6)
+		{
+			this.SetAnimation("Uppercut", 6);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+		}
+		else if (MCursor.Slot3 == 9 && PC_HUD.ActiveGrapple)
+		{
+			// Slot3 grapple rolls work the same way as the Slot2 ones but clear Slot3. Slot3 has
+			// no branch for 7 or 8, so those values fall through.
+			int num7 = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow7 = PC_HUD.FreeThrow;
+			if (freeThrow7)
+			{
+				this.MyGrapple = "GrapplePunch";
+				PC_HUD.Setter = true;
+				MCursor.Slot3 = 0;
+			}
+			else
+			{
+				bool flag40 = this.GrapChance - PC_HUD.GrappleChance >= num7;
+				if (flag40)
+				{
+					this.MyGrapple = "GrapplePunch";
+					PC_HUD.Setter = true;
+					MCursor.Slot3 = 0;
+				}
+				bool flag41 = this.GrapChance - PC_HUD.GrappleChance < num7;
+				if (flag41)
+				{
+					this.MyGrapple = "GrapplePunchC";
+					MCursor.Slot3 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot3 == 10 && PC_HUD.ActiveGrapple)
+		{
+			int num8 = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow8 = PC_HUD.FreeThrow;
+			if (freeThrow8)
+			{
+				this.MyGrapple = "GrappleHeadbutt";
+				PC_HUD.Setter = true;
+				MCursor.Slot3 = 0;
+			}
+			else
+			{
+				bool flag42 = this.GrapChance - PC_HUD.GrappleChance >= num8;
+				if (flag42)
+				{
+					this.MyGrapple = "GrappleHeadbutt";
+					PC_HUD.Setter = true;
+					MCursor.Slot3 = 0;
+				}
+				bool flag43 = this.GrapChance - PC_HUD.GrappleChance < num8;
+				if (flag43)
+				{
+					this.MyGrapple = "GrappleHeadbuttC";
+					MCursor.Slot3 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot3 == 11 && PC_HUD.ActiveGrapple)
+		{
+			int num9 = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow9 = PC_HUD.FreeThrow;
+			if (freeThrow9)
+			{
+				this.MyGrapple = "BodySlam";
+				PC_HUD.Setter = true;
+				MCursor.Slot3 = 0;
+			}
+			else
+			{
+				bool flag44 = this.GrapChance - PC_HUD.GrappleChance >= num9;
+				if (flag44)
+				{
+					this.MyGrapple = "BodySlam";
+					PC_HUD.Setter = true;
+					MCursor.Slot3 = 0;
+				}
+				bool flag45 = this.GrapChance - PC_HUD.GrappleChance < num9;
+				if (flag45)
+				{
+					this.MyGrapple = "BodySlamC";
+					MCursor.Slot3 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot3 == 12 && PC_HUD.ActiveGrapple)
+		{
+			int num10 = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow10 = PC_HUD.FreeThrow;
+			if (freeThrow10)
+			{
+				this.MyGrapple = "BrainBuster";
+				PC_HUD.Setter = true;
+				MCursor.Slot3 = 0;
+			}
+			else
+			{
+				bool flag46 = this.GrapChance - PC_HUD.GrappleChance >= num10;
+				if (flag46)
+				{
+					this.MyGrapple = "BrainBuster";
+					PC_HUD.Setter = true;
+					MCursor.Slot3 = 0;
+				}
+				bool flag47 = this.GrapChance - PC_HUD.GrappleChance < num10;
+				if (flag47)
+				{
+					this.MyGrapple = "BrainBusterC";
+					MCursor.Slot3 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot3 == 13 && PC_HUD.ActiveGrapple)
+		{
+			int num11 = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow11 = PC_HUD.FreeThrow;
+			if (freeThrow11)
+			{
+				this.MyGrapple = "PileDriver";
+				PC_HUD.Setter = true;
+				MCursor.Slot3 = 0;
+			}
+			else
+			{
+				bool flag48 = this.GrapChance - PC_HUD.GrappleChance >= num11;
+				if (flag48)
+				{
+					this.MyGrapple = "PileDriver";
+					PC_HUD.Setter = true;
+					MCursor.Slot3 = 0;
+				}
+				bool flag49 = this.GrapChance - PC_HUD.GrappleChance < num11;
+				if (flag49)
+				{
+					this.MyGrapple = "PileDriverC";
+					MCursor.Slot3 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot3 == 14 && PC_HUD.ActiveGrapple)
+		{
+			int num12 = UnityEngine.Random.Range(0, 101);
+			this.GrapChance = 90;
+			bool freeThrow12 = PC_HUD.FreeThrow;
+			if (freeThrow12)
+			{
+				this.MyGrapple = "MexPlex";
+				PC_HUD.Setter = true;
+				MCursor.Slot3 = 0;
+			}
+			else
+			{
+				bool flag50 = this.GrapChance - PC_HUD.GrappleChance >= num12;
+				if (flag50)
+				{
+					this.MyGrapple = "MexPlex";
+					PC_HUD.Setter = true;
+					MCursor.Slot3 = 0;
+				}
+				bool flag51 = this.GrapChance - PC_HUD.GrappleChance < num12;
+				if (flag51)
+				{
+					this.MyGrapple = "MexPlexC";
+					MCursor.Slot3 = 0;
+				}
+			}
+		}
+		else if (MCursor.Slot3 == 200)
+		{
+			this.SetAnimation("Apple", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag52 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag52)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 201)
+		{
+			this.SetAnimation("Orange", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag53 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag53)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 202)
+		{
+			this.SetAnimation("HotDog", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag54 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag54)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 203)
+		{
+			this.SetAnimation("ChickenSm", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag55 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag55)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 204)
+		{
+			this.SetAnimation("BBQRibs", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag56 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag56)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 205)
+		{
+			this.SetAnimation("MixedGreens", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag57 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag57)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 206)
+		{
+			this.SetAnimation("ChickenMd", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag58 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag58)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 207)
+		{
+			this.SetAnimation("ChickenLg", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag59 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag59)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 208)
+		{
+			this.SetAnimation("FPColaSm", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag60 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag60)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 209)
+		{
+			this.SetAnimation("FPColaMd", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag61 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag61)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 210)
+		{
+			this.SetAnimation("FPColaLg", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag62 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag62)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 211)
+		{
+			this.SetAnimation("StickyBandage", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag63 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag63)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 212)
+		{
+			this.SetAnimation("FirstAidSm", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag64 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag64)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 213)
+		{
+			this.SetAnimation("FirstAidLg", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag65 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag65)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 214)
+		{
+			this.SetAnimation("AntidoteX", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag66 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag66)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 215)
+		{
+			this.SetAnimation("EyeDrops", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag67 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag67)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 216)
+		{
+			this.SetAnimation("RKOEnergy", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag68 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag68)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 217)
+		{
+			this.SetAnimation("TripleShot", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag69 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag69)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 218)
+		{
+			this.SetAnimation("Ragingsky", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag70 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag70)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 219)
+		{
+			this.SetAnimation("ChickenLgx", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag71 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag71)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 220)
+		{
+			this.SetAnimation("ChickenMdx", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag72 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag72)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 221)
+		{
+			this.SetAnimation("Tofudog", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag73 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag73)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 222)
+		{
+			this.SetAnimation("Chocolatebar", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag74 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag74)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 223)
+		{
+			this.SetAnimation("Accusense", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag75 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag75)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 224)
+		{
+			this.SetAnimation("Defenderade", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag76 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag76)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 225)
+		{
+			this.SetAnimation("Speeddemon", 501);
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag77 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag77)
+			{
+				this.CN_Fall();
+			}
+		}
+		else if (MCursor.Slot3 == 500)
+		{
+			this.SetAnimation("BlazingLariat", 223);
+			PC_HUD.SuperActive = true;
+			PC_HUD.AggressorFlip = this.FlipState;
+			PC_HUD.AggressorPosition = base.transform.position;
+			MCursor.Slot3 = 0;
+			this.AnimationEnd = 0;
+			bool flag78 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag78)
+			{
+				this.CN_Fall();
+			}
+			bool hitSomething2 = PC_HUD.HitSomething;
+			if (hitSomething2)
+			{
+				PC_HUD.HoldCam = true;
+			}
+		}
+		else if (MCursor.Slot4 == 500)
+		{
+			// Slot4 is checked only for the super; this method handles no other Slot4 value. The
+			// CN_Fall check here also leaves Slot4 out.
+			this.SetAnimation("BlazingLariat", 223);
+			PC_HUD.SuperActive = true;
+			PC_HUD.AggressorFlip = this.FlipState;
+			PC_HUD.AggressorPosition = base.transform.position;
+			MCursor.Slot4 = 0;
+			this.AnimationEnd = 0;
+			bool flag79 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
+			if (flag79)
+			{
+				this.CN_Fall();
+			}
+			bool hitSomething3 = PC_HUD.HitSomething;
+			if (hitSomething3)
+			{
+				PC_HUD.HoldCam = true;
+			}
+		}
+		else if (this.MyGrapple == "None")
+		{
+			// This is reached only when no branch above matched and MyGrapple is "None". A stored
+			// outcome that is waiting for PC_HUD.IsSet therefore blocks the turn end. With a
+			// counter pending, the turn ends through AltEndTurn, and bleed is applied only on this
+			// path.
+			bool counterGo = PC_HUD.CounterGo;
+			if (counterGo)
+			{
+				this.AltEndTurn();
+				bool flag80 = this.BleedTurn >= 1;
+				if (flag80)
+				{
+					// Adds 3% to 5% of HPCap, rounded up; the float Random.Range includes both
+					// ends. With HPCap 200 this adds 6 to 10 points, and with HPCap 0 it adds
+					// nothing. BleedTurn drops by one each time, so bleed applies once per call on
+					// this path until BleedTurn reaches 0.
+					this.BleedPoint += (int)Mathf.Ceil((float)PC_HUD.HPCap * UnityEngine.Random.Range(0.03f, 0.05f));
+					this.BleedTurn--;
+				}
+			}
+			else
+			{
+				// The turn ends when all four slots are empty. CounterGo is already known to be
+				// false here.
+				bool flag81 = !PC_HUD.CounterGo && MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0 && MCursor.Slot4 == 0;
+				if (flag81)
+				{
+					this.EndTurn();
+				}
+				else
+				{
+					// Something is still queued but matched no branch above. Without an active
+					// grapple the turn ends anyway. With one, nothing happens and the slot stays
+					// queued for a later call.
+					bool flag82 = !PC_HUD.ActiveGrapple;
+					if (flag82)
+					{
+						this.EndTurn();
+					}
+				}
+			}
+		}
+	}
+}

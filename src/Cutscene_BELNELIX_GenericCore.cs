@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class Cutscene_BELNELIX_GenericCore : MonoBehaviour
+{
+	public int LegnthCount { get; set; }
+
+	public int CurrentSection { get; set; }
+
+	public bool Break { get; set; }
+
+	private void Start()
+	{
+		// This must be spawned under a CS_TextHolder. It copies the line count from that holder.
+		this.LegnthCount = base.GetComponentInParent<CS_TextHolder>().LegnthCount;
+		PC_HUD.SceneState = 1;
+		CutSceneBase.HasSpawned = true;
+	}
+
+	private void Update()
+	{
+		// Break is forwarded to the holder, which destroys itself and this child.
+		if (this.Break)
+		{
+			base.GetComponentInParent<CS_TextHolder>().Break = true;
+		}
+	}
+
+	public string[] CoreLines;
+
+	public string[] CoreImages;
+
+	public string[] CoreSpecial;
+}

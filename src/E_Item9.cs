@@ -1,0 +1,63 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Shows the ninth listed enemy name, index 8, only while TabState is 3; any other tab or a list
+/// shorter than nine leaves the label blank.
+/// </summary>
+public class E_Item9 : MonoBehaviour
+{
+    void Start() {
+
+        UILabel MyLabel = GetComponent<UILabel>();
+
+        if (OV_MenuBuilder.EnemyName.Count < 9) {
+
+            MyLabel.text = string.Empty;
+
+        }
+
+        if (OV_MenuController.TabState != 3) {
+
+            MyLabel.text = string.Empty;
+
+        }
+
+        // Count is checked first, so with the && short-circuit EnemyName[8] is never read when the
+        // list has fewer than nine entries.
+        if ((OV_MenuBuilder.EnemyName.Count >= 9) && (OV_MenuController.TabState == 3)) {
+
+            MyLabel.text = OV_MenuBuilder.EnemyName[8];
+
+        }
+
+    }
+
+    /// <summary>
+    /// Runs every frame so the label follows changes to the list and the tab after Start.
+    /// </summary>
+    void Update() {
+
+        UILabel MyLabel = GetComponent<UILabel>();
+
+        if (OV_MenuBuilder.EnemyName.Count < 9) {
+
+            MyLabel.text = string.Empty;
+
+        }
+
+        if (OV_MenuController.TabState != 3) {
+
+            MyLabel.text = string.Empty;
+
+        }
+
+        if ((OV_MenuBuilder.EnemyName.Count >= 9) && (OV_MenuController.TabState == 3)) {
+
+            MyLabel.text = OV_MenuBuilder.EnemyName[8];
+
+        }
+
+    }
+
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Text appears only on the options tab, TabState 4; every other tab blanks it.
+/// </summary>
+public class O_ExitGame : MonoBehaviour
+{
+
+    void Start() {
+
+        UILabel temp = GetComponent<UILabel>();
+
+        if (OV_MenuController.TabState != 4)
+            temp.text = string.Empty;
+        if (OV_MenuController.TabState == 4)
+            temp.text = "Save & Exit";
+
+    }
+
+    void Update() {
+
+        UILabel temp = GetComponent<UILabel>();
+
+        if (OV_MenuController.TabState != 4)
+            temp.text = string.Empty;
+        if (OV_MenuController.TabState == 4)
+            temp.text = "Save & Exit";
+
+    }
+
+}

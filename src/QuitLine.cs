@@ -1,0 +1,50 @@
+using UnityEngine;
+
+public class QuitLine : MonoBehaviour
+{
+	private void Start()
+	{
+		UILabel component = base.GetComponent<UILabel>();
+		// White when the cursor sits on position 2, grey on any other position.
+		if (DeathMenuCursor.MPosition == 2)
+		{
+			component.color = Color.white;
+		}
+		if (DeathMenuCursor.MPosition != 2)
+		{
+			component.color = Color.grey;
+		}
+	}
+
+	private void Update()
+	{
+		// Both section branches clear the text, so this label never shows words; only its colour
+		// tracks MPosition.
+		if (DeathMenuCursor.Section != "Players")
+		{
+			UILabel component = base.GetComponent<UILabel>();
+			component.text = string.Empty;
+			if (DeathMenuCursor.MPosition == 2)
+			{
+				component.color = Color.white;
+			}
+			if (DeathMenuCursor.MPosition != 2)
+			{
+				component.color = Color.grey;
+			}
+		}
+		if (DeathMenuCursor.Section == "Players")
+		{
+			UILabel component2 = base.GetComponent<UILabel>();
+			component2.text = string.Empty;
+			if (DeathMenuCursor.MPosition == 2)
+			{
+				component2.color = Color.white;
+			}
+			if (DeathMenuCursor.MPosition != 2)
+			{
+				component2.color = Color.grey;
+			}
+		}
+	}
+}

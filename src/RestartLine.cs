@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class RestartLine : MonoBehaviour
+{
+	private void Start()
+	{
+		// Always white: the MPosition check sets the same colour and changes nothing.
+		UILabel component = base.GetComponent<UILabel>();
+		component.color = Color.white;
+		if (DeathMenuCursor.MPosition == 0)
+		{
+			component.color = Color.white;
+		}
+	}
+
+	private void Update()
+	{
+		// Outside "Players" the label reads "RESTART FIGHT"; inside it the text is blanked.
+		if (DeathMenuCursor.Section != "Players")
+		{
+			UILabel component = base.GetComponent<UILabel>();
+			component.text = "RESTART FIGHT";
+			component.color = Color.white;
+			if (DeathMenuCursor.MPosition == 0)
+			{
+				component.color = Color.white;
+			}
+		}
+		if (DeathMenuCursor.Section == "Players")
+		{
+			UILabel component2 = base.GetComponent<UILabel>();
+			component2.text = string.Empty;
+			component2.color = Color.white;
+			if (DeathMenuCursor.MPosition == 0)
+			{
+				component2.color = Color.white;
+			}
+			component2.text = string.Empty;
+		}
+	}
+}
