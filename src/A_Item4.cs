@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Timers;
-using CitraFileLoader;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Timer = System.Timers.Timer;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using NaughtyCharacter;
 
 public partial class Brad_PC : MonoBehaviour {	
 

@@ -1,8 +1,6 @@
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityEngine.EventSystems;
 using TMPro;
-using UnityEngine.Rendering;
 using UnityEngine;
 
 public class Brick_Battle : MonoBehaviour

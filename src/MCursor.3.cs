@@ -1,5 +1,4 @@
 using UnityEngine;
-using KTxtAdv;
 
 public partial class MCursor : MonoBehaviour {
 
