@@ -2335,7 +2335,7 @@ public class BT_Spawn : MonoBehaviour
 		MCursor.Condition = false;
 		MCursor.PV_Code = 0;
 
-		IABase.IAB = false;
+		CutsceneIABase.IAB = false;
 		MenuBase.MenuExist = false;
 		
 		Lisa_PC.MenuAttack = 0;
@@ -2709,7 +2709,7 @@ public class BT_Spawn : MonoBehaviour
 		MCursor.Condition = false;
 		MCursor.PV_Code = 0;
 
-		IABase.IAB = false;
+		CutsceneIABase.IAB = false;
 		MenuBase.MenuExist = false;
 		
 		Lisa_PC.MenuAttack = 0;

@@ -537,7 +537,7 @@ public partial class Brad_PC : MonoBehaviour
                     {
                         if (MCursor.QTFrozen == false)
                         {
-                            if (IABase.IAB == false)
+                            if (CutsceneIABase.IAB == false)
                             {
                                 // The outer check also lets Walking through, but the Super only
                                 // starts from Idle, with at least 20 super points, SuperLock above
@@ -573,7 +573,7 @@ public partial class Brad_PC : MonoBehaviour
                 if (CurrentAnimation == "Walking" || CurrentAnimation == "Idle")
                 {
                     // PickUp
-                    if (OnItem == true && IABase.IAB == false && PC_HUD.PickupFrozen == false && MyWeapon == "None")
+                    if (OnItem == true && CutsceneIABase.IAB == false && PC_HUD.PickupFrozen == false && MyWeapon == "None")
                     {
                         if (PC_HUD.SceneId == "Tutorial3")
                         {
@@ -593,7 +593,7 @@ public partial class Brad_PC : MonoBehaviour
                     }
 
                     // Weapon
-                    else if (PC_HUD.Turn > 0 && MCursor.QTFrozen == false && IABase.IAB == false && CurrentAnimation == "Idle" && MyWeapon != "None")
+                    else if (PC_HUD.Turn > 0 && MCursor.QTFrozen == false && CutsceneIABase.IAB == false && CurrentAnimation == "Idle" && MyWeapon != "None")
                     {
                         // A weapon strike sets QT_Next to 1, so the QT1 and QT2 handlers never see
                         // it. The weapon handlers reset it to 0 when the strike ends.
@@ -631,7 +631,7 @@ public partial class Brad_PC : MonoBehaviour
                     }
 
                     // Weapon Walking
-                    else if (PC_HUD.Turn > 0 && MCursor.QTFrozen == false && IABase.IAB == false && CurrentAnimation == "Walking" && MyWeapon != "None")
+                    else if (PC_HUD.Turn > 0 && MCursor.QTFrozen == false && CutsceneIABase.IAB == false && CurrentAnimation == "Walking" && MyWeapon != "None")
                     {
                         // This branch is the same as the idle weapon branch above and differs only
                         // in the animation it accepts.
@@ -669,7 +669,7 @@ public partial class Brad_PC : MonoBehaviour
                     }
 
                     // QT
-                    else if (OnItem == false && PC_HUD.Turn > 0 && MCursor.QTFrozen == false && IABase.IAB == false && CurrentAnimation == "Idle")
+                    else if (OnItem == false && PC_HUD.Turn > 0 && MCursor.QTFrozen == false && CutsceneIABase.IAB == false && CurrentAnimation == "Idle")
                     {
                         // OnItem must be false here, so standing on an item with empty hands never
                         // starts a quick attack.
@@ -679,7 +679,7 @@ public partial class Brad_PC : MonoBehaviour
                     }
 
                     // QT
-                    else if (OnItem == false && PC_HUD.Turn > 0 && MCursor.QTFrozen == false && IABase.IAB == false && CurrentAnimation == "Walking")
+                    else if (OnItem == false && PC_HUD.Turn > 0 && MCursor.QTFrozen == false && CutsceneIABase.IAB == false && CurrentAnimation == "Walking")
                     {
                         QT_Next = 1;
                         SetAnimation("QT1", 15);
@@ -692,7 +692,7 @@ public partial class Brad_PC : MonoBehaviour
             {
                 // A press while QT_Next is 1 or 3 only queues the next hit. The next attack starts
                 // when the current animation ends, in the code above.
-                if (PC_HUD.Turn > 0 && IABase.IAB == false)
+                if (PC_HUD.Turn > 0 && CutsceneIABase.IAB == false)
                 {
                     QT_Next = 2;
                 }
@@ -700,7 +700,7 @@ public partial class Brad_PC : MonoBehaviour
 
             else if (QT_Next == 3)
             {
-                if (PC_HUD.Turn > 0 && IABase.IAB == false)
+                if (PC_HUD.Turn > 0 && CutsceneIABase.IAB == false)
                 {
                     QT_Next = 4;
                 }
@@ -712,7 +712,7 @@ public partial class Brad_PC : MonoBehaviour
         {
             // Weapon Menu
             if (MyWeapon != "None" && MCursor.OP_Menu_Frozen == false && PC_HUD.Fall == 0 && hurt == 0 && QT_Next == 0
-                && PC_HUD.Turn > 0 && PC_HUD.OpenMenu == false && PC_HUD.GlobalController && IABase.IAB == false &&
+                && PC_HUD.Turn > 0 && PC_HUD.OpenMenu == false && PC_HUD.GlobalController && CutsceneIABase.IAB == false &&
                 MenuBase.MenuExist == false && PC_HUD.SuperActive == false)
             {
                 // Spawn Weapon Menu
@@ -722,7 +722,7 @@ public partial class Brad_PC : MonoBehaviour
             }
             // Basic Menu
             else if (MCursor.OP_Menu_Frozen == false && PC_HUD.Fall == 0 && hurt == 0 && QT_Next == 0 && PC_HUD.Turn > 0
-            && PC_HUD.OpenMenu == false && PC_HUD.GlobalController && IABase.IAB == false && MenuBase.MenuExist == false
+            && PC_HUD.OpenMenu == false && PC_HUD.GlobalController && CutsceneIABase.IAB == false && MenuBase.MenuExist == false
             && CurrentAnimation != "Super")
             {
                 // Spawn Basic Menu

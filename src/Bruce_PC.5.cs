@@ -369,7 +369,7 @@ public partial class Bruce_PC : MonoBehaviour
 			// Only Idle passes, because the later Idle test narrows the Walking-or-Idle test. A
 			// held weapon, fewer than 20 super points or a SuperLock of 0 blocks the super move.
 			// While BT4 is down, BT1 and BT2 are ignored even when this check fails.
-			if (QT_Next == 0 && (CurrentAnimation == "Walking" || CurrentAnimation == "Idle") && PC_HUD.SuperPoints >= 20 && !MCursor.QTFrozen && !IABase.IAB && CurrentAnimation == "Idle" && Game_State.SuperLock > 0 && MyWeapon == "None")
+			if (QT_Next == 0 && (CurrentAnimation == "Walking" || CurrentAnimation == "Idle") && PC_HUD.SuperPoints >= 20 && !MCursor.QTFrozen && !CutsceneIABase.IAB && CurrentAnimation == "Idle" && Game_State.SuperLock > 0 && MyWeapon == "None")
 			{
 				SetAnimation("Super", 222);
 				WalkCycle = false;
@@ -387,7 +387,7 @@ public partial class Bruce_PC : MonoBehaviour
 					// Standing on an item with no weapon makes BT1 a pickup rather than an attack.
 					// If pickup is frozen in that state, no later branch matches and the press
 					// does nothing. In Tutorial3 the pickup also needs PlayerFlip to be false.
-					if (OnItem && !IABase.IAB && !PC_HUD.PickupFrozen && MyWeapon == "None")
+					if (OnItem && !CutsceneIABase.IAB && !PC_HUD.PickupFrozen && MyWeapon == "None")
 					{
 						if (PC_HUD.SceneId == "Tutorial3" && !PC_HUD.PlayerFlip)
 						{
@@ -400,7 +400,7 @@ public partial class Bruce_PC : MonoBehaviour
 							WalkCycle = false;
 						}
 					}
-					else if (PC_HUD.Turn > 0 && !MCursor.QTFrozen && !IABase.IAB && CurrentAnimation == "Idle" && MyWeapon != "None")
+					else if (PC_HUD.Turn > 0 && !MCursor.QTFrozen && !CutsceneIABase.IAB && CurrentAnimation == "Idle" && MyWeapon != "None")
 					{
 						QT_Next = 1;
 						if (MyWeapon == "Knife")
@@ -429,7 +429,7 @@ public partial class Bruce_PC : MonoBehaviour
 							WalkCycle = false;
 						}
 					}
-					else if (PC_HUD.Turn > 0 && !MCursor.QTFrozen && !IABase.IAB && CurrentAnimation == "Walking" && MyWeapon != "None")
+					else if (PC_HUD.Turn > 0 && !MCursor.QTFrozen && !CutsceneIABase.IAB && CurrentAnimation == "Walking" && MyWeapon != "None")
 					{
 						QT_Next = 1;
 						if (MyWeapon == "Knife")
@@ -458,13 +458,13 @@ public partial class Bruce_PC : MonoBehaviour
 							WalkCycle = false;
 						}
 					}
-					else if (!OnItem && PC_HUD.Turn > 0 && !MCursor.QTFrozen && !IABase.IAB && CurrentAnimation == "Idle")
+					else if (!OnItem && PC_HUD.Turn > 0 && !MCursor.QTFrozen && !CutsceneIABase.IAB && CurrentAnimation == "Idle")
 					{
 						QT_Next = 1;
 						SetAnimation("QT1", 15);
 						WalkCycle = false;
 					}
-					else if (!OnItem && PC_HUD.Turn > 0 && !MCursor.QTFrozen && !IABase.IAB && CurrentAnimation == "Walking")
+					else if (!OnItem && PC_HUD.Turn > 0 && !MCursor.QTFrozen && !CutsceneIABase.IAB && CurrentAnimation == "Walking")
 					{
 						QT_Next = 1;
 						SetAnimation("QT1", 15);
@@ -472,23 +472,23 @@ public partial class Bruce_PC : MonoBehaviour
 					}
 				}
 			}
-			else if (QT_Next == 1 && PC_HUD.Turn > 0 && !IABase.IAB)
+			else if (QT_Next == 1 && PC_HUD.Turn > 0 && !CutsceneIABase.IAB)
 			{
 				QT_Next = 2;
 			}
-			else if (QT_Next == 3 && PC_HUD.Turn > 0 && !IABase.IAB)
+			else if (QT_Next == 3 && PC_HUD.Turn > 0 && !CutsceneIABase.IAB)
 			{
 				QT_Next = 4;
 			}
 		}
 		else if (PC_Ctrl.Face_BT2 && PC_HUD.BattlePhase == PC_HUD.BattlePhases.Movement && !BattleCameraController.Zooming && !PC_HUD.SuperActive)
 		{
-			if (MyWeapon != "None" && !MCursor.OP_Menu_Frozen && PC_HUD.Fall == 0 && hurt == 0 && QT_Next == 0 && PC_HUD.Turn > 0 && !PC_HUD.OpenMenu && PC_HUD.GlobalController && !IABase.IAB && !MenuBase.MenuExist)
+			if (MyWeapon != "None" && !MCursor.OP_Menu_Frozen && PC_HUD.Fall == 0 && hurt == 0 && QT_Next == 0 && PC_HUD.Turn > 0 && !PC_HUD.OpenMenu && PC_HUD.GlobalController && !CutsceneIABase.IAB && !MenuBase.MenuExist)
 			{
 				WeaponMenu();
 				PC_HUD.BattlePhase = PC_HUD.BattlePhases.PMenu;
 			}
-			else if (!MCursor.OP_Menu_Frozen && PC_HUD.Fall == 0 && hurt == 0 && QT_Next == 0 && PC_HUD.Turn > 0 && !PC_HUD.OpenMenu && PC_HUD.GlobalController && !IABase.IAB && !MenuBase.MenuExist && CurrentAnimation != "Super")
+			else if (!MCursor.OP_Menu_Frozen && PC_HUD.Fall == 0 && hurt == 0 && QT_Next == 0 && PC_HUD.Turn > 0 && !PC_HUD.OpenMenu && PC_HUD.GlobalController && !CutsceneIABase.IAB && !MenuBase.MenuExist && CurrentAnimation != "Super")
 			{
 				BasicMenu();
 				PC_HUD.BattlePhase = PC_HUD.BattlePhases.PMenu;

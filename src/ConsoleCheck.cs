@@ -1044,7 +1044,7 @@ public class ConsoleCheck : MonoBehaviour
 
 
 	private void NextGo(){
-
+		Application.LoadLevel ("04_Intro");
 
 	}
 

@@ -799,7 +799,7 @@ public class IntroBase : MonoBehaviour
 		MCursor.PV_Code = 0;
 
 
-		IABase.IAB = false;
+		CutsceneIABase.IAB = false;
 
 
 		MenuBase.MenuExist = false;

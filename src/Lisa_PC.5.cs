@@ -412,7 +412,7 @@ public partial class Lisa_PC : MonoBehaviour {
 					// The super needs at least 20 SuperPoints, SuperLock above 0, no weapon and
 					// the Idle animation. A press while Walking passes the outer check and does
 					// nothing.
-					if((PC_HUD.SuperPoints >= 20)&&(MCursor.QTFrozen == false)&&(IABase.IAB == false)&&(CurrentAnimation == "Idle")&&(Game_State.SuperLock > 0)&&(MyWeapon == "None"))
+					if((PC_HUD.SuperPoints >= 20)&&(MCursor.QTFrozen == false)&&(CutsceneIABase.IAB == false)&&(CurrentAnimation == "Idle")&&(Game_State.SuperLock > 0)&&(MyWeapon == "None"))
 					{
 						SetAnimation("Super", 222);
 						WalkCycle = false;
@@ -431,7 +431,7 @@ public partial class Lisa_PC : MonoBehaviour {
 				{
 					if((CurrentAnimation == "Walking")||(CurrentAnimation == "Idle"))
 					{
-						if((OnItem == true)&&(IABase.IAB == false)&&(PC_HUD.PickupFrozen == false)&&(MyWeapon == "None"))
+						if((OnItem == true)&&(CutsceneIABase.IAB == false)&&(PC_HUD.PickupFrozen == false)&&(MyWeapon == "None"))
 						{
 							// In Tutorial3 a pickup is allowed only while PlayerFlip is false.
 							if((PC_HUD.SceneId == "Tutorial3")&&(PC_HUD.PlayerFlip == false))
@@ -447,7 +447,7 @@ public partial class Lisa_PC : MonoBehaviour {
 							}
 						}
 						else
-						if((PC_HUD.Turn > 0)&&(MCursor.QTFrozen == false)&&(IABase.IAB == false)&&(CurrentAnimation == "Idle")&&(MyWeapon != "None"))
+						if((PC_HUD.Turn > 0)&&(MCursor.QTFrozen == false)&&(CutsceneIABase.IAB == false)&&(CurrentAnimation == "Idle")&&(MyWeapon != "None"))
 						{
 								QT_Next = 1;
 								if(MyWeapon == "Knife")
@@ -477,7 +477,7 @@ public partial class Lisa_PC : MonoBehaviour {
 								}
 						}
 						else
-						if((PC_HUD.Turn > 0)&&(MCursor.QTFrozen == false)&&(IABase.IAB == false)&&(CurrentAnimation == "Walking")&&(MyWeapon != "None"))
+						if((PC_HUD.Turn > 0)&&(MCursor.QTFrozen == false)&&(CutsceneIABase.IAB == false)&&(CurrentAnimation == "Walking")&&(MyWeapon != "None"))
 						{
 							QT_Next = 1;
 							if(MyWeapon == "Knife")
@@ -507,14 +507,14 @@ public partial class Lisa_PC : MonoBehaviour {
 							}
 						}
 						else
-						if((OnItem == false)&&(PC_HUD.Turn > 0)&&(MCursor.QTFrozen == false)&&(IABase.IAB == false)&&(CurrentAnimation == "Idle"))
+						if((OnItem == false)&&(PC_HUD.Turn > 0)&&(MCursor.QTFrozen == false)&&(CutsceneIABase.IAB == false)&&(CurrentAnimation == "Idle"))
 						{
 							QT_Next = 1;
 							SetAnimation("QT1", 15);
 							WalkCycle = false;
 						}
 						else
-						if((OnItem == false)&&(PC_HUD.Turn > 0)&&(MCursor.QTFrozen == false)&&(IABase.IAB == false)&&(CurrentAnimation == "Walking"))
+						if((OnItem == false)&&(PC_HUD.Turn > 0)&&(MCursor.QTFrozen == false)&&(CutsceneIABase.IAB == false)&&(CurrentAnimation == "Walking"))
 						{
 							QT_Next = 1;
 							SetAnimation("QT1", 15);
@@ -523,12 +523,12 @@ public partial class Lisa_PC : MonoBehaviour {
 					}
 				}
 				else
-				if((QT_Next == 1)&&(PC_HUD.Turn > 0)&&(IABase.IAB == false))
+				if((QT_Next == 1)&&(PC_HUD.Turn > 0)&&(CutsceneIABase.IAB == false))
 				{
 					QT_Next = 2;
 				}
 				else
-				if((QT_Next == 3)&&(PC_HUD.Turn > 0)&&(IABase.IAB == false))
+				if((QT_Next == 3)&&(PC_HUD.Turn > 0)&&(CutsceneIABase.IAB == false))
 				{
 					QT_Next = 4;
 				}
@@ -541,14 +541,14 @@ public partial class Lisa_PC : MonoBehaviour {
 				// Holding a weapon opens the weapon menu instead of the basic one. Both need zero
 				// QT_Next, no fall and no hurt, a turn left, and no menu already open.
 				if((MyWeapon != "None")&&(MCursor.OP_Menu_Frozen == false)&&(PC_HUD.Fall == 0)&&(hurt == 0)&&(QT_Next == 0)&&(PC_HUD.Turn > 0)&&(PC_HUD.OpenMenu == false)
-					&&(PC_HUD.GlobalController == true)&&(IABase.IAB == false)&&(MenuBase.MenuExist == false)&&(PC_HUD.SuperActive == false))
+					&&(PC_HUD.GlobalController == true)&&(CutsceneIABase.IAB == false)&&(MenuBase.MenuExist == false)&&(PC_HUD.SuperActive == false))
 				{
 					WeaponMenu();
 					PC_HUD.BattlePhase = PC_HUD.BattlePhases.PMenu;
 				}
 				else
 				 if((MCursor.OP_Menu_Frozen == false)&&(PC_HUD.Fall == 0)&&(hurt == 0)&&(QT_Next == 0)&&(PC_HUD.Turn > 0)&&(PC_HUD.OpenMenu == false)
-				   &&(PC_HUD.GlobalController == true)&&(IABase.IAB == false)&&(MenuBase.MenuExist == false)&&(CurrentAnimation != "Super"))
+				   &&(PC_HUD.GlobalController == true)&&(CutsceneIABase.IAB == false)&&(MenuBase.MenuExist == false)&&(CurrentAnimation != "Super"))
 				 {
 							BasicMenu();
 							PC_HUD.BattlePhase = PC_HUD.BattlePhases.PMenu;

@@ -888,7 +888,7 @@ public partial class MCursor : MonoBehaviour
 
 		// Destroy only takes effect at the end of the frame, so the rest of Update still runs
 		// after this call.
-		if (IABase.IAB)
+		if (CutsceneIABase.IAB)
 		{
 			Destroy(gameObject);
 

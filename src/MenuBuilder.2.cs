@@ -10,48 +10,48 @@ public partial class MenuBuilder : MonoBehaviour
 	{
 		// Only element 0 of each MenuDatabase entry is compared, and the comparison is exact
 		// string equality.
-		this.ViabilityResetItemSlots(MenuDatabase.Apple[0], MenuBuilder.MCursor.Apple);
-		this.ViabilityResetItemSlots(MenuDatabase.Orange[0], MenuBuilder.MCursor.Orange);
-		this.ViabilityResetItemSlots(MenuDatabase.HotDog[0], MenuBuilder.MCursor.HotDog);
-		this.ViabilityResetItemSlots(MenuDatabase.ChickenSm[0], MenuBuilder.MCursor.ChickenSm);
-		this.ViabilityResetItemSlots(MenuDatabase.BBQRibs[0], MenuBuilder.MCursor.BBQRibs);
-		this.ViabilityResetItemSlots(MenuDatabase.MixedGreens[0], MenuBuilder.MCursor.MixedGreens);
-		this.ViabilityResetItemSlots(MenuDatabase.ChickenMd[0], MenuBuilder.MCursor.ChickenMd);
-		this.ViabilityResetItemSlots(MenuDatabase.ChickenLg[0], MenuBuilder.MCursor.ChickenLg);
-		this.ViabilityResetItemSlots(MenuDatabase.FPColaSm[0], MenuBuilder.MCursor.FPColaSm);
-		this.ViabilityResetItemSlots(MenuDatabase.FPColaMd[0], MenuBuilder.MCursor.FPColaMd);
-		this.ViabilityResetItemSlots(MenuDatabase.FPColaLg[0], MenuBuilder.MCursor.FPColaLg);
-		this.ViabilityResetItemSlots(MenuDatabase.StickyBandage[0], MenuBuilder.MCursor.StickyBandage);
-		this.ViabilityResetItemSlots(MenuDatabase.FirstAidSm[0], MenuBuilder.MCursor.FirstAidSm);
-		this.ViabilityResetItemSlots(MenuDatabase.FirstAidLg[0], MenuBuilder.MCursor.FirstAidLg);
-		this.ViabilityResetItemSlots(MenuDatabase.AntidoteX[0], MenuBuilder.MCursor.AntidoteX);
-		this.ViabilityResetItemSlots(MenuDatabase.EyeDrops[0], MenuBuilder.MCursor.EyeDrops);
-		this.ViabilityResetItemSlots(MenuDatabase.RKOEnergy[0], MenuBuilder.MCursor.RKOEnergy);
-		this.ViabilityResetItemSlots(MenuDatabase.TripleShot[0], MenuBuilder.MCursor.TripleShot);
-		this.ViabilityResetItemSlots(MenuDatabase.Ragingsky[0], MenuBuilder.MCursor.Ragingsky);
-		this.ViabilityResetItemSlots(MenuDatabase.ChickenLgx[0], MenuBuilder.MCursor.ChickenLgx);
-		this.ViabilityResetItemSlots(MenuDatabase.ChickenMdx[0], MenuBuilder.MCursor.ChickenMdx);
-		this.ViabilityResetItemSlots(MenuDatabase.Tofudog[0], MenuBuilder.MCursor.Tofudog);
-		this.ViabilityResetItemSlots(MenuDatabase.Chocolatebar[0], MenuBuilder.MCursor.Chocolatebar);
-		this.ViabilityResetItemSlots(MenuDatabase.Accusense[0], MenuBuilder.MCursor.Accusense);
-		this.ViabilityResetItemSlots(MenuDatabase.Defenderade[0], MenuBuilder.MCursor.Defenderade);
-		this.ViabilityResetItemSlots(MenuDatabase.Speeddemon[0], MenuBuilder.MCursor.Speeddemon);
+		this.ViabilityResetItemSlots(MenuDatabase.Apple[0], MCursor.Apple);
+		this.ViabilityResetItemSlots(MenuDatabase.Orange[0], MCursor.Orange);
+		this.ViabilityResetItemSlots(MenuDatabase.HotDog[0], MCursor.HotDog);
+		this.ViabilityResetItemSlots(MenuDatabase.ChickenSm[0], MCursor.ChickenSm);
+		this.ViabilityResetItemSlots(MenuDatabase.BBQRibs[0], MCursor.BBQRibs);
+		this.ViabilityResetItemSlots(MenuDatabase.MixedGreens[0], MCursor.MixedGreens);
+		this.ViabilityResetItemSlots(MenuDatabase.ChickenMd[0], MCursor.ChickenMd);
+		this.ViabilityResetItemSlots(MenuDatabase.ChickenLg[0], MCursor.ChickenLg);
+		this.ViabilityResetItemSlots(MenuDatabase.FPColaSm[0], MCursor.FPColaSm);
+		this.ViabilityResetItemSlots(MenuDatabase.FPColaMd[0], MCursor.FPColaMd);
+		this.ViabilityResetItemSlots(MenuDatabase.FPColaLg[0], MCursor.FPColaLg);
+		this.ViabilityResetItemSlots(MenuDatabase.StickyBandage[0], MCursor.StickyBandage);
+		this.ViabilityResetItemSlots(MenuDatabase.FirstAidSm[0], MCursor.FirstAidSm);
+		this.ViabilityResetItemSlots(MenuDatabase.FirstAidLg[0], MCursor.FirstAidLg);
+		this.ViabilityResetItemSlots(MenuDatabase.AntidoteX[0], MCursor.AntidoteX);
+		this.ViabilityResetItemSlots(MenuDatabase.EyeDrops[0], MCursor.EyeDrops);
+		this.ViabilityResetItemSlots(MenuDatabase.RKOEnergy[0], MCursor.RKOEnergy);
+		this.ViabilityResetItemSlots(MenuDatabase.TripleShot[0], MCursor.TripleShot);
+		this.ViabilityResetItemSlots(MenuDatabase.Ragingsky[0], MCursor.Ragingsky);
+		this.ViabilityResetItemSlots(MenuDatabase.ChickenLgx[0], MCursor.ChickenLgx);
+		this.ViabilityResetItemSlots(MenuDatabase.ChickenMdx[0], MCursor.ChickenMdx);
+		this.ViabilityResetItemSlots(MenuDatabase.Tofudog[0], MCursor.Tofudog);
+		this.ViabilityResetItemSlots(MenuDatabase.Chocolatebar[0], MCursor.Chocolatebar);
+		this.ViabilityResetItemSlots(MenuDatabase.Accusense[0], MCursor.Accusense);
+		this.ViabilityResetItemSlots(MenuDatabase.Defenderade[0], MCursor.Defenderade);
+		this.ViabilityResetItemSlots(MenuDatabase.Speeddemon[0], MCursor.Speeddemon);
 	}
 
 	/// <summary>
 	/// Slots whose name matches no entry keep their current ItemsState value; this method only ever
 	/// overwrites, never clears.
 	/// </summary>
-	private void ViabilityResetItemSlots(string itemName, MenuBuilder.MCursor state)
+	private void ViabilityResetItemSlots(string itemName, bool state)
 	{
 		// Only slots 0 to 25 are checked; slots at index 26 or higher keep their current state.
 		for (int i = 0; i < 26; i++)
 		{
 			// The Count check skips indices past the end of ItemsName, so a list shorter than 26
 			// is fine. ItemsState must still hold every index that ItemsName does.
-			if (this.ItemsName.Count > i && this.ItemsName[i] == itemName)
+			if (MenuBuilder.ItemsName.Count > i && MenuBuilder.ItemsName[i] == itemName)
 			{
-				this.ItemsState[i] = state;
+				MenuBuilder.ItemsState[i] = state;
 			}
 		}
 	}

@@ -1815,6 +1815,9 @@ public class PC_HUD : MonoBehaviour
 	public static int SV_BruceFP_Cap { get; set; }
 	public static int SV_JulieHP_Cap { get; set; }
 	public static int SV_JulieFP_Cap { get; set; }
+	public static int LisaDamageDelt { get; set; }
+	public static int BradDamageDelt { get; set; }
+	public static int BruceDamageDelt { get; set; }
 	public static string RTCS_Setting { get; set; }
 	public static int RTCS_Point { get; set; }
 	public static bool IsSet { get; set; }

@@ -87,7 +87,7 @@ public class WepMCursor : MonoBehaviour
 	{
 	
 		//--DELETE MENU--//
-		if(IABase.IAB == true)
+		if(CutsceneIABase.IAB == true)
 		{
 			// Destroy takes effect at the end of the frame, so the rest of Update still runs once
 			// after this.

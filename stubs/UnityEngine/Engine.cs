@@ -73,9 +73,11 @@ namespace UnityEngine
         }
 
         /// <summary>A prefab: a template object that takes no part in frames until instantiated.</summary>
-        public static GameObject Prefab(string name)
+        public static GameObject Prefab(string name, Transform parent = null)
         {
-            return new GameObject(name, true);
+            GameObject go = new GameObject(name, true);
+            if (!ReferenceEquals(parent, null)) go.transform.SetParent(parent, false);
+            return go;
         }
 
         /// <summary>Runs <paramref name="build"/> with Awake held back, then wakes what it made, as a scene load does.</summary>
@@ -101,7 +103,7 @@ namespace UnityEngine
 
         internal static void ComponentAdded(Component c)
         {
-            if (!(c is MonoBehaviour mb)) return;
+            if (!(c is MonoBehaviour mb) || c.gameObject.isTemplateObject) return;
             pendingAwake.Add(mb);
             if (building == 0) FlushAwake();
         }
@@ -362,8 +364,7 @@ namespace UnityEngine
             building++;
             try
             {
-                made = CloneTree(source, map);
-                made.name = source.name + "(Clone)";
+                made = CloneTree(source, map, source.name + "(Clone)");
                 foreach (KeyValuePair<object, object> pair in map)
                     if (pair.Key is Component from && !(from is Transform)) CopyFields(from, (Component)pair.Value, map);
                 if (!ReferenceEquals(parent, null)) made.transform.SetParent(parent, false);
@@ -376,9 +377,9 @@ namespace UnityEngine
             return made;
         }
 
-        private static GameObject CloneTree(GameObject source, Dictionary<object, object> map)
+        private static GameObject CloneTree(GameObject source, Dictionary<object, object> map, string name)
         {
-            GameObject copy = new GameObject(source.name, false);
+            GameObject copy = new GameObject(name, false);
             copy.tag = source.tag;
             copy.layer = source.layer;
             copy.activeSelfFlag = source.activeSelfFlag;
@@ -400,7 +401,7 @@ namespace UnityEngine
             foreach (Transform child in source.transform.children)
             {
                 if (child.gameObject.destroyed) continue;
-                GameObject childCopy = CloneTree(child.gameObject, map);
+                GameObject childCopy = CloneTree(child.gameObject, map, child.gameObject.name);
                 childCopy.transform.SetParent(copy.transform, false);
             }
             return copy;

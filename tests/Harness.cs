@@ -1,0 +1,55 @@
+// Shared test helpers: a player host that records its output, and frame stepping.
+using System;
+using System.IO;
+using Player;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    public sealed class Harness
+    {
+        public readonly StringWriter Output = new StringWriter();
+        public readonly Host Host;
+
+        public Harness()
+        {
+            Host = new Host(Output);
+        }
+
+        /// <summary>Runs frames until the condition holds; fails after the limit.</summary>
+        public void Until(Func<bool> condition, int limit = 2000, params KeyCode[] keys)
+        {
+            for (int i = 0; i < limit; i++)
+            {
+                if (condition()) return;
+                Host.Frame(keys);
+            }
+            Assert.True(condition(), "condition not met after " + limit + " frames\n" + Tail());
+        }
+
+        public void Frames(int count, params KeyCode[] keys)
+        {
+            for (int i = 0; i < count; i++) Host.Frame(keys);
+        }
+
+        /// <summary>One key press: held for a frame, then released for a frame.</summary>
+        public void Press(KeyCode key)
+        {
+            Host.Frame(key);
+            Host.Frame();
+        }
+
+        public static bool Live<T>() where T : UnityEngine.Object { return UnityEngine.Object.FindObjectOfType<T>() != null; }
+
+        public static string Scene { get { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; } }
+
+        public string Tail()
+        {
+            string s = Output.ToString();
+            return s.Length > 3000 ? s.Substring(s.Length - 3000) : s;
+        }
+    }
+}
