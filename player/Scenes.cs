@@ -2,6 +2,7 @@
 // the Inspector fields their code reads. A scene is a method named Scene_<name>; parts of the game
 // add their scenes in other files of this partial class.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -40,6 +41,32 @@ namespace Player
         }
 
         public static AudioClip Sound(string name) { return new AudioClip(name); }
+
+        /// <summary>
+        /// Prefabs that one part of the game makes and another part's objects carry, by the name of
+        /// the Inspector field that holds them (e.g. "MenuCursorObj", "Status"). Each part adds its
+        /// own in its file of this class.
+        /// </summary>
+        public static Dictionary<string, GameObject> SharedPrefabs()
+        {
+            Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
+            BattleMenuPrefabs(prefabs);
+            StatusPrefabs(prefabs);
+            HudPrefabs(prefabs);
+            return prefabs;
+        }
+
+        static partial void BattleMenuPrefabs(Dictionary<string, GameObject> prefabs);
+        static partial void StatusPrefabs(Dictionary<string, GameObject> prefabs);
+        static partial void HudPrefabs(Dictionary<string, GameObject> prefabs);
+
+        /// <summary>Sets each empty GameObject field of the component that a shared prefab is named for.</summary>
+        public static void Wire(Component target, Dictionary<string, GameObject> prefabs)
+        {
+            foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                if (f.FieldType == typeof(GameObject) && f.GetValue(target) == null && prefabs.TryGetValue(f.Name, out GameObject prefab))
+                    f.SetValue(target, prefab);
+        }
 
         /// <summary>A data file shipped in Data/, as a TextAsset.</summary>
         public static TextAsset Data(string file)
