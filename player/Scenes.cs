@@ -53,12 +53,14 @@ namespace Player
             BattleMenuPrefabs(prefabs);
             StatusPrefabs(prefabs);
             HudPrefabs(prefabs);
+            ControlsPrefabs(prefabs);
             return prefabs;
         }
 
         static partial void BattleMenuPrefabs(Dictionary<string, GameObject> prefabs);
         static partial void StatusPrefabs(Dictionary<string, GameObject> prefabs);
         static partial void HudPrefabs(Dictionary<string, GameObject> prefabs);
+        static partial void ControlsPrefabs(Dictionary<string, GameObject> prefabs);
 
         /// <summary>The battle HUD's own objects, put up at the end of the battle scene.</summary>
         static partial void BattleHud(Host host);

@@ -19,7 +19,8 @@ namespace InControl
         Action1, Action2, Action3, Action4, Start, Select, Plus, Minus,
     }
 
-    public enum InputDeviceStyle { Unknown, Keyboard }
+    // As in InControl, keyboard bindings report no device style: Unknown.
+    public enum InputDeviceStyle { Unknown }
 
     public class PlayerAction
     {
@@ -96,7 +97,7 @@ namespace InControl
     {
         internal readonly List<PlayerAction> Actions = new List<PlayerAction>();
 
-        public InputDeviceStyle LastDeviceStyle { get { return InputDeviceStyle.Keyboard; } }
+        public InputDeviceStyle LastDeviceStyle = InputDeviceStyle.Unknown;
 
         protected PlayerAction CreatePlayerAction(string name) { return new PlayerAction(name, this); }
 

@@ -27,6 +27,7 @@ namespace UnityEngine
         private static readonly List<GameObject> live = new List<GameObject>();
         private static readonly List<MonoBehaviour> pendingAwake = new List<MonoBehaviour>();
         private static readonly List<MonoBehaviour> pendingStart = new List<MonoBehaviour>();
+        private static readonly List<AudioSource> pendingPlay = new List<AudioSource>();
         private static readonly List<PendingDestroy> destroys = new List<PendingDestroy>();
         private static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         private static int building;
@@ -58,6 +59,7 @@ namespace UnityEngine
             live.Clear();
             pendingAwake.Clear();
             pendingStart.Clear();
+            pendingPlay.Clear();
             destroys.Clear();
             pendingAsync.Clear();
             PendingScene = null;
@@ -103,6 +105,7 @@ namespace UnityEngine
 
         internal static void ComponentAdded(Component c)
         {
+            if (c is AudioSource source && !c.gameObject.isTemplateObject) pendingPlay.Add(source);
             if (!(c is MonoBehaviour mb) || c.gameObject.isTemplateObject) return;
             pendingAwake.Add(mb);
             if (building == 0) FlushAwake();
@@ -131,6 +134,12 @@ namespace UnityEngine
                 pendingStart.Add(next);
             }
             pendingAwake.RemoveAll(mb => mb.destroyed);
+            // An AudioSource with Play On Awake starts its clip when its object first becomes active.
+            foreach (AudioSource source in pendingPlay.FindAll(a => a.destroyed || a.owner.activeInHierarchy))
+            {
+                pendingPlay.Remove(source);
+                if (!source.destroyed && source.enabled && source.playOnAwake && source.clip != null) source.Play();
+            }
         }
 
         private static void FlushStart()
@@ -397,6 +406,7 @@ namespace UnityEngine
                 map[c] = nc;
                 if (c is Behaviour b) ((Behaviour)nc).enabled = b.enabled;
                 if (nc is MonoBehaviour mb) pendingAwake.Add(mb);
+                if (nc is AudioSource audio) pendingPlay.Add(audio);
             }
             foreach (Transform child in source.transform.children)
             {
