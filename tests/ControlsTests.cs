@@ -87,7 +87,7 @@ namespace Tests
             Assert.Equal("CT_PCK_1", PC_Ctrl.CurrentPlatform);
         }
 
-        /// <summary>Holding confirm speeds text; a new press within 20 frames of the last hold skips ahead; start asks a cutscene to skip.</summary>
+        /// <summary>Holding confirm speeds text and its press skips ahead; start asks a cutscene to skip on the next frame.</summary>
         [Fact]
         public void SpeedUpSkipAheadAndStartSkip()
         {
