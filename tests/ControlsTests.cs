@@ -145,7 +145,7 @@ namespace Tests
     public class SoundTests
     {
         [Fact]
-        public void DemoEndMusicFollowsVolumeAndEndsOnSwitch()
+        public void DemoEndMusicPlaysAndFollowsMusicVolume()
         {
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
             PC_HUD.MusicSwitch = false;
@@ -159,23 +159,16 @@ namespace Tests
             Game_State.MS_Vol = 0f;
             h.Frames(1);
             Assert.Equal(0f, music.volume);
-            PC_HUD.MusicSwitch = true;
-            h.Frames(1);
-            Assert.False(Harness.Live<MusicSwitch>());
-            Assert.False(PC_HUD.MusicSwitch);
         }
 
-        /// <summary>Mute pauses the track; lifting it plays the track again once.</summary>
+        /// <summary>A battle track, started as BattleSpawner starts it: mute pauses it, lifting mute plays it again once, victory's switch ends it.</summary>
         [Fact]
-        public void SoundControllerPausesOnMuteAndResumesOnce()
+        public void BattleTrackPausesOnMuteResumesOnceAndEndsOnSwitch()
         {
             PC_HUD.MuteAll = false;
+            PC_HUD.MusicSwitch = false;
             Harness h = new Harness();
-            GameObject go = new GameObject("BGM");
-            AudioSource source = go.AddComponent<AudioSource>();
-            source.playOnAwake = false;
-            source.clip = Scenes.Sound("EnergeticFist");
-            go.AddComponent<SoundController>();
+            AudioSource source = ((GameObject)UnityEngine.Object.Instantiate(Scenes.SharedPrefabs()["BGM1"])).GetComponent<AudioSource>();
             h.Frames(1);
             Assert.True(source.isPlaying);
             PC_HUD.MuteAll = true;
@@ -184,7 +177,11 @@ namespace Tests
             PC_HUD.MuteAll = false;
             h.Frames(3);
             Assert.True(source.isPlaying);
-            Assert.Equal(2, h.Output.ToString().Split("sound EnergeticFist on BGM").Length - 1);
+            Assert.Equal(2, h.Output.ToString().Split("sound EnergeticFist on BGM1(Clone)").Length - 1);
+            PC_HUD.MusicSwitch = true;
+            h.Frames(1);
+            Assert.False(Harness.Live<SoundController>());
+            Assert.False(PC_HUD.MusicSwitch);
         }
     }
 
