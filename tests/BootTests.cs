@@ -26,6 +26,7 @@ namespace Tests
     {
         private static Harness AtTitle()
         {
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2"; // as ConsoleCheck sets it at boot
             Harness h = new Harness();
             h.Host.LoadFirst("04_Intro");
             h.Until(() => Harness.Live<Start_Screen>(), 200, KeyCode.S);
