@@ -54,6 +54,7 @@ namespace Player
             StatusPrefabs(prefabs);
             HudPrefabs(prefabs);
             ControlsPrefabs(prefabs);
+            SavePrefabs(prefabs);
             return prefabs;
         }
 
@@ -64,6 +65,7 @@ namespace Player
 
         /// <summary>The battle HUD's own objects, put up at the end of the battle scene.</summary>
         static partial void BattleHud(Host host);
+        static partial void SavePrefabs(Dictionary<string, GameObject> prefabs);
 
         /// <summary>Sets each empty GameObject field of the component that a shared prefab is named for.</summary>
         public static void Wire(Component target, Dictionary<string, GameObject> prefabs)

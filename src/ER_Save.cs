@@ -156,6 +156,7 @@ public class ER_Save : MonoBehaviour {
 	}
 
 	void SwitchSave(){
+		saveDataHandler.initialize ();
 		saveDataHandler.save ("characterSlot1");
 	}
 

@@ -1125,18 +1125,21 @@ public class OV_Controller : MonoBehaviour {
 	/// </summary>
 	void SwitchSaveBAS()
 	{
+		saveDataHandler.initialize();
 		saveDataHandler.save("characterSlot1");
 		RG_ConsoleSave = true;
 	}
 	
 	void SwitchSaveMNU()
 	{
+		saveDataHandler.initialize();
 		saveDataHandler.save("characterSlot1");
 		MN_ConsoleSave = true;
 	}
 	
 	void SwitchSaveEXT()
 	{
+		saveDataHandler.initialize();
 		saveDataHandler.save("characterSlot1");
 		EX_ConsoleSave = true;
 	}

@@ -1,0 +1,51 @@
+// Save and load: the end-of-episode save prompts (ER_Save with its SV_ labels) that the cutscene
+// scene's SuperCutsceneManager opens by the fields Save_EP0 to Save_EP4, and the save-data loading
+// scene (LoadingObj, which moves on to the intro).
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Player
+{
+    public static partial class Scenes
+    {
+        static partial void SavePrefabs(Dictionary<string, GameObject> prefabs)
+        {
+            for (int episode = 0; episode < 5; episode++) prefabs["Save_EP" + episode] = SavePrompt(episode).gameObject;
+        }
+
+        /// <summary>The end-of-episode save prompt of an episode, with its caption and option labels.</summary>
+        public static ER_Save SavePrompt(int episode)
+        {
+            ER_Save prompt = Prefab<ER_Save>("Save_EP" + episode);
+            prompt.EP_ID = episode;
+            prompt.Images = Art("SaveCursor", 1);
+            prompt.Save = Sound("Save");
+            Engine.Prefab("SV_PreText", prompt.transform).AddComponent<GUIText>().gameObject.AddComponent<SV_PreText>();
+            Engine.Prefab("SV_SaveText", prompt.transform).AddComponent<GUIText>().gameObject.AddComponent<SV_SaveText>();
+            Engine.Prefab("SV_Yes", prompt.transform).AddComponent<GUIText>().gameObject.AddComponent<SV_Yes>();
+            Engine.Prefab("SV_No", prompt.transform).AddComponent<GUIText>().gameObject.AddComponent<SV_No>();
+            return prompt;
+        }
+
+        /// <summary>What a map scene needs for its loading: the load screen that covers it and then gives control.</summary>
+        private static void MapLoading()
+        {
+            LoadScreen cover = Put<LoadScreen>("LoadScreen");
+            cover.Images = Art("LoadScreen", 1);
+            cover.SaveBox = Prefab<SaveBox>("SaveBox").gameObject;
+        }
+
+        private static void Scene_03A_OverworldTut(Host host) { MapLoading(); }
+        private static void Scene_03B_OverworldDemo(Host host) { MapLoading(); }
+        private static void Scene_04_OverWorld(Host host) { MapLoading(); }
+        private static void Scene_05_OverWorld2(Host host) { MapLoading(); }
+        private static void Scene_06_OverWorld3(Host host) { MapLoading(); }
+        private static void Scene_07_OverWorld4(Host host) { MapLoading(); }
+        private static void Scene_08_OverWorld5(Host host) { MapLoading(); }
+
+        private static void Scene_01_SaveDataLoader(Host host)
+        {
+            Put<LoadingObj>("LoadingObj");
+        }
+    }
+}
