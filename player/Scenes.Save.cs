@@ -1,6 +1,7 @@
 // Save and load: the end-of-episode save prompts (ER_Save with its SV_ labels) that the cutscene
-// scene's SuperCutsceneManager opens by the fields Save_EP0 to Save_EP4, and the save-data loading
-// scene (LoadingObj, which moves on to the intro).
+// scene's SuperCutsceneManager opens by the fields Save_EP0 to Save_EP4; what the map and cutscene
+// scenes need for their loading (LoadScreen, CS_LoadScreen); the save-data loading scene
+// (LoadingObj, which moves on to the intro).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -42,6 +43,12 @@ namespace Player
         private static void Scene_06_OverWorld3(Host host) { MapLoading(); }
         private static void Scene_07_OverWorld4(Host host) { MapLoading(); }
         private static void Scene_08_OverWorld5(Host host) { MapLoading(); }
+
+        /// <summary>What the cutscene scene needs for its loading: the cover that lifts once the cutscene is up.</summary>
+        private static void Scene_OS_SuperCutscene(Host host)
+        {
+            Put<CS_LoadScreen>("CS_LoadScreen").Images = Art("CS_LoadScreen", 1);
+        }
 
         private static void Scene_01_SaveDataLoader(Host host)
         {

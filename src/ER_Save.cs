@@ -136,8 +136,8 @@ public class ER_Save : MonoBehaviour {
 		// Because SV_Saver is cleared right after use, the PC save, the sound and the Episode1
 		// clear flag happen once per request, whatever EP_ID is.
 		if (SV_Saver == true) {
-			PCSave ();
 			ConsoleSaveStart = true;
+			PCSave ();
 			SV_Saver = false;
 			AudioSource.PlayClipAtPoint (Save, new Vector3 (0, 0, 0), Game_State.SF_Vol);
 			Game_State.Episode1_Clear = true;

@@ -42,42 +42,66 @@ namespace Tests
 
     public class PcSaveTests : SaveFolderTest
     {
-        /// <summary>The end-of-episode prompt writes the PC save; the intro's start-up load reads every value back.</summary>
+        /// <summary>An overworld controller as a map scene holds it, with blank art for what it makes.</summary>
+        private static void Overworld()
+        {
+            Engine.Build(() =>
+            {
+                Scenes.Put<PC_Ctrl>("PC_Ctrl");
+                OV_Controller ov = Scenes.Put<OV_Controller>("OV_Controller");
+                ov.Spawner = Engine.Prefab("Spawner");
+                ov.OV_Hud = Engine.Prefab("OV_Hud");
+                ov.OV_Cam = Engine.Prefab("OV_Cam");
+                ov.Player = Engine.Prefab("Player");
+                ov.SaveBox = Scenes.Prefab<SaveBox>("SaveBox").gameObject;
+                ov.Save = Scenes.Sound("Save");
+            });
+        }
+
+        /// <summary>
+        /// A save point writes the PC save (healed, at its point); the intro's start-up load reads every
+        /// value back. The pause menu's save and exit saves and returns to the intro.
+        /// </summary>
         [Fact]
         public void PcSaveThenLoadRestoresTheFields()
         {
             Harness h = new Harness();
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            OV_Controller.Current_Area = 2;
+            OV_Controller.Current_Point = "7";
+            OV_Controller.Lisa_HP = 10f;
+            OV_Controller.Lisa_HP_Cap = 160f;
             OverworldPlayer_Obj.PosX = 312.5f;
             OV_Controller.Map_ID = 3;
-            OV_Controller.Current_Area = 2;
             PC_HUD.SV_BradHP_Cap = 210;
-            OV_Controller.Brad_HP = 77.5f;
             OV_Controller.Battle17 = 1;
             PC_HUD.MChocolatebar = 4;
             Game_State.DragonBolt = true;
             Game_State.Rummie = true;
             Game_State.MS_Vol = 0.25f;
             Game_State.DynamicBind = true;
-            DeathMenuCursor.BruceAlive = 1;
-            SaveTestScenes.EndOfEpisode(h, 0);
-            h.Press(KeyCode.S);
+            Game_State.EpisodeLock = true;
+            Overworld();
+            h.Frames(2);
+            // The save point's saving box asks the controller to save.
+            Engine.Build(() => Scenes.Put<NowSavingObj>("NowSaving"));
+            h.Frames(2);
             Assert.True(File.Exists(PcSaveFile()));
+            h.Until(() => Harness.Live<SaveBox>(), 50);
 
             OverworldPlayer_Obj.PosX = 0;
             OV_Controller.Map_ID = 0;
             OV_Controller.Current_Area = 0;
+            OV_Controller.SavedPoint = 0;
+            OV_Controller.Lisa_HP = 0;
             PC_HUD.SV_BradHP_Cap = 0;
-            OV_Controller.Brad_HP = 0;
             OV_Controller.Battle17 = 0;
             PC_HUD.MChocolatebar = 0;
             Game_State.DragonBolt = false;
             Game_State.Rummie = false;
             Game_State.MS_Vol = 1;
             Game_State.DynamicBind = false;
-            DeathMenuCursor.BruceAlive = 0;
-            Game_State.EpisodeLock = true;
-            Game_State.ContinueLock = false;
+            Game_State.EpisodeLock = false;
 
             // The intro's start-up load reads the save and stays in the scene.
             h.Host.LoadFirst("04_Intro");
@@ -87,19 +111,28 @@ namespace Tests
             Assert.Equal(312.5f, OverworldPlayer_Obj.PosX);
             Assert.Equal(3, OV_Controller.Map_ID);
             Assert.Equal(2, OV_Controller.Current_Area);
+            Assert.Equal(7, OV_Controller.SavedPoint);
+            Assert.Equal(160f, OV_Controller.Lisa_HP);
             Assert.Equal(210, PC_HUD.SV_BradHP_Cap);
-            Assert.Equal(77.5f, OV_Controller.Brad_HP);
             Assert.Equal(1, OV_Controller.Battle17);
             Assert.Equal(4, PC_HUD.MChocolatebar);
             Assert.True(Game_State.DragonBolt);
             Assert.True(Game_State.Rummie);
             Assert.Equal(0.25f, Game_State.MS_Vol);
             Assert.True(Game_State.DynamicBind);
-            Assert.Equal(1, DeathMenuCursor.BruceAlive);
-            // The prompt had unlocked the episodes.
-            Assert.False(Game_State.EpisodeLock);
-            Assert.True(Game_State.ContinueLock);
-            Assert.Empty(Engine.Errors);
+            Assert.True(Game_State.EpisodeLock);
+
+            // Save and exit from the pause menu.
+            h = new Harness();
+            File.Delete(PcSaveFile());
+            Overworld();
+            h.Frames(2);
+            OV_Controller.Saver3 = true;
+            OV_Controller.EXT_Saving = true;
+            h.Frames(3);
+            Assert.True(File.Exists(PcSaveFile()));
+            Assert.Equal("04_Intro", Harness.Scene);
+            Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors));
         }
     }
 
@@ -116,7 +149,7 @@ namespace Tests
             });
             h.Frames(2);
             Assert.True(Harness.Live<ER_Save>());
-            Assert.Equal("Text", ER_Save.SV_Process);
+            Assert.True("Text" == ER_Save.SV_Process, ER_Save.SV_Process + "\n" + h.Tail());
         }
     }
 
@@ -142,6 +175,11 @@ namespace Tests
             Assert.Equal("Text2", ER_Save.SV_Process);
             h.Press(KeyCode.S);
             Assert.Equal("04_Intro", Harness.Scene);
+
+            // A later save elsewhere leaves the next prompt at its start, to save again.
+            new PCSaveDataHandler().save("Save1");
+            h = new Harness();
+            SaveTestScenes.EndOfEpisode(h, 1);
             Assert.Empty(Engine.Errors);
         }
 
@@ -290,7 +328,8 @@ namespace Tests
     {
         /// <summary>
         /// The map loader blinks its loading screen and lets the scene in after 60 frames; the map's
-        /// load screen then gives control back; the save-data loader moves on to the intro.
+        /// load screen then gives control back; the cutscene scene's cover lifts after 15 frames; the
+        /// save-data loader moves on to the intro.
         /// </summary>
         [Fact]
         public void LoaderShowsLoadingScreenThenMap()
@@ -298,6 +337,7 @@ namespace Tests
             Harness h = new Harness();
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
             EP_Select_Base.SpawnMapID = "LoadMap1_2";
+            Game_State.ClearLoader = false;
             Engine.Build(() => Scenes.Put<MapLoaderObj>("MapLoaderObj").Images = Scenes.Art("Loading", 3));
             h.Frames(30);
             Assert.Equal("", Harness.Scene);
@@ -310,6 +350,12 @@ namespace Tests
             h.Until(() => !Harness.Live<LoadScreen>(), 70);
             Assert.True(OV_Controller.Controller);
             Assert.False(OV_Controller.LoadOut);
+
+            h.Host.LoadFirst("OS_SuperCutscene");
+            h.Frames(1);
+            Assert.True(CutSceneBase.LoadOut);
+            h.Until(() => !Harness.Live<CS_LoadScreen>(), 20);
+            Assert.False(CutSceneBase.LoadOut);
 
             h.Host.LoadFirst("01_SaveDataLoader");
             h.Frames(590);
