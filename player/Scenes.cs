@@ -62,10 +62,10 @@ namespace Player
         static partial void StatusPrefabs(Dictionary<string, GameObject> prefabs);
         static partial void HudPrefabs(Dictionary<string, GameObject> prefabs);
         static partial void ControlsPrefabs(Dictionary<string, GameObject> prefabs);
+        static partial void SavePrefabs(Dictionary<string, GameObject> prefabs);
 
         /// <summary>The battle HUD's own objects, put up at the end of the battle scene.</summary>
         static partial void BattleHud(Host host);
-        static partial void SavePrefabs(Dictionary<string, GameObject> prefabs);
 
         /// <summary>Sets each empty GameObject field of the component that a shared prefab is named for.</summary>
         public static void Wire(Component target, Dictionary<string, GameObject> prefabs)
