@@ -11,7 +11,7 @@ namespace Player
     {
         static partial void SavePrefabs(Dictionary<string, GameObject> prefabs)
         {
-            for (int episode = 0; episode < 5; episode++) prefabs["Save_EP" + episode] = SavePrompt(episode).gameObject;
+            for (int episode = 0; episode < 5; episode++) prefabs.TryAdd("Save_EP" + episode, SavePrompt(episode).gameObject);
         }
 
         /// <summary>The end-of-episode save prompt of an episode, with its caption and option labels.</summary>
