@@ -149,7 +149,7 @@ namespace Tests
             });
             h.Frames(2);
             Assert.True(Harness.Live<ER_Save>());
-            Assert.True("Text" == ER_Save.SV_Process, ER_Save.SV_Process + "\n" + h.Tail());
+            Assert.Equal("Text", ER_Save.SV_Process);
         }
     }
 
