@@ -11,6 +11,16 @@ namespace Tests
 {
     public sealed class Harness
     {
+        /// <summary>Saves go under HOME: every test run gets a home of its own, with no save in it.</summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void OwnHome()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(home, "Documents"));
+            Environment.SetEnvironmentVariable("HOME", home);
+            Environment.SetEnvironmentVariable("NN_SAVE_DIR", Path.Combine(home, "nn"));
+        }
+
         public readonly StringWriter Output = new StringWriter();
         public readonly Host Host;
 
