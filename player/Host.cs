@@ -16,6 +16,8 @@ namespace Player
         private readonly Dictionary<object, string> shownText = new Dictionary<object, string>(ReferenceEqualityComparer.Instance);
         private readonly List<(Component target, string member, object value, int frame)> clipEnds = new List<(Component, string, object, int)>();
         private List<string> lastDraws = new List<string>();
+        private readonly List<(Type type, string member, object value, float seconds)> clipRules = new List<(Type, string, object, float)>();
+        private readonly HashSet<(Component, string)> clipSeen = new HashSet<(Component, string)>();
 
         public Host(TextWriter output)
         {
@@ -46,9 +48,18 @@ namespace Player
             clipEnds.Add((target, member, value, Engine.FrameCount + (int)Math.Round(seconds * 60)));
         }
 
+        /// <summary>The same for every object of type <typeparamref name="T"/> made from now on: its clip ends <paramref name="seconds"/> after it appears.</summary>
+        public void ClipEndOnEach<T>(string member, object value, float seconds) where T : Component
+        {
+            if (!clipRules.Contains((typeof(T), member, value, seconds))) clipRules.Add((typeof(T), member, value, seconds));
+        }
+
         public void Frame(params KeyCode[] keys)
         {
             Input.SetKeys(keys);
+            foreach (var rule in clipRules)
+                foreach (Component c in UnityEngine.Object.FindObjectsOfType<Component>())
+                    if (rule.type.IsInstanceOfType(c) && clipSeen.Add((c, rule.member))) ClipEnd(c, rule.member, rule.value, rule.seconds);
             RunClipEnds();
             Engine.Frame();
             Flush();

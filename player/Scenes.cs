@@ -55,6 +55,7 @@ namespace Player
             HudPrefabs(prefabs);
             ControlsPrefabs(prefabs);
             SavePrefabs(prefabs);
+            CutscenePrefabs(prefabs);
             return prefabs;
         }
 
@@ -63,6 +64,7 @@ namespace Player
         static partial void HudPrefabs(Dictionary<string, GameObject> prefabs);
         static partial void ControlsPrefabs(Dictionary<string, GameObject> prefabs);
         static partial void SavePrefabs(Dictionary<string, GameObject> prefabs);
+        static partial void CutscenePrefabs(Dictionary<string, GameObject> prefabs);
 
         /// <summary>The battle HUD's own objects, put up at the end of the battle scene.</summary>
         static partial void BattleHud(Host host);

@@ -1,7 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The cutscene state that the map nodes, the HUD, the faces and the loaders share.
+/// The cutscene state that the map nodes, the HUD, the faces and the loaders share. On a cutscene
+/// object (with its CS_TextHolder) it plays the scene: confirm moves the text on, a skip ends it
+/// when the scene allows it, and the end hands on by NextStep.
 /// </summary>
 public class CutSceneBase : MonoBehaviour
 {
@@ -16,4 +18,65 @@ public class CutSceneBase : MonoBehaviour
 	public static bool CanSkip { get; set; }
 	public static bool LoadOut { get; set; }
 	public static bool HasSpawned { get; set; }
+
+	private bool Ended;
+
+	private void Start()
+	{
+		// A new scene starts at its first section; a skip asked before it shows is dropped.
+		CutSceneBase.CurrentSection = 0;
+		CutSceneBase.HasSpawned = false;
+		CutSceneBase.CanSkip = false;
+		CutSceneBase.Skip = 0;
+	}
+
+	private void Update()
+	{
+		Cutscene_BELNELIX_GenericCore core = base.GetComponentInChildren<Cutscene_BELNELIX_GenericCore>();
+		if (this.Ended || !CutSceneBase.HasSpawned || core == null)
+		{
+			return;
+		}
+		// The scene can be skipped once its text is up.
+		CutSceneBase.CanSkip = true;
+		PC_Ctrl.Next_Text = PC_Ctrl.Face_BT1;
+		CutSceneBase.CurrentSection = core.CurrentSection;
+		PC_Ctrl.GlobalTextAnimating = core.GetComponent<Typewriter>().Typing;
+		if (CutSceneBase.Skip == 3 && CutSceneBase.CanSkip)
+		{
+			core.Break = true;
+		}
+		if (core.Break)
+		{
+			this.HandOn();
+		}
+	}
+
+	/// <summary>
+	/// The last section has ended (the holder closes the scene): MapToMap gives the map back its
+	/// control, MapToBattle loads the battle, BattleToMap lets BT_Spawn go back to the map.
+	/// </summary>
+	private void HandOn()
+	{
+		this.Ended = true;
+		CutSceneBase.CutSceneActive = false;
+		CutSceneBase.CanSkip = false;
+		CutSceneBase.Skip = 0;
+		PC_Ctrl.Next_Text = false;
+		PC_Ctrl.GlobalTextAnimating = false;
+		if (CutSceneBase.NextStep == "MapToMap")
+		{
+			OV_Controller.Controller = true;
+		}
+		if (CutSceneBase.NextStep == "MapToBattle")
+		{
+			Application.LoadLevel("02_Battle");
+		}
+		if (CutSceneBase.NextStep == "BattleToMap")
+		{
+			CutSceneBase.EndCS = false;
+			CutSceneBase.ID_Hold = string.Empty;
+		}
+		CutSceneBase.NextStep = string.Empty;
+	}
 }

@@ -12,10 +12,16 @@ public class Info_BELNELIX_GenericCore : MonoBehaviour
 	{
 		// This must sit under an IN_TextHolder, from which it copies the line count.
 		this.LegnthCount = base.GetComponentInParent<IN_TextHolder>().LegnthCount;
+		base.GetComponent<Typewriter>().Lines = this.CoreLines;
 	}
 
 	private void Update()
 	{
+		this.CurrentSection = base.GetComponent<Typewriter>().LineIndex;
+		if (base.GetComponent<Typewriter>().Finished)
+		{
+			this.Break = true;
+		}
 		if (this.Break)
 		{
 			// The parent holder ends the box and destroys this child too.

@@ -12,9 +12,15 @@ public class TELRIVAN_Tutorial_BELNELIX_GenericCore : MonoBehaviour
     /// </summary>
     void Start () {
         LegnthCount = GetComponentInParent<TELRIVAN_TextHolder>().LegnthCount;
+        GetComponent<Typewriter>().Lines = CoreLines;
     }
 
     void Update () {
+        CurrentSection = GetComponent<Typewriter>().LineIndex;
+        if (GetComponent<Typewriter>().Finished) {
+            Break = true;
+        }
+
         // Input is only forwarded while overworld control is off and TutLock is clear.
         if (!OV_Controller.Controller && !PC_HUD.TutLock) {
             BT_Press();

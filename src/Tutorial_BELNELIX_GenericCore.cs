@@ -12,9 +12,15 @@ public class Tutorial_BELNELIX_GenericCore : MonoBehaviour
     /// </summary>
     void Start () {
         LegnthCount = GetComponentInParent<TU_TextHolder>().LegnthCount;
+        GetComponent<Typewriter>().Lines = CoreLines;
     }
 
     void Update () {
+        CurrentSection = GetComponent<Typewriter>().LineIndex;
+        if (GetComponent<Typewriter>().Finished) {
+            Break = true;
+        }
+
         if (!OV_Controller.Controller && !PC_HUD.TutLock) {
             BT_Press();
         }

@@ -1,0 +1,137 @@
+// Cutscenes, dialogue and tutorials: the cutscene and text-box prefabs that the maps, the battle
+// and the super cutscenes spawn, and the OS_SuperCutscene scene that a new game opens on.
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Player
+{
+    public static partial class Scenes
+    {
+        static partial void CutscenePrefabs(Dictionary<string, GameObject> prefabs)
+        {
+            GameObject cutscene = CutscenePrefab();
+            prefabs["Cutscene"] = cutscene;
+            prefabs["CutsceneSP"] = cutscene;
+            prefabs["OV_CutScene"] = cutscene;
+            prefabs["RegularCutscene"] = cutscene;
+            GameObject tutorial = TutorialPrefab();
+            prefabs["TUGeneric"] = tutorial;
+            prefabs["GenericTutorial"] = tutorial;
+            prefabs["GenericInfo"] = InfoPrefab("GenericInfo");
+            prefabs["GenericInfo_JP"] = InfoPrefab("GenericInfo_JP");
+        }
+
+        /// <summary>A music track as the cutscenes spawn it.</summary>
+        private static GameObject Music(string name)
+        {
+            MusicSwitch music = Prefab<MusicSwitch>(name);
+            music.gameObject.AddComponent<AudioSource>().clip = Sound(name);
+            return music.gameObject;
+        }
+
+        /// <summary>A text box: its core, the label the typewriter types on, advanced by Next_Text.</summary>
+        private static GameObject TextBox<T>(string name) where T : Component
+        {
+            T core = Prefab<T>(name);
+            core.gameObject.AddComponent<UILabel>();
+            core.gameObject.AddComponent<Typewriter>();
+            core.gameObject.AddComponent<AdvanceOnKeypressOrMouseInput>();
+            return core.gameObject;
+        }
+
+        /// <summary>A face or background of the cutscene box: an animated sprite shown on an NGUI sprite.</summary>
+        private static void Face<T>(string name, GameObject box) where T : Component
+        {
+            GameObject face = Engine.Prefab(name, box.transform);
+            face.AddComponent<T>();
+            face.AddComponent<SpriteRenderer>();
+            face.AddComponent<UI2DSprite>();
+            face.AddComponent<Animator>();
+        }
+
+        /// <summary>
+        /// A cutscene: CS_TextHolder reading CutScene.xml for CutSceneBase.CutSceneID, with the
+        /// CutSceneBase that plays it, spawning the box (core, typewriter, faces, backgrounds, cues).
+        /// </summary>
+        public static GameObject CutscenePrefab()
+        {
+            CS_TextHolder holder = Prefab<CS_TextHolder>("Cutscene");
+            holder.gameObject.AddComponent<CutSceneBase>();
+            holder.GameAsset = Data("CutScene.xml");
+            GameObject box = TextBox<Cutscene_BELNELIX_GenericCore>("CS_Generic");
+            GameObject image = Engine.Prefab("CS_Image", box.transform);
+            CS_ImageController images = image.AddComponent<CS_ImageController>();
+            image.AddComponent<Animator>();
+            images.Friendly = Music("MS_Friendly");
+            images.MeetEnemy = Music("MS_Enemy");
+            images.Mayor = Music("MS_Mayor");
+            images.NinjaDragon = Music("MS_NinjaDragon");
+            images.PhoneSound = Sound("Phone");
+            images.HurtSound = Sound("Hurt");
+            Face<PlayerFace>("PlayerFace", box);
+            Face<EnemyFace>("EnemyFace", box);
+            Face<CenterFaces>("CenterFaces", box);
+            Face<Alt_CenterFace>("Alt_CenterFace", box);
+            Face<Super_CenterFaces>("Super_CenterFaces", box);
+            Face<Profile_Base>("Profile", box);
+            Face<CutsceneBG_Blue>("CutsceneBG_Blue", box);
+            Face<CutsceneBG_Red>("CutsceneBG_Red", box);
+            holder.CS_Generic = box;
+            return holder.gameObject;
+        }
+
+        /// <summary>A tutorial box: TELRIVAN_TextHolder reading Tutorial.xml for PC_HUD.TutorialID, top ("U_") or bottom ("D_").</summary>
+        private static GameObject TutorialPrefab()
+        {
+            TELRIVAN_TextHolder holder = Prefab<TELRIVAN_TextHolder>("TutorialText");
+            holder.GameAsset = Data("Tutorial.xml");
+            holder.TELRIVAN_GenericTop = TextBox<TELRIVAN_Tutorial_BELNELIX_GenericCore>("TutorialTop");
+            holder.TELRIVAN_GenericBottum = TextBox<TELRIVAN_Tutorial_BELNELIX_GenericCore>("TutorialBottom");
+            EndThumbGo thumbs = Prefab<EndThumbGo>("ThumbGoEnd");
+            thumbs.Images = Art("ThumbGo", 1);
+            thumbs.GoSound = Sound("Go");
+            holder.ThumbGoEnd = thumbs.gameObject;
+            return holder.gameObject;
+        }
+
+        /// <summary>An information box: IN_TextHolder reading Info.xml for OVPC_HUD.InfoID.</summary>
+        private static GameObject InfoPrefab(string name)
+        {
+            IN_TextHolder holder = Prefab<IN_TextHolder>(name);
+            holder.GameAsset = Data("Info.xml");
+            holder.IN_Generic = TextBox<Info_BELNELIX_GenericCore>("InfoBox");
+            return holder.gameObject;
+        }
+
+        /// <summary>
+        /// The super cutscenes: SuperCutsceneManager starts the steps that SuperCutsceneID names
+        /// (StartGame: the cola step, then the news step, then the SUP_00 cutscene). Each step's clip
+        /// sets its AnimationEnd when it ends.
+        /// </summary>
+        private static void Scene_OS_SuperCutscene(Host host)
+        {
+            Put<PC_Ctrl>("PC_Ctrl");
+            SuperCutsceneManager manager = Put<SuperCutsceneManager>("SuperCutsceneManager");
+            GameObject cutscene = CutscenePrefab();
+            SCS_News_Base news = Prefab<SCS_News_Base>("SCS_News");
+            news.MeetEnemy = Music("MS_Enemy");
+            news.NextStep = cutscene;
+            SCS_Cola_Base cola = Prefab<SCS_Cola_Base>("SCS_Cola");
+            cola.Jingle = Music("Jingle");
+            cola.HitSound = Sound("Hit");
+            cola.NextStep = news.gameObject;
+            SCS_CityHall_Base cityHall = Prefab<SCS_CityHall_Base>("SCS_CityHall");
+            cityHall.NextStep = cutscene;
+            SCS_DD_Base ddBase = Prefab<SCS_DD_Base>("SCS_DD");
+            ddBase.NextStep = cutscene;
+            manager.Super_Cutscene_Cola = cola.gameObject;
+            manager.Super_Cutscene_CityHall = cityHall.gameObject;
+            manager.Super_Cutscene_DD_Base = ddBase.gameObject;
+            manager.RegularCutscene = cutscene;
+            host.ClipEndOnEach<SCS_Cola_Base>("SE_Hit", 1, 1f);
+            host.ClipEndOnEach<SCS_Cola_Base>("AnimationEnd", 1, 3f);
+            host.ClipEndOnEach<SCS_News_Base>("AnimationEnd", 1, 3f);
+            host.ClipEndOnEach<SCS_CityHall_Base>("AnimationEnd", 1, 3f);
+        }
+    }
+}

@@ -1,0 +1,255 @@
+using System.Collections.Generic;
+using Player;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class CutsceneTests
+    {
+        private static Cutscene_BELNELIX_GenericCore Core { get { return Object.FindObjectOfType<Cutscene_BELNELIX_GenericCore>(); } }
+
+        private static string Label<T>() where T : Component
+        {
+            T box = Object.FindObjectOfType<T>();
+            return box == null ? null : box.GetComponent<UILabel>().text;
+        }
+
+        /// <summary>OS_SuperCutscene with nothing to start: a scene with the player's controls.</summary>
+        private static Harness QuietScene()
+        {
+            Harness h = new Harness();
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            SuperCutsceneManager.SuperCutsceneID = "None";
+            h.Host.LoadFirst("OS_SuperCutscene");
+            PC_HUD.Controller = false;
+            PC_HUD.GlobalController = false;
+            PC_HUD.ClearDialog = false;
+            PC_HUD.BattleEndCutsceneTest = false;
+            PC_Ctrl.TutLock = false;
+            PC_HUD.TutLock = false;
+            OV_Controller.Controller = false;
+            return h;
+        }
+
+        /// <summary>Presses confirm until the box's label shows the line.</summary>
+        private static void ConfirmUntil<T>(Harness h, string line) where T : Component
+        {
+            for (int i = 0; i < 20 && Label<T>() != line; i++)
+            {
+                h.Frames(30);
+                if (Label<T>() != line) h.Press(KeyCode.S);
+            }
+            Assert.Equal(line, Label<T>());
+        }
+
+        /// <summary>A map node with a cutscene, as the map puts it up: the base with the collider under it.</summary>
+        private static Node_BELNELIX_EmptyCollider CutsceneNode(string cutscene)
+        {
+            Node_BELNELIX_EmptyBase node = Scenes.Put<Node_BELNELIX_EmptyBase>("Node");
+            node.NodeType = "Stop";
+            node.MyPoint = "2";
+            node.Cutscene = cutscene;
+            Node_BELNELIX_EmptyCollider collider = new GameObject("NodeCollider").AddComponent<Node_BELNELIX_EmptyCollider>();
+            collider.transform.SetParent(node.transform, false);
+            Scenes.Wire(collider, Scenes.SharedPrefabs());
+            return collider;
+        }
+
+        private static void Touch(Harness h, Component node)
+        {
+            GameObject player = new GameObject("OverworldPlayer") { tag = "Ov_Player" };
+            node.SendMessage("OnCollisionEnter2D", new Collision2D(player));
+            h.Frames(1);
+        }
+
+        /// <summary>
+        /// A cutscene started from a map node plays its lines, moves on when confirm is pressed,
+        /// ends on skip and hands the map its control back.
+        /// </summary>
+        [Fact]
+        public void MapNodeCutscenePlaysAdvancesSkipsAndHandsOn()
+        {
+            Harness h = QuietScene();
+            OV_Controller.Current_Point = "1";
+            OV_Controller.Special1 = 0;
+            Node_BELNELIX_EmptyCollider node = CutsceneNode("FRQ_01");
+            h.Frames(2);
+            Touch(h, node);
+            Assert.True(CutSceneBase.CutSceneActive);
+            Assert.False(OV_Controller.Controller);
+            ConfirmUntil<Cutscene_BELNELIX_GenericCore>(h, "FRQ_01, line 1.");
+            ConfirmUntil<Cutscene_BELNELIX_GenericCore>(h, "FRQ_01, line 2.");
+            Assert.Equal(1, CutSceneBase.CurrentSection);
+            h.Press(KeyCode.LeftShift);
+            h.Frames(3);
+            Assert.Null(Core);
+            Assert.False(Harness.Live<CS_TextHolder>());
+            Assert.False(CutSceneBase.CutSceneActive);
+            Assert.True(OV_Controller.Controller);
+            Assert.Equal(string.Empty, CutSceneBase.NextStep);
+        }
+
+        /// <summary>A new game's super cutscene: the cola step, the news step, then SUP_00 with its faces, background and music cues.</summary>
+        [Fact]
+        public void NewGameSuperCutsceneRunsItsStepsAndTheSceneWithFaces()
+        {
+            Harness h = new Harness();
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            SuperCutsceneManager.SuperCutsceneID = "StartGame";
+            PC_HUD.Player = "Lisa";
+            PC_HUD.Controller = false;
+            PC_HUD.BattleEndCutsceneTest = false;
+            h.Host.LoadFirst("OS_SuperCutscene");
+            h.Until(() => Harness.Live<SCS_Cola_Base>(), 3);
+            h.Until(() => Harness.Live<SCS_News_Base>(), 400);
+            h.Until(() => Core != null, 400);
+            Assert.Equal("SUP_00", CutSceneBase.CutSceneID);
+            h.Frames(3);
+            Assert.Equal("Lisa_1", CS_ImageController.CFace);
+            Assert.True(GameObject.Find("MS_Friendly(Clone)") != null);
+            h.Frames(2);
+            Assert.Equal(101, Object.FindObjectOfType<PlayerFace>().GetComponent<Animator>().GetInteger("Animation"));
+            ConfirmUntil<Cutscene_BELNELIX_GenericCore>(h, "SUP_00, line 2.");
+            h.Frames(3);
+            Assert.Equal("Antonio_1", CS_ImageController.CFace);
+            Assert.Equal(1, CutSceneBase.BG_ID);
+            Assert.True(Object.FindObjectOfType<CutsceneBG_Blue>().GetComponent<UI2DSprite>().enabled);
+            Assert.False(Object.FindObjectOfType<CutsceneBG_Red>().GetComponent<UI2DSprite>().enabled);
+            h.Press(KeyCode.S);
+            h.Frames(3);
+            Assert.Null(Core);
+            Assert.False(CutSceneBase.CutSceneActive);
+        }
+
+        /// <summary>A battle tutorial box (PC_HUD's GenericTutorial): the lines of its ID at the top, closed after the last, control given back.</summary>
+        [Fact]
+        public void TutorialBoxShowsItsLinesAndGivesControlBack()
+        {
+            Harness h = QuietScene();
+            PC_HUD.TutorialID = "U_ET_Blind";
+            PC_HUD.EnemyCount = 1;
+            PC_HUD.SceneState = 4;
+            Object.Instantiate(Scenes.SharedPrefabs()["GenericTutorial"], Vector3.zero, Quaternion.identity);
+            h.Frames(3);
+            Assert.True(PC_HUD.TutOut);
+            Assert.Equal("TutorialTop(Clone)", Object.FindObjectOfType<TELRIVAN_Tutorial_BELNELIX_GenericCore>().name);
+            ConfirmUntil<TELRIVAN_Tutorial_BELNELIX_GenericCore>(h, "U_ET_Blind, line 1.");
+            ConfirmUntil<TELRIVAN_Tutorial_BELNELIX_GenericCore>(h, "U_ET_Blind, line 2.");
+            h.Press(KeyCode.S);
+            h.Frames(2);
+            Assert.False(Harness.Live<TELRIVAN_TextHolder>());
+            Assert.False(PC_HUD.TutOut);
+            Assert.True(PC_HUD.Controller);
+            Assert.Equal(5, PC_HUD.SceneState);
+        }
+
+        /// <summary>A map information box (Node_BELNELIX_InfoBase's GenericInfo): the lines of its InfoID, then the map's control back.</summary>
+        [Fact]
+        public void InfoBoxShowsItsLinesAndGivesTheMapControlBack()
+        {
+            Harness h = QuietScene();
+            OVPC_HUD.InfoID = "G_101";
+            OV_Controller.SaveOnEnd = false;
+            OV_Controller.GiveItemOnEnd = false;
+            Object.Instantiate(Scenes.SharedPrefabs()["GenericInfo"], Vector3.zero, Quaternion.identity);
+            h.Frames(2);
+            ConfirmUntil<Info_BELNELIX_GenericCore>(h, "G_101, line 1.");
+            for (int i = 0; i < 4 && Harness.Live<IN_TextHolder>(); i++)
+            {
+                OV_Controller.Controller = false;
+                PC_Ctrl.Next_Text = true;
+                h.Frames(1);
+                PC_Ctrl.Next_Text = false;
+                h.Frames(30);
+            }
+            Assert.False(Harness.Live<IN_TextHolder>());
+            Assert.True(OV_Controller.Controller);
+        }
+
+        /// <summary>RTCS beats: point 9 of the bikers' end starts DD_02 and steps to 10.</summary>
+        [Fact]
+        public void RtcsBeatStartsItsCutsceneOnce()
+        {
+            Harness h = QuietScene();
+            RTCS_Manager manager = Scenes.Put<RTCS_Manager>("RTCS_Manager");
+            Scenes.Wire(manager, Scenes.SharedPrefabs());
+            PC_HUD.RTCS_Setting = "BikersEnd";
+            PC_HUD.RTCS_Point = 9;
+            h.Frames(3);
+            Assert.Equal(10, PC_HUD.RTCS_Point);
+            Assert.Single(Object.FindObjectsOfType<CS_TextHolder>());
+            Assert.Equal("DD_02", CutSceneBase.CutSceneID);
+            ConfirmUntil<Cutscene_BELNELIX_GenericCore>(h, "DD_02, line 1.");
+        }
+
+        // Rules the jobs rest on.
+
+        /// <summary>A skip pressed before a cutscene's text is up does not end the scene when it comes.</summary>
+        [Fact]
+        public void SkipAskedBeforeTheSceneShowsIsDropped()
+        {
+            Harness h = QuietScene();
+            CutSceneBase.Skip = 3;
+            CutSceneBase.CutSceneID = "DD_11";
+            CutSceneBase.CutSceneActive = true;
+            Object.Instantiate(Scenes.SharedPrefabs()["Cutscene"], Vector3.zero, Quaternion.identity);
+            h.Frames(40);
+            Assert.NotNull(Core);
+            Assert.True(CutSceneBase.CutSceneActive);
+            Assert.True(CutSceneBase.CanSkip);
+        }
+
+        /// <summary>A battle node's start cutscene hands on to the battle when it ends.</summary>
+        [Fact]
+        public void MapToBattleLoadsTheBattleAtTheEnd()
+        {
+            Harness h = QuietScene();
+            CutSceneBase.CutSceneID = "FRQ_02";
+            CutSceneBase.NextStep = "MapToBattle";
+            CutSceneBase.CutSceneActive = true;
+            Object.Instantiate(Scenes.SharedPrefabs()["OV_CutScene"], Vector3.zero, Quaternion.identity);
+            h.Until(() => Core != null, 10);
+            ConfirmUntil<Cutscene_BELNELIX_GenericCore>(h, "FRQ_02, line 2.");
+            h.Press(KeyCode.S);
+            h.Until(() => Harness.Scene == "02_Battle", 10);
+            Assert.False(CutSceneBase.CutSceneActive);
+        }
+
+        /// <summary>After the cutscene that closes a battle, EndCS is down so BT_Spawn goes back to the map and plays it no more.</summary>
+        [Fact]
+        public void BattleToMapLetsTheBattleGoBackToTheMap()
+        {
+            Harness h = QuietScene();
+            CutSceneBase.EndCS = true;
+            CutSceneBase.ID_Hold = "GRP_02";
+            CutSceneBase.CutSceneID = CutSceneBase.ID_Hold;
+            CutSceneBase.NextStep = "BattleToMap";
+            CutSceneBase.CutSceneActive = true;
+            PC_HUD.BattleEndCutsceneTest = true;
+            Object.Instantiate(Scenes.SharedPrefabs()["Cutscene"], Vector3.zero, Quaternion.identity);
+            h.Until(() => Core != null, 10);
+            h.Press(KeyCode.LeftShift);
+            h.Frames(2);
+            Assert.False(CutSceneBase.CutSceneActive);
+            Assert.False(CutSceneBase.EndCS);
+            Assert.Equal(string.Empty, CutSceneBase.ID_Hold);
+            Assert.False(Harness.Live<CS_TextHolder>());
+        }
+
+        /// <summary>A cutscene ID with no lines in the data ends at once and still hands on.</summary>
+        [Fact]
+        public void CutsceneWithNoLinesEndsAtOnce()
+        {
+            Harness h = QuietScene();
+            CutSceneBase.CutSceneID = "NoSuchScene";
+            CutSceneBase.NextStep = "MapToMap";
+            CutSceneBase.CutSceneActive = true;
+            Object.Instantiate(Scenes.SharedPrefabs()["Cutscene"], Vector3.zero, Quaternion.identity);
+            h.Frames(5);
+            Assert.False(Harness.Live<CS_TextHolder>());
+            Assert.False(CutSceneBase.CutSceneActive);
+            Assert.True(OV_Controller.Controller);
+        }
+    }
+}
