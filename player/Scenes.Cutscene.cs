@@ -103,6 +103,39 @@ namespace Player
             return holder.gameObject;
         }
 
+        /// <summary>A scripted fighter of the story beats and the tutorial: animated, moved by its velocity.</summary>
+        private static GameObject Fighter<T>(string name) where T : Component
+        {
+            T fighter = Prefab<T>(name);
+            fighter.gameObject.AddComponent<Animator>();
+            fighter.gameObject.AddComponent<Rigidbody2D>();
+            fighter.gameObject.AddComponent<SpriteRenderer>();
+            return fighter.gameObject;
+        }
+
+        /// <summary>
+        /// The battle scene's tutorial (TutorialBase: its dialogue boxes, cutscenes and the Yang
+        /// helpers) and story beats (RTCS_Manager: its cutscene and scripted fighters). Both act only
+        /// when PC_HUD names their scene or beat.
+        /// </summary>
+        static partial void BattleTutorial(Host host)
+        {
+            Dictionary<string, GameObject> prefabs = SharedPrefabs();
+            TutorialBase tutorial = Put<TutorialBase>("TutorialBase");
+            tutorial.Yang = Fighter<TutorialYang>("TutorialYang");
+            tutorial.Yang2 = tutorial.Yang;
+            tutorial.DemoPause = Prefab<DemoPauseScreen>("DemoPause").gameObject;
+            tutorial.DemoPause2 = tutorial.DemoPause;
+            Wire(tutorial, prefabs);
+            RTCS_Manager beats = Put<RTCS_Manager>("RTCS_Manager");
+            beats.CS_PartyGroup = Fighter<CutscenePlayers>("CS_PartyGroup");
+            beats.CS_Moneybags = Fighter<CutsceneMayor>("CS_Moneybags");
+            beats.CS_Reznor = Fighter<CutsceneReznor>("CS_Reznor");
+            beats.CS_Hayabusa = Fighter<CutsceneHayabusa>("CS_Hayabusa");
+            beats.CS_BrickBike = Fighter<CutsceneBrickBike>("CS_BrickBike");
+            Wire(beats, prefabs);
+        }
+
         /// <summary>
         /// The super cutscenes: SuperCutsceneManager starts the steps that SuperCutsceneID names
         /// (StartGame: the cola step, then the news step, then the SUP_00 cutscene). Each step's clip

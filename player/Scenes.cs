@@ -69,6 +69,9 @@ namespace Player
         /// <summary>The battle HUD's own objects, put up at the end of the battle scene.</summary>
         static partial void BattleHud(Host host);
 
+        /// <summary>The battle scene's tutorial and story-beat objects (TutorialBase, RTCS_Manager), put up with the battle scene.</summary>
+        static partial void BattleTutorial(Host host);
+
         /// <summary>Sets each empty GameObject field of the component that a shared prefab is named for.</summary>
         public static void Wire(Component target, Dictionary<string, GameObject> prefabs)
         {

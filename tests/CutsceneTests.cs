@@ -5,8 +5,14 @@ using Xunit;
 
 namespace Tests
 {
-    public class CutsceneTests
+    public class CutsceneTests : System.IDisposable
     {
+        /// <summary>No script threw while a test ran.</summary>
+        public void Dispose()
+        {
+            Assert.Empty(Engine.Errors);
+        }
+
         private static Cutscene_BELNELIX_GenericCore Core { get { return Object.FindObjectOfType<Cutscene_BELNELIX_GenericCore>(); } }
 
         private static string Label<T>() where T : Component
@@ -167,18 +173,73 @@ namespace Tests
             Assert.True(OV_Controller.Controller);
         }
 
-        /// <summary>RTCS beats: point 9 of the bikers' end starts DD_02 and steps to 10.</summary>
+        /// <summary>The battle scene's tutorial and story-beat objects, as the battle scene puts them up.</summary>
+        private static void BattleTutorialObjects(Harness h)
+        {
+            typeof(Scenes).GetMethod("BattleTutorial", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { h.Host });
+        }
+
+        /// <summary>
+        /// The battle tutorial: its first box (U_100) closes on confirm and moves the tutorial on;
+        /// once the player has walked, the next box (U_101) comes and locks the text until the mark
+        /// is reached, which clears it for the third (U_102).
+        /// </summary>
         [Fact]
-        public void RtcsBeatStartsItsCutsceneOnce()
+        public void BattleTutorialShowsItsBoxesStepByStep()
         {
             Harness h = QuietScene();
-            RTCS_Manager manager = Scenes.Put<RTCS_Manager>("RTCS_Manager");
-            Scenes.Wire(manager, Scenes.SharedPrefabs());
+            PC_HUD.SceneId = "Tutorial1";
+            PC_HUD.SceneState = 0;
+            PC_HUD.PlayerMoving = false;
+            PC_HUD.PlayerPosition = new Vector2(-200f, -62f);
+            BattleTutorialObjects(h);
+            h.Frames(3);
+            Assert.Equal(-5, PC_HUD.SceneState);
+            ConfirmUntil<TELRIVAN_Tutorial_BELNELIX_GenericCore>(h, "U_100, line 2.");
+            h.Press(KeyCode.S);
+            h.Frames(2);
+            Assert.Equal(-4, PC_HUD.SceneState);
+            Assert.False(Harness.Live<TELRIVAN_TextHolder>());
+            PC_HUD.PlayerMoving = true;
+            h.Frames(62);
+            Assert.Equal(3, PC_HUD.SceneState);
+            Assert.True(PC_HUD.TutLock);
+            h.Frames(40);
+            h.Press(KeyCode.S);
+            h.Frames(40);
+            Assert.Equal("U_101, line 1.", Label<TELRIVAN_Tutorial_BELNELIX_GenericCore>());
+            PC_HUD.PlayerPosition = new Vector2(0f, -60f);
+            PC_HUD.PlayerFlip = false;
+            h.Frames(40);
+            Assert.Equal(6, PC_HUD.SceneState);
+            Assert.Equal("U_102, line 1.", Label<TELRIVAN_Tutorial_BELNELIX_GenericCore>());
+        }
+
+        /// <summary>RTCS beats: the bikers' end starts DD_01 with the party walking in once the player passes x 300, and DD_02 at point 9.</summary>
+        [Fact]
+        public void RtcsBeatsStartTheirCutscenesOnce()
+        {
+            Harness h = QuietScene();
+            PC_HUD.SceneId = string.Empty;
             PC_HUD.RTCS_Setting = "BikersEnd";
+            PC_HUD.RTCS_Point = 0;
+            PC_HUD.EnemyCount = 0;
+            PC_HUD.PlayerX = 0f;
+            BattleTutorialObjects(h);
+            h.Frames(3);
+            Assert.Equal(1, PC_HUD.RTCS_Point);
+            PC_HUD.PlayerX = 301f;
+            h.Frames(3);
+            Assert.Equal(2, PC_HUD.RTCS_Point);
+            Assert.True(Harness.Live<CutscenePlayers>());
+            Assert.Single(Object.FindObjectsOfType<CS_TextHolder>());
+            ConfirmUntil<Cutscene_BELNELIX_GenericCore>(h, "DD_01, line 1.");
+            h.Press(KeyCode.LeftShift);
+            h.Frames(3);
+            Assert.False(Harness.Live<CS_TextHolder>());
             PC_HUD.RTCS_Point = 9;
             h.Frames(3);
             Assert.Equal(10, PC_HUD.RTCS_Point);
-            Assert.Single(Object.FindObjectsOfType<CS_TextHolder>());
             Assert.Equal("DD_02", CutSceneBase.CutSceneID);
             ConfirmUntil<Cutscene_BELNELIX_GenericCore>(h, "DD_02, line 1.");
         }
