@@ -19,6 +19,30 @@ namespace Player
             prefabs["GenericTutorial"] = tutorial;
             prefabs["GenericInfo"] = InfoPrefab("GenericInfo");
             prefabs["GenericInfo_JP"] = InfoPrefab("GenericInfo_JP");
+            MapTextBoxes(prefabs);
+        }
+
+        /// <summary>
+        /// The map's guide, item and item-tutorial boxes: a box base that counts confirm presses in
+        /// OV_TutorialBase.GenericTextState up to its cap, and the text that shows the line for it.
+        /// </summary>
+        private static void MapTextBoxes(Dictionary<string, GameObject> prefabs)
+        {
+            TELRIVAN_OV_Tut_Base angel = Prefab<TELRIVAN_OV_Tut_Base>("AngelBox");
+            angel.gameObject.AddComponent<TMPro.TextMeshProUGUI>();
+            angel.gameObject.AddComponent<TELRIVAN_IN_Tut>();
+            OV_TutorialBase item = Prefab<OV_TutorialBase>("ItemBox");
+            item.gameObject.AddComponent<UILabel>();
+            item.gameObject.AddComponent<OV_ItemText>();
+            TELRIVAN_OV_Tut_Base tutorial = Prefab<TELRIVAN_OV_Tut_Base>("TutorialBox");
+            tutorial.gameObject.AddComponent<TMPro.TextMeshProUGUI>();
+            TELRIVAN_OV_Tut prompt = tutorial.gameObject.AddComponent<TELRIVAN_OV_Tut>();
+            prompt.Images = Art("ItemTutorial", 4);
+            prefabs["AngelBox"] = angel.gameObject;
+            prefabs["ItemBox"] = item.gameObject;
+            prefabs["TutorialBox"] = tutorial.gameObject;
+            foreach (Component box in new Component[] { angel, item, tutorial, prompt })
+                Wire(box, prefabs);
         }
 
         /// <summary>A music track as the cutscenes spawn it.</summary>

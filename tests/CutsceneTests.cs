@@ -173,6 +173,41 @@ namespace Tests
             Assert.True(OV_Controller.Controller);
         }
 
+        /// <summary>The map's switch tutorial: the node opens the guide's box, each confirm shows its next line, the last sends the guide on.</summary>
+        [Fact]
+        public void MapGuideBoxTalksLineByLineThenSendsTheGuideOn()
+        {
+            Harness h = QuietScene();
+            OV_Controller.Current_Point = "1";
+            OV_Controller.Move_Angel = 0;
+            Game_State.SwitchPC = 0;
+            OV_Menu_Tutorial.TutState = string.Empty;
+            TELRIVAN_OV_Tut_Base.TutSwitches = 0;
+            TELRIVAN_OV_Tut_Base.StopText = false;
+            Node_BELNELIX_EmptyCollider node = CutsceneNode("OV_CS_Tutorial2");
+            h.Frames(2);
+            Touch(h, node);
+            h.Frames(1);
+            TMPro.TextMeshProUGUI text = Object.FindObjectOfType<TELRIVAN_IN_Tut>().GetComponent<TMPro.TextMeshProUGUI>();
+            Assert.Equal("Hey!", text.text);
+            HashSet<string> shown = new HashSet<string> { text.text };
+            for (int i = 0; i < 4; i++)
+            {
+                h.Press(KeyCode.S);
+                shown.Add(text.text);
+            }
+            // The switch step holds the text until the player has switched heroes three times.
+            Assert.Equal(4, shown.Count);
+            Assert.Equal(3, OV_TutorialBase.GenericTextState);
+            TELRIVAN_OV_Tut_Base.TutSwitches = 3;
+            h.Frames(2);
+            Assert.Equal("Looks like you've got the hang of it!", text.text);
+            h.Press(KeyCode.S);
+            h.Frames(1);
+            Assert.False(Harness.Live<TELRIVAN_OV_Tut_Base>());
+            Assert.Equal(1, OV_Controller.Move_Angel);
+        }
+
         /// <summary>The battle scene's tutorial and story-beat objects, as the battle scene puts them up.</summary>
         private static void BattleTutorialObjects(Harness h)
         {
