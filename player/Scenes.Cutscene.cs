@@ -20,6 +20,50 @@ namespace Player
             prefabs["GenericInfo"] = InfoPrefab("GenericInfo");
             prefabs["GenericInfo_JP"] = InfoPrefab("GenericInfo_JP");
             MapTextBoxes(prefabs);
+            TutorialArena(prefabs);
+        }
+
+        /// <summary>
+        /// The training arena's parts that the battle spawner places: the sparring partner John with
+        /// his status icons and hurt box, and the boxing bags with their hurt box and break effect.
+        /// Their damage, status and drop prefabs are the battle's own, by field name.
+        /// </summary>
+        private static void TutorialArena(Dictionary<string, GameObject> prefabs)
+        {
+            GameObject john = Fighter<TutorialJohn_Obj>("TJohn");
+            TutorialJohn_Obj johnObj = john.GetComponent<TutorialJohn_Obj>();
+            johnObj.FallBackSound = Sound("FallBack");
+            johnObj.FallDownSound = Sound("FallDown");
+            johnObj.RegHit = Sound("RegHit");
+            Engine.Prefab("Icon1", john.transform).AddComponent<Icon1>();
+            Engine.Prefab("Icon2", john.transform).AddComponent<Icon2>();
+            Engine.Prefab("Icon3", john.transform).AddComponent<Icon3>();
+            Engine.Prefab("Icon4", john.transform).AddComponent<Icon4>();
+            TutorialJohnHurtBox johnHurt = Engine.Prefab("JohnHurtBox", john.transform).AddComponent<TutorialJohnHurtBox>();
+            johnHurt.RegHit = Sound("RegHit");
+            johnHurt.HeavyKick = Sound("HeavyKick");
+            johnHurt.HeavyPunch = Sound("HeavyPunch");
+            johnHurt.NormalKick = Sound("NormalKick");
+            johnHurt.PunchWindUp = Sound("PunchWindUp");
+            Wire(johnObj, prefabs);
+            Wire(johnHurt, prefabs);
+            prefabs["TJohn"] = john;
+            foreach (string name in new[] { "BoxingBag", "NuBoxingBag" })
+            {
+                BoxingBagObj bag = Prefab<BoxingBagObj>(name);
+                bag.gameObject.AddComponent<Animator>();
+                bag.HitSound = Sound("BagHit");
+                bag.FallSound = Sound("BagFall");
+                BoxingBagHurtBox bagHurt = Engine.Prefab("BagHurtBox", bag.transform).AddComponent<BoxingBagHurtBox>();
+                bagHurt.RegHit = Sound("RegHit");
+                GameObject fx = Engine.Prefab("BagBreakFX", bag.transform);
+                fx.AddComponent<BoxingBagBreakFX>();
+                fx.AddComponent<Animator>();
+                fx.AddComponent<SpriteRenderer>();
+                Wire(bag, prefabs);
+                Wire(bagHurt, prefabs);
+                prefabs[name] = bag.gameObject;
+            }
         }
 
         /// <summary>
