@@ -28,8 +28,6 @@ namespace Tests
         {
             PC_Ctrl.CurrentPlatform = "CT_PCK_2"; // as ConsoleCheck sets it at boot
             Harness h = new Harness();
-            // The layout ConsoleCheck chooses at boot.
-            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
             h.Host.LoadFirst("04_Intro");
             h.Until(() => Harness.Live<Start_Screen>(), 200, KeyCode.S);
             h.Frames(6);
