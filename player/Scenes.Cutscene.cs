@@ -192,8 +192,6 @@ namespace Player
             TutorialBase tutorial = Put<TutorialBase>("TutorialBase");
             tutorial.Yang = Fighter<TutorialYang>("TutorialYang");
             tutorial.Yang2 = tutorial.Yang;
-            tutorial.DemoPause = Prefab<DemoPauseScreen>("DemoPause").gameObject;
-            tutorial.DemoPause2 = tutorial.DemoPause;
             Wire(tutorial, prefabs);
             RTCS_Manager beats = Put<RTCS_Manager>("RTCS_Manager");
             beats.CS_PartyGroup = Fighter<CutscenePlayers>("CS_PartyGroup");
