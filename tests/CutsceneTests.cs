@@ -150,25 +150,32 @@ namespace Tests
             Assert.Equal(5, PC_HUD.SceneState);
         }
 
-        /// <summary>A map information box (Node_BELNELIX_InfoBase's GenericInfo): the lines of its InfoID, then the map's control back.</summary>
+        /// <summary>A map guide's information box: confirm by the guide opens it with the lines of its ID, confirm moves them on, the map gets its control back.</summary>
         [Fact]
         public void InfoBoxShowsItsLinesAndGivesTheMapControlBack()
         {
             Harness h = QuietScene();
-            OVPC_HUD.InfoID = "G_101";
+            Game_State.CurrentLanguage = "ENG";
+            OV_Controller.Current_Area = 0;
+            OV_Controller.Current_Point = "3";
+            OV_Controller.Controller = true;
+            OV_Controller.Moving = false;
+            OV_Controller.Angel1 = 4;
             OV_Controller.SaveOnEnd = false;
             OV_Controller.GiveItemOnEnd = false;
-            Object.Instantiate(Scenes.SharedPrefabs()["GenericInfo"], Vector3.zero, Quaternion.identity);
+            Node_BELNELIX_InfoBase guide = Scenes.Put<Node_BELNELIX_InfoBase>("Guide");
+            guide.Speaker = "Angel";
+            guide.MyPoint = "3";
+            guide.MyInfoID = "1";
+            Scenes.Wire(guide, Scenes.SharedPrefabs());
             h.Frames(2);
+            h.Press(KeyCode.S);
+            Assert.False(OV_Controller.Controller);
+            Assert.Equal(5, OV_Controller.Angel1);
             ConfirmUntil<Info_BELNELIX_GenericCore>(h, "G_101, line 1.");
-            for (int i = 0; i < 4 && Harness.Live<IN_TextHolder>(); i++)
-            {
-                OV_Controller.Controller = false;
-                PC_Ctrl.Next_Text = true;
-                h.Frames(1);
-                PC_Ctrl.Next_Text = false;
-                h.Frames(30);
-            }
+            ConfirmUntil<Info_BELNELIX_GenericCore>(h, "G_101, line 2.");
+            h.Press(KeyCode.S);
+            h.Frames(2);
             Assert.False(Harness.Live<IN_TextHolder>());
             Assert.True(OV_Controller.Controller);
         }
