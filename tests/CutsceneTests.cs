@@ -118,6 +118,7 @@ namespace Tests
             Assert.Equal(101, Object.FindObjectOfType<PlayerFace>().GetComponent<Animator>().GetInteger("Animation"));
             ConfirmUntil<Cutscene_BELNELIX_GenericCore>(h, "SUP_00, line 2.");
             h.Frames(3);
+            Assert.Equal(102, Object.FindObjectOfType<Profile_Base>().GetComponent<Animator>().GetInteger("Animation"));
             Assert.Equal("Antonio_1", CS_ImageController.CFace);
             Assert.Equal(1, CutSceneBase.BG_ID);
             Assert.True(Object.FindObjectOfType<CutsceneBG_Blue>().GetComponent<UI2DSprite>().enabled);
@@ -128,13 +129,14 @@ namespace Tests
             Assert.False(CutSceneBase.CutSceneActive);
         }
 
-        /// <summary>A battle tutorial box (PC_HUD's GenericTutorial): the lines of its ID at the top, closed after the last, control given back.</summary>
+        /// <summary>A battle tutorial box (PC_HUD's GenericTutorial) closed with no enemy left: control comes back with the prompt to go on.</summary>
         [Fact]
         public void TutorialBoxShowsItsLinesAndGivesControlBack()
         {
             Harness h = QuietScene();
             PC_HUD.TutorialID = "U_ET_Blind";
-            PC_HUD.EnemyCount = 1;
+            PC_HUD.EnemyCount = 0;
+            PC_HUD.SceneId = string.Empty;
             PC_HUD.SceneState = 4;
             Object.Instantiate(Scenes.SharedPrefabs()["GenericTutorial"], Vector3.zero, Quaternion.identity);
             h.Frames(3);
@@ -148,6 +150,7 @@ namespace Tests
             Assert.False(PC_HUD.TutOut);
             Assert.True(PC_HUD.Controller);
             Assert.Equal(5, PC_HUD.SceneState);
+            Assert.True(Harness.Live<EndThumbGo>());
         }
 
         /// <summary>A map guide's information box: confirm by the guide opens it with the lines of its ID, confirm moves them on, the map gets its control back.</summary>
