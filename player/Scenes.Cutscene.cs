@@ -203,11 +203,11 @@ namespace Player
         }
 
         /// <summary>
-        /// The super cutscenes: SuperCutsceneManager starts the steps that SuperCutsceneID names
-        /// (StartGame: the cola step, then the news step, then the SUP_00 cutscene). Each step's clip
-        /// sets its AnimationEnd when it ends.
+        /// The cutscene scene's (OS_SuperCutscene) objects: SuperCutsceneManager starts the steps
+        /// that SuperCutsceneID names (StartGame: the cola step, then the news step, then the SUP_00
+        /// cutscene). Each step's clip sets its AnimationEnd when it ends.
         /// </summary>
-        private static void Scene_OS_SuperCutscene(Host host)
+        private static void SuperCutscenes(Host host)
         {
             Put<PC_Ctrl>("PC_Ctrl");
             SuperCutsceneManager manager = Put<SuperCutsceneManager>("SuperCutsceneManager");
@@ -227,6 +227,7 @@ namespace Player
             manager.Super_Cutscene_CityHall = cityHall.gameObject;
             manager.Super_Cutscene_DD_Base = ddBase.gameObject;
             manager.RegularCutscene = cutscene;
+            Wire(manager, SharedPrefabs());
             host.ClipEndOnEach<SCS_Cola_Base>("SE_Hit", 1, 1f);
             host.ClipEndOnEach<SCS_Cola_Base>("AnimationEnd", 1, 3f);
             host.ClipEndOnEach<SCS_News_Base>("AnimationEnd", 1, 3f);

@@ -48,6 +48,7 @@ namespace Player
         private static void Scene_OS_SuperCutscene(Host host)
         {
             Put<CS_LoadScreen>("CS_LoadScreen").Images = Art("CS_LoadScreen", 1);
+            SuperCutscenes(host);
         }
 
         private static void Scene_01_SaveDataLoader(Host host)
