@@ -129,6 +129,8 @@ namespace Player
             episodes.MapLoaderObject = loader.gameObject;
             options.StartScreen = title.gameObject;
             options.MapLoaderObject = loader.gameObject;
+            EpisodeLabels(episodes);
+            OptionsMenu(options.transform, loader.gameObject);
         }
     }
 }

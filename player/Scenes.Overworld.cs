@@ -1,0 +1,250 @@
+// The map scenes (03A_OverworldTut, 03B_OverworldDemo, 04_OverWorld .. 08_OverWorld5): the controller
+// with the prefabs it instantiates (spawner, HUD, camera, player, pause menu, text boxes, map loader),
+// PC_Ctrl, and the map's nodes: each a Node_BELNELIX_PropertyHolder with its Node_BELNELIX_NodeSpawner,
+// and the node prefabs with the children their scripts look up by parent. The physics engine's part,
+// contacts between the walking player and a node's collider, is MapContacts.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Holder = Node_BELNELIX_PropertyHolder;
+
+namespace Player
+{
+    public static partial class Scenes
+    {
+        /// <summary>One node of a map as the designer placed it.</summary>
+        public sealed class MapNode
+        {
+            public Holder.NodeTypes Type;
+            public string ID;
+            public Vector2 At;
+            public bool Left, Right, Up, Down;
+            public Action<Holder> Set;
+            public MapNode(Holder.NodeTypes type, string id, float x, float y, bool left, bool right, bool up, bool down, Action<Holder> set = null)
+            { Type = type; ID = id; At = new Vector2(x, y); Left = left; Right = right; Up = up; Down = down; Set = set; }
+        }
+
+        /// <summary>
+        /// The map's route: nodes sit 10 units below the line the player walks (the node scripts
+        /// put the player at the node's y + 10). Along the first map's row from the entry point
+        /// (152, -158): a stop, an item, a talker, a save truck and a battle.
+        /// </summary>
+        public static List<MapNode> Route(float x, float y)
+        {
+            float ny = y - 10f;
+            return new List<MapNode>
+            {
+                new MapNode(Holder.NodeTypes.Empty, "1", x + 48, ny, true, true, false, false),
+                new MapNode(Holder.NodeTypes.Item, "2", x + 96, ny, true, true, false, false, h =>
+                    { h.ItemID = "3"; h.OV_IT_Type = Holder.Item.Apple; h.valForC = 2; h.Placement = Holder.Orientation.Up; }),
+                new MapNode(Holder.NodeTypes.Info, "3", x + 144, ny, true, true, false, false, h =>
+                    { h.InfoID = "2"; h.Speaker = Holder.Speakers.Angel1; h.Shifts = Holder.DialogTypes.Single; h.Shift1 = "G_Tut"; }),
+                new MapNode(Holder.NodeTypes.Save, "4", x + 192, ny, true, true, false, false, h => { h.SaveID = "3"; }),
+                new MapNode(Holder.NodeTypes.Battle, "5", x + 240, ny + 2, true, true, false, false, h =>
+                    { h.BattleID = "3"; h.OV_Enemy = Holder.Enemies.CT_Punk; h.BT_Type = Holder.BattleTypes.Single; h.SS_Enemy1 = Holder.Enemies.CT_Punk; }),
+            };
+        }
+
+        private static void Scene_03A_OverworldTut(Host host) { Map(host, Route(152f, -158f)); }
+        private static void Scene_03B_OverworldDemo(Host host) { Map(host, Route(296f, -704f)); }
+        private static void Scene_04_OverWorld(Host host) { Map(host, Route(312f, -384f)); }
+        private static void Scene_05_OverWorld2(Host host) { Map(host, Route(296f, -704f)); }
+        private static void Scene_06_OverWorld3(Host host) { Map(host, Route(-16f, -494f)); }
+        private static void Scene_07_OverWorld4(Host host) { Map(host, Route(-50f, -302f)); }
+        private static void Scene_08_OverWorld5(Host host) { Map(host, Route(-50f, -302f)); }
+
+        private static void Map(Host host, List<MapNode> route)
+        {
+            Put<PC_Ctrl>("PC_Ctrl");
+            Put<MapContacts>("Physics2D");
+            OV_Controller controller = Put<OV_Controller>("OV_Controller");
+            MapPrefabs(controller);
+            NodePrefabs(out GameObject battle, out GameObject empty, out GameObject item, out GameObject info, out GameObject truck, controller);
+            foreach (MapNode n in route)
+            {
+                GameObject node = new GameObject("Node_" + n.ID);
+                node.transform.position = n.At;
+                Node_BELNELIX_NodeSpawner spawner = node.AddComponent<Node_BELNELIX_NodeSpawner>();
+                spawner.Node_BELNELIX_BattleBase = battle;
+                spawner.Node_BELNELIX_EmptyBase = empty;
+                spawner.Node_BELNELIX_ItemBase = item;
+                spawner.Node_BELNELIX_InfoBase = info;
+                spawner.Node_BELNELIX_TruckBase = truck;
+                // Inspector strings arrive empty, never null. The holder hands its values to the
+                // spawner in Awake, which the scene load runs after the whole scene is up.
+                Holder h = node.AddComponent<Holder>();
+                foreach (var f in typeof(Holder).GetFields())
+                    if (f.FieldType == typeof(string)) f.SetValue(h, string.Empty);
+                h.NodeType = n.Type;
+                h.NodeID = n.ID;
+                h.LeftLock = n.Left; h.RightLock = n.Right; h.UpLock = n.Up; h.DownLock = n.Down;
+                n.Set?.Invoke(h);
+            }
+        }
+
+        private static void MapPrefabs(OV_Controller c)
+        {
+            OV_Spawner spawner = Prefab<OV_Spawner>("OV_Spawner");
+            LoadScreen load = Prefab<LoadScreen>("LoadScreen");
+            load.Images = Art("LoadScreen", 1);
+            spawner.Loader = load.gameObject;
+            c.Spawner = spawner.gameObject;
+
+            GameObject player = Engine.Prefab("OverworldPlayer");
+            player.tag = "Ov_Player";
+            player.AddComponent<OverworldPlayer_Obj>();
+            player.AddComponent<Animator>();
+            player.AddComponent<Rigidbody2D>();
+            player.AddComponent<BoxCollider2D>().size = new Vector2(8, 8);
+            player.GetComponent<BoxCollider2D>().offset = new Vector2(0, -10);
+            // The battle nodes stop on the player's second collider, tagged Ov_Stop.
+            GameObject stop = Engine.Prefab("Stop", player.transform);
+            stop.tag = "Ov_Stop";
+            stop.AddComponent<BoxCollider2D>().size = new Vector2(8, 8);
+            stop.GetComponent<BoxCollider2D>().offset = new Vector2(0, -10);
+            c.Player = player;
+
+            GameObject cam = Engine.Prefab("OV_Camera");
+            cam.tag = "MainCamera";
+            cam.AddComponent<Camera>();
+            cam.AddComponent<CameraController>();
+            c.OV_Cam = cam;
+
+            GameObject hud = Engine.Prefab("OV_Hud");
+            hud.AddComponent<UI2DSprite>();
+            hud.AddComponent<OV_HudBase>();
+            Engine.Prefab("HP", hud.transform).AddComponent<UILabel>().gameObject.AddComponent<OVPC_HUD>().Images = Art("Portrait", 3);
+            Engine.Prefab("HPCap", hud.transform).AddComponent<UILabel>().gameObject.AddComponent<OVPC_HUD2>();
+            Engine.Prefab("HPText", hud.transform).AddComponent<UILabel>().gameObject.AddComponent<OVPC_HUD3>();
+            c.OV_Hud = hud;
+
+            c.ItemBox = TextBox<OV_ItemText>("ItemBox");
+            // The save box holds control while it shows and closes, as a text box, on confirm.
+            SaveBox save = Prefab<SaveBox>("SaveBox");
+            save.gameObject.AddComponent<OV_TutorialBase>();
+            Engine.Prefab("Text", save.transform).AddComponent<UILabel>().text = "Saved.";
+            c.SaveBox = save.gameObject;
+            c.SavingBox = Prefab<NowSavingObj>("NowSaving").gameObject;
+            TitlePrefabs(out Start_Screen title, out MapLoaderObj loader);
+            c.MapLoaderObject = loader.gameObject;
+            c.Save = Sound("Save");
+        }
+
+        /// <summary>A text box: the box's script with its label's script on a child.</summary>
+        private static GameObject TextBox<T>(string name) where T : Component
+        {
+            OV_TutorialBase box = Prefab<OV_TutorialBase>(name);
+            Engine.Prefab("Text", box.transform).AddComponent<UILabel>().gameObject.AddComponent<T>();
+            return box.gameObject;
+        }
+
+        private static void NodePrefabs(out GameObject battle, out GameObject empty, out GameObject item, out GameObject info, out GameObject truck, OV_Controller c)
+        {
+            Node_BELNELIX_EmptyBase e = Prefab<Node_BELNELIX_EmptyBase>("Node_BELNELIX_EmptyBase");
+            Collider<Node_BELNELIX_EmptyCollider>(e.transform);
+            empty = e.gameObject;
+
+            Node_BELNELIX_ItemBase i = Prefab<Node_BELNELIX_ItemBase>("Node_BELNELIX_ItemBase");
+            Collider<Node_BELNELIX_ItemCollider>(i.transform);
+            Engine.Prefab("Anim", i.transform).AddComponent<Animator>().gameObject.AddComponent<Node_BELNELIX_ItemAnim>();
+            i.ItemBox = c.ItemBox;
+            i.Open = Sound("Open");
+            i.Node_BELNELIX_EmptyBase = empty;
+            item = i.gameObject;
+
+            Node_BELNELIX_InfoBase f = Prefab<Node_BELNELIX_InfoBase>("Node_BELNELIX_InfoBase");
+            Collider<Node_BELNELIX_InfoCollider>(f.transform);
+            Engine.Prefab("Anim", f.transform).AddComponent<Animator>().gameObject.AddComponent<Node_BELNELIX_InfoAnim>();
+            info = f.gameObject;
+
+            Node_BELNELIX_TruckBase t = Prefab<Node_BELNELIX_TruckBase>("Node_BELNELIX_TruckBase");
+            Collider<Node_BELNELIX_TruckCollider>(t.transform).SavingBox = c.SavingBox;
+            Engine.Prefab("Anim", t.transform).AddComponent<Animator>().gameObject.AddComponent<Node_BELNELIX_TruckAnim>();
+            truck = t.gameObject;
+
+            Node_BELNELIX_BattleBase b = Prefab<Node_BELNELIX_BattleBase>("Node_BELNELIX_BattleBase");
+            b.gameObject.AddComponent<Animator>();
+            Node_BELNELIX_BattleSpawner bs = Collider<Node_BELNELIX_BattleSpawner>(b.transform);
+            BattleTransition transition = Prefab<BattleTransition>("BattleTransition");
+            transition.Images = Art("BattleTransition", 1);
+            bs.Loader = transition.gameObject;
+            bs.FightStart = Sound("FightStart");
+            battle = b.gameObject;
+        }
+
+        private static T Collider<T>(Transform node) where T : Component
+        {
+            GameObject col = Engine.Prefab("Collider", node);
+            col.AddComponent<BoxCollider2D>().size = new Vector2(8, 8);
+            return col.AddComponent<T>();
+        }
+    }
+
+    public static partial class Scenes
+    {
+        /// <summary>The episode select's labels: GUITexts, each with its script.</summary>
+        private static void EpisodeLabels(EP_Select_Base episodes)
+        {
+            Engine.Prefab("EP_Start", episodes.transform).AddComponent<GUIText>().text = "Start";
+            episodes.transform.Find("EP_Start").gameObject.AddComponent<EP_Start>();
+            Engine.Prefab("EP_Continue", episodes.transform).AddComponent<GUIText>().text = "Continue";
+            episodes.transform.Find("EP_Continue").gameObject.AddComponent<EP_ContinueText>();
+            Engine.Prefab("EP_CurrentText", episodes.transform).AddComponent<GUIText>().gameObject.AddComponent<EP_CurrentText>();
+            Engine.Prefab("EP_CurrentMapText", episodes.transform).AddComponent<GUIText>().gameObject.AddComponent<EP_CurrentMapText>();
+        }
+
+        /// <summary>
+        /// The options menu under an options object (the title's PCOptions, the pause menu): the
+        /// controller of its rows, and each O_* label on its own child.
+        /// </summary>
+        private static void OptionsMenu(Transform parent, GameObject loader)
+        {
+            OptionsMenuController menu = Engine.Prefab("OptionsMenu", parent).AddComponent<OptionsMenuController>();
+            menu.Images = Art("Options", 20);
+            menu.UseItem = Sound("UseItem");
+            menu.NoUse = Sound("NoUse");
+            menu.SFXTest = Sound("SFXTest");
+            menu.MapLoaderObject = loader;
+            foreach (Type t in typeof(OptionsMenuController).Assembly.GetTypes())
+                if (t.Name.StartsWith("O_", StringComparison.OrdinalIgnoreCase) && typeof(MonoBehaviour).IsAssignableFrom(t))
+                    Engine.Prefab(t.Name, parent).AddComponent<UILabel>().gameObject.AddComponent(t);
+        }
+    }
+
+    /// <summary>
+    /// The 2D physics engine's part on a map: each fixed step, a collider of a body (the player)
+    /// that comes to overlap another collider sends OnCollisionEnter2D to both objects, once per
+    /// contact, as Unity does.
+    /// </summary>
+    public sealed class MapContacts : MonoBehaviour
+    {
+        private HashSet<(BoxCollider2D, BoxCollider2D)> touching = new HashSet<(BoxCollider2D, BoxCollider2D)>();
+
+        void FixedUpdate()
+        {
+            List<BoxCollider2D> boxes = new List<BoxCollider2D>();
+            foreach (BoxCollider2D b in FindObjectsOfType<BoxCollider2D>())
+                if (b.enabled && b.gameObject.activeInHierarchy) boxes.Add(b);
+            HashSet<(BoxCollider2D, BoxCollider2D)> now = new HashSet<(BoxCollider2D, BoxCollider2D)>();
+            foreach (BoxCollider2D body in boxes)
+            {
+                if (body.GetComponentInParent<Rigidbody2D>() == null) continue;
+                foreach (BoxCollider2D other in boxes)
+                {
+                    if (other == body || !Overlap(body, other)) continue;
+                    now.Add((body, other));
+                    if (touching.Contains((body, other))) continue;
+                    other.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(body.gameObject), SendMessageOptions.DontRequireReceiver);
+                    body.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(other.gameObject), SendMessageOptions.DontRequireReceiver);
+                }
+            }
+            touching = now;
+        }
+
+        private static bool Overlap(BoxCollider2D a, BoxCollider2D b)
+        {
+            Vector2 pa = (Vector2)a.transform.position + a.offset, pb = (Vector2)b.transform.position + b.offset;
+            return Mathf.Abs(pa.x - pb.x) < (a.size.x + b.size.x) / 2 && Mathf.Abs(pa.y - pb.y) < (a.size.y + b.size.y) / 2;
+        }
+    }
+}

@@ -1,0 +1,149 @@
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class OverworldTests
+    {
+        /// <summary>The state the map loader leaves for the first map (area -1, fresh entry).</summary>
+        private static Harness OnFirstMap()
+        {
+            OV_Controller.Current_Area = -1;
+            OV_Controller.Current_Point = "0";
+            OV_Controller.SavedPoint = 0;
+            OverworldPlayer_Obj.PosX = 0; OverworldPlayer_Obj.PosY = 0;
+            OverworldPlayer_Obj.LastPosX = 0; OverworldPlayer_Obj.LastPosY = 0;
+            OverworldPlayer_Obj.NextPosX = 0; OverworldPlayer_Obj.NextPosY = 0;
+            OV_Controller.Left_Go = OV_Controller.Right_Go = OV_Controller.Up_Go = OV_Controller.Down_Go = false;
+            OV_Controller.Moving = false;
+            OV_Controller.Item3 = 0; OV_Controller.Battle3 = 0; OV_Controller.Angel2 = 0;
+            PC_HUD.Player = "Lisa";
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            Game_State.CurrentLanguage = "ENG";
+            OV_Controller.Save3 = 0;
+            PC_HUD.MApple = 0;
+            Harness h = new Harness();
+            h.Host.LoadFirst("03A_OverworldTut");
+            return h;
+        }
+
+        [Fact]
+        public void PlayerWalksToFirstNodeAndStops()
+        {
+            Harness h = OnFirstMap();
+            h.Until(() => OV_Controller.Current_Point == "1", 400);
+            h.Frames(5);
+            Assert.False(OV_Controller.Right_Go);
+            Assert.Equal(200f, OverworldPlayer_Obj.PosX, 1);
+            // Right walks on to the item node; confirm opens it and the box adds the item.
+            h.Until(() => OV_Controller.Current_Point == "2", 400, KeyCode.RightArrow);
+            h.Frames(5);
+            h.Press(KeyCode.S);
+            h.Frames(3);
+            Assert.Equal(2, PC_HUD.MApple);
+            Assert.Contains("You got \\nApple X2!", h.Output.ToString());
+            h.Press(KeyCode.S);
+            h.Frames(3);
+            Assert.Equal(3, OV_Controller.Item3);
+            h.Until(() => OV_Controller.Current_Point == "3", 400, KeyCode.RightArrow);
+            h.Frames(5);
+            h.Until(() => OV_Controller.Current_Point == "4", 400, KeyCode.RightArrow);
+            h.Frames(60);
+            Assert.Equal(1, OV_Controller.Save3);
+            System.IO.File.WriteAllText("/tmp/ow.txt", h.Output.ToString());
+            Assert.Empty(Engine.Errors);
+        }
+    
+        private static Harness AtTitle()
+        {
+            // What the boot leaves: the display's size, the default layout and volumes.
+            Game_State.BaseX = 1920; Game_State.BaseY = 1080;
+            Game_State.HoldingResX = 1920; Game_State.HoldingResY = 1080;
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            Game_State.CurrentLanguage = "ENG";
+            Harness h = new Harness();
+            h.Host.LoadFirst("04_Intro");
+            h.Until(() => Harness.Live<Start_Screen>(), 200, KeyCode.S);
+            h.Frames(6);
+            return h;
+        }
+
+        private static Harness AtTitleOptions()
+        {
+            Harness h = AtTitle();
+            // Set after the boot's load of any save.
+            Game_State.SF_Vol = 0.6f; Game_State.MS_Vol = 0.5f;
+            Screen.fullScreen = false;
+            Game_State.HPValOn = false;
+            Start_Screen.SpawnState = 1;
+            h.Press(KeyCode.S);
+            h.Frames(2);
+            return h;
+        }
+
+        /// <summary>Job 7: from the title's options item, each row changes its setting; save, exit, quit.</summary>
+        [Fact]
+        public void OptionsChangeSettingsSaveExitAndQuit()
+        {
+            Harness h = AtTitleOptions();
+            Assert.Contains("label O_MusicVol: Music Volume:", h.Output.ToString());
+            // Resolution: one step down from 1920 x 1080, applied on confirm.
+            h.Press(KeyCode.LeftArrow);
+            h.Press(KeyCode.S);
+            Assert.Equal(1280, Game_State.HoldingResX);
+            Assert.Equal(1280, Screen.width);
+            Assert.Contains("label O_ResolutionText: 1280 X 720", h.Output.ToString());
+            // Full screen: the row opens on the live mode (windowed); left and confirm turn it on.
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(1, OV_MenuController.S_PositionState);
+            h.Press(KeyCode.LeftArrow);
+            h.Press(KeyCode.S);
+            Assert.True(Screen.fullScreen);
+            // Control type 1 moves confirm to D; type 2 brings it back to S.
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.LeftArrow);
+            h.Press(KeyCode.S);
+            h.Frames(2);
+            Assert.Equal("CT_PCK_1", PC_Ctrl.CurrentPlatform);
+            h.Press(KeyCode.RightArrow);
+            h.Press(KeyCode.D);
+            h.Frames(2);
+            Assert.Equal("CT_PCK_2", PC_Ctrl.CurrentPlatform);
+            // Sound, music, life bars.
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.RightArrow);
+            h.Press(KeyCode.S);
+            Assert.Equal(0.3f, Game_State.SF_Vol);
+            Assert.Contains("sound SFXTest", h.Output.ToString());
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.RightArrow);
+            h.Press(KeyCode.S);
+            Assert.Equal(0.25f, Game_State.MS_Vol);
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.RightArrow);
+            h.Press(KeyCode.S);
+            Assert.True(Game_State.HPValOn);
+            // Save changes writes the save and clears the change mark.
+            Assert.True(OV_MenuController.ChangedSomething);
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.S);
+            Assert.False(OV_MenuController.ChangedSomething);
+            // Back exits to the title (the first back after a layout change only clears that
+            // mark); the options item opens the menu again, and the last row quits.
+            h.Press(KeyCode.D);
+            Assert.True(Harness.Live<PCOptionsObjBase>());
+            h.Press(KeyCode.D);
+            h.Frames(2);
+            Assert.True(Harness.Live<Start_Screen>());
+            Assert.False(Harness.Live<PCOptionsObjBase>());
+            h.Frames(6);
+            Start_Screen.SpawnState = 1;
+            h.Press(KeyCode.S);
+            h.Press(KeyCode.UpArrow);
+            Assert.Equal(7, OV_MenuController.PositionState);
+            h.Press(KeyCode.S);
+            Assert.True(Engine.QuitRequested);
+            Assert.Empty(Engine.Errors);
+        }
+    }
+}
