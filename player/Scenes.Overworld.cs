@@ -118,6 +118,7 @@ namespace Player
             Engine.Prefab("HPText", hud.transform).AddComponent<UILabel>().gameObject.AddComponent<OVPC_HUD3>();
             c.OV_Hud = hud;
 
+            c.PCOV_Menu = PauseMenu();
             c.ItemBox = TextBox<OV_ItemText>("ItemBox");
             // The save box holds control while it shows and closes, as a text box, on confirm.
             SaveBox save = Prefab<SaveBox>("SaveBox");
@@ -205,9 +206,44 @@ namespace Player
             menu.NoUse = Sound("NoUse");
             menu.SFXTest = Sound("SFXTest");
             menu.MapLoaderObject = loader;
+            Labels(parent, t => t.Name.StartsWith("O_", StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>Each label script the test picks, on its own child with the UILabel it writes.</summary>
+        private static void Labels(Transform parent, Func<Type, bool> pick)
+        {
             foreach (Type t in typeof(OptionsMenuController).Assembly.GetTypes())
-                if (t.Name.StartsWith("O_", StringComparison.OrdinalIgnoreCase) && typeof(MonoBehaviour).IsAssignableFrom(t))
+                if (pick(t) && typeof(MonoBehaviour).IsAssignableFrom(t))
                     Engine.Prefab(t.Name, parent).AddComponent<UILabel>().gameObject.AddComponent(t);
+        }
+
+        /// <summary>
+        /// The map's pause menu: the menu root, its controller and list builder, the heal popup it
+        /// spawns, and the labels of its tabs: party (Lisa*, Brad*, Bruce*), items (I_Item*),
+        /// attacks (A_Item*), enemies (E_*), options (O_*).
+        /// </summary>
+        private static GameObject PauseMenu()
+        {
+            OV_MenuController menu = Prefab<OV_MenuController>("OV_Menu");
+            menu.gameObject.AddComponent<OV_MenuBase>();
+            menu.gameObject.AddComponent<OV_MenuBuilder>();
+            menu.gameObject.AddComponent<OV_MenuUtility>();
+            menu.Images = Art("OV_Menu", 40);
+            menu.UseItem = Sound("UseItem");
+            menu.NoUse = Sound("NoUse");
+            menu.SFXTest = Sound("SFXTest");
+            HealBase_OV heal = Prefab<HealBase_OV>("Heal");
+            heal.HealSound = Sound("Heal");
+            GameObject number = Engine.Prefab("HealText", heal.transform);
+            number.AddComponent<TextMesh>();
+            number.AddComponent<MeshRenderer>();
+            number.AddComponent<BHealText_OV>();
+            menu.Heal = heal.gameObject;
+            string[] party = { "Lisa", "Brad", "Bruce" };
+            Labels(menu.transform, t => t.Name.StartsWith("O_", StringComparison.OrdinalIgnoreCase) || t.Name.StartsWith("A_Item")
+                || t.Name.StartsWith("I_Item") || t.Name.StartsWith("E_") || Array.Exists(party, n => t.Name.StartsWith(n) && t.Name != n + "_PC"
+                && (t.Name.EndsWith("Name") || t.Name.EndsWith("HP") || t.Name.EndsWith("FP") || t.Name.EndsWith("Label"))));
+            return menu.gameObject;
         }
     }
 

@@ -145,5 +145,72 @@ namespace Tests
             Assert.True(Engine.QuitRequested);
             Assert.Empty(Engine.Errors);
         }
+    
+        /// <summary>On the first episode's map (area 0) with the databases read, standing still with control.</summary>
+        private static Harness OnMap()
+        {
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            Game_State.CurrentLanguage = "ENG";
+            Harness h = new Harness();
+            h.Host.LoadFirst("03_ConsoleCheck");
+            // The boot reads the databases, then the intro resets the game's state.
+            h.Until(() => Harness.Live<IntroBase>(), 100);
+            h.Frames(2);
+            OV_Controller.Current_Area = 0;
+            OV_Controller.Current_Point = "99";
+            OV_Controller.SaverSpecial = false;
+            OverworldPlayer_Obj.PosX = 312; OverworldPlayer_Obj.PosY = -384;
+            OverworldPlayer_Obj.NextPosX = 0; OverworldPlayer_Obj.NextPosY = 0;
+            OV_Controller.Left_Go = OV_Controller.Right_Go = OV_Controller.Up_Go = OV_Controller.Down_Go = false;
+            OV_Controller.Moving = false;
+            OV_Controller.MenuOpen = false;
+            PC_HUD.Player = "Lisa";
+            Game_State.Lisa = true; Game_State.Brad = false; Game_State.Bruce = false;
+            OV_Controller.Lisa_HP_Cap = 160; OV_Controller.Lisa_HP = 100;
+            UnityEngine.SceneManagement.SceneManager.LoadScene("04_OverWorld");
+            h.Until(() => Harness.Scene == "04_OverWorld", 10);
+            h.Until(() => OV_Controller.Controller, 120);
+            return h;
+        }
+
+        /// <summary>Job 9: the pause menu opens, moves between tabs, uses an apple (the heal shows), lists attacks and enemies.</summary>
+        [Fact]
+        public void PauseMenuUsesItemAndListsAttacksAndEnemies()
+        {
+            Harness h = OnMap();
+            PC_HUD.MApple = 2;
+            Game_State.CT_Punk = true;
+            h.Press(KeyCode.A);
+            Assert.True(Harness.Live<OV_MenuController>());
+            Assert.True(OV_Controller.MenuOpen);
+            Assert.Contains("CT Punk", OV_MenuBuilder.EnemyName);
+            h.Press(KeyCode.E);
+            Assert.Equal(1, OV_MenuController.TabState);
+            h.Press(KeyCode.S);
+            Assert.Equal(1, OV_MenuController.MTier);
+            h.Press(KeyCode.S);
+            h.Frames(3);
+            Assert.Equal(1, PC_HUD.MApple);
+            Assert.Equal(100 + float.Parse(MenuDatabase.Apple[2]), OV_Controller.Lisa_HP);
+            Assert.Contains("label HealText: +" + MenuDatabase.Apple[2], h.Output.ToString());
+            // The popup goes after half a second and puts the cursor back on the items; back closes
+            // the menu, and it opens again on the party tab.
+            h.Frames(40);
+            Assert.False(Harness.Live<HealBase_OV>());
+            h.Press(KeyCode.D);
+            h.Frames(2);
+            Assert.False(Harness.Live<OV_MenuController>());
+            Assert.True(OV_Controller.Controller);
+            h.Press(KeyCode.A);
+            Assert.Equal(0, OV_MenuController.TabState);
+            h.Press(KeyCode.E);
+            h.Press(KeyCode.E);
+            Assert.Equal(2, OV_MenuController.TabState);
+            h.Press(KeyCode.S);
+            h.Frames(2);
+            Assert.NotEmpty(OV_MenuBuilder.AttacksName);
+            Assert.Contains("label A_Item1: " + OV_MenuBuilder.AttacksName[0], h.Output.ToString());
+            Assert.Empty(Engine.Errors);
+        }
     }
 }
