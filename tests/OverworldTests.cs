@@ -212,5 +212,34 @@ namespace Tests
             Assert.Contains("label A_Item1: " + OV_MenuBuilder.AttacksName[0], h.Output.ToString());
             Assert.Empty(Engine.Errors);
         }
+    
+        /// <summary>Job 3: continue on the title opens the episode select; the second episode starts on its map.</summary>
+        [Fact]
+        public void EpisodeSelectStartsEpisodeOnItsMap()
+        {
+            Harness h = AtTitle();
+            Game_State.FirstSave = true;
+            Game_State.EpisodeLock = false;
+            Game_State.ContinueLock = true;
+            Game_State.Episode1_Clear = false;
+            OV_Controller.Map_ID = -1;
+            Start_Screen.SpawnState = 0;
+            h.Press(KeyCode.S);
+            h.Press(KeyCode.S);
+            Assert.True(Harness.Live<EP_Select_Base>());
+            Assert.Contains("label EP_CurrentText: Episode 0", h.Output.ToString());
+            h.Press(KeyCode.E);
+            Assert.Equal(1, EP_Select_Base.EP_SelectedTab);
+            Assert.Contains("label EP_CurrentText: Episode 1", h.Output.ToString());
+            h.Press(KeyCode.S);
+            Assert.Equal("Start_EP1", EP_Select_Base.SpawnMapID);
+            Assert.False(Harness.Live<EP_Select_Base>());
+            h.Until(() => Harness.Scene == "04_OverWorld", 300);
+            h.Frames(3);
+            Assert.True(Harness.Live<OverworldPlayer_Obj>());
+            Assert.Equal(312f, OverworldPlayer_Obj.PosX);
+            Assert.Equal(0, OV_Controller.Current_Area);
+            Assert.Empty(Engine.Errors);
+        }
     }
 }
