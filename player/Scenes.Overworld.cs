@@ -60,6 +60,11 @@ namespace Player
             OV_Controller controller = Put<OV_Controller>("OV_Controller");
             MapPrefabs(controller);
             NodePrefabs(out GameObject battle, out GameObject empty, out GameObject item, out GameObject info, out GameObject truck, controller);
+            // What other parts make (the cutscene, the demo pause screens, ...), by field name.
+            Dictionary<string, GameObject> shared = SharedPrefabs();
+            Wire(controller, shared);
+            foreach (GameObject prefab in new[] { battle, empty, item, info, truck })
+                foreach (MonoBehaviour part in prefab.GetComponentsInChildren<MonoBehaviour>(true)) Wire(part, shared);
             foreach (MapNode n in route)
             {
                 GameObject node = new GameObject("Node_" + n.ID);

@@ -164,6 +164,8 @@ namespace Tests
             OV_Controller.Left_Go = OV_Controller.Right_Go = OV_Controller.Up_Go = OV_Controller.Down_Go = false;
             OV_Controller.Moving = false;
             OV_Controller.MenuOpen = false;
+            // Control comes when the load screen ends.
+            OV_Controller.Controller = false;
             PC_HUD.Player = "Lisa";
             Game_State.Lisa = true; Game_State.Brad = false; Game_State.Bruce = false;
             OV_Controller.Lisa_HP_Cap = 160; OV_Controller.Lisa_HP = 100;
