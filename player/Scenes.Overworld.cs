@@ -38,7 +38,7 @@ namespace Player
                 new MapNode(Holder.NodeTypes.Item, "2", x + 96, ny, true, true, false, false, h =>
                     { h.ItemID = "3"; h.OV_IT_Type = Holder.Item.Apple; h.valForC = 2; h.Placement = Holder.Orientation.Up; }),
                 new MapNode(Holder.NodeTypes.Info, "3", x + 144, ny, true, true, false, false, h =>
-                    { h.InfoID = "2"; h.Speaker = Holder.Speakers.Angel1; h.Shifts = Holder.DialogTypes.Single; h.Shift1 = "G_Tut"; }),
+                    { h.InfoID = "2"; h.Speaker = Holder.Speakers.Angel1; h.Shifts = Holder.DialogTypes.Single; h.Shift1 = "G_101"; h.InfoPlacement = Holder.Orientation.Up; }),
                 new MapNode(Holder.NodeTypes.Save, "4", x + 192, ny, true, true, false, false, h => { h.SaveID = "3"; }),
                 new MapNode(Holder.NodeTypes.Battle, "5", x + 240, ny + 2, true, true, false, false, h =>
                     { h.BattleID = "3"; h.OV_Enemy = Holder.Enemies.CT_Punk; h.BT_Type = Holder.BattleTypes.Single; h.SS_Enemy1 = Holder.Enemies.CT_Punk; }),
@@ -158,7 +158,14 @@ namespace Player
             i.Node_BELNELIX_EmptyBase = empty;
             item = i.gameObject;
 
+            // The talker's box: the info text holder with the core it fills with the lines.
+            IN_TextHolder box = Prefab<IN_TextHolder>("GenericInfo");
+            box.GameAsset = Data("Info.xml");
+            box.IN_Generic = Prefab<Info_BELNELIX_GenericCore>("Info_BELNELIX_GenericCore").gameObject;
             Node_BELNELIX_InfoBase f = Prefab<Node_BELNELIX_InfoBase>("Node_BELNELIX_InfoBase");
+            f.GenericInfo = box.gameObject;
+            f.ItemBox = c.ItemBox;
+            f.SavingBox = c.SavingBox;
             Collider<Node_BELNELIX_InfoCollider>(f.transform);
             Engine.Prefab("Anim", f.transform).AddComponent<Animator>().gameObject.AddComponent<Node_BELNELIX_InfoAnim>();
             info = f.gameObject;
@@ -172,7 +179,7 @@ namespace Player
             b.gameObject.AddComponent<Animator>();
             Node_BELNELIX_BattleSpawner bs = Collider<Node_BELNELIX_BattleSpawner>(b.transform);
             BattleTransition transition = Prefab<BattleTransition>("BattleTransition");
-            transition.Images = Art("BattleTransition", 1);
+            transition.Images = Art("BattleTransition", 2);
             bs.Loader = transition.gameObject;
             bs.FightStart = Sound("FightStart");
             battle = b.gameObject;

@@ -22,38 +22,71 @@ namespace Tests
             Game_State.CurrentLanguage = "ENG";
             OV_Controller.Save3 = 0;
             PC_HUD.MApple = 0;
+            OV_Controller.Lisa_HP = OV_Controller.Lisa_HP_Cap = 160;
+            OV_Controller.Save3 = 0;
+            Game_State.SF_Vol = 0.6f;
             Harness h = new Harness();
             h.Host.LoadFirst("03A_OverworldTut");
             return h;
         }
 
+        /// <summary>
+        /// Job 8: on the first map the player walks on to the first node and stops; then, node by
+        /// node to the right: an item is picked up, a talker speaks, a save truck saves, and a
+        /// battle node sets the fight up and loads the battle.
+        /// </summary>
         [Fact]
-        public void PlayerWalksToFirstNodeAndStops()
+        public void PlayerWalksNodeToNodeToTheBattle()
         {
             Harness h = OnFirstMap();
             h.Until(() => OV_Controller.Current_Point == "1", 400);
             h.Frames(5);
             Assert.False(OV_Controller.Right_Go);
             Assert.Equal(200f, OverworldPlayer_Obj.PosX, 1);
-            // Right walks on to the item node; confirm opens it and the box adds the item.
+            // Item: confirm opens it, the box adds the items, the next confirm closes it.
             h.Until(() => OV_Controller.Current_Point == "2", 400, KeyCode.RightArrow);
             h.Frames(5);
             h.Press(KeyCode.S);
             h.Frames(3);
             Assert.Equal(2, PC_HUD.MApple);
-            Assert.Contains("You got \\nApple X2!", h.Output.ToString());
+            Assert.Contains("label Text: You got \\nApple X2!", h.Output.ToString());
             h.Press(KeyCode.S);
             h.Frames(3);
+            Assert.False(Harness.Live<OV_ItemText>());
             Assert.Equal(3, OV_Controller.Item3);
+            // Talker: confirm opens the info box on its subject and takes control until it ends.
             h.Until(() => OV_Controller.Current_Point == "3", 400, KeyCode.RightArrow);
             h.Frames(5);
+            h.Press(KeyCode.S);
+            h.Frames(2);
+            Assert.True(Harness.Live<IN_TextHolder>());
+            Assert.Equal("G_101", OVPC_HUD.InfoID);
+            Assert.False(OV_Controller.Controller);
+            // The box's core ends it when its lines are done (the dialogue's part).
+            UnityEngine.Object.FindObjectOfType<Info_BELNELIX_GenericCore>().Break = true;
+            h.Frames(3);
+            Assert.False(Harness.Live<IN_TextHolder>());
+            Assert.True(OV_Controller.Controller);
+            // Save truck: the saving box heals the party and saves; the save box closes on confirm.
+            OV_Controller.Lisa_HP = 50;
             h.Until(() => OV_Controller.Current_Point == "4", 400, KeyCode.RightArrow);
-            h.Frames(60);
+            h.Until(() => Harness.Live<SaveBox>(), 120);
             Assert.Equal(1, OV_Controller.Save3);
-            System.IO.File.WriteAllText("/tmp/ow.txt", h.Output.ToString());
+            Assert.Equal(OV_Controller.Lisa_HP_Cap, OV_Controller.Lisa_HP);
+            Assert.Contains("sound Save", h.Output.ToString());
+            h.Press(KeyCode.S);
+            h.Frames(2);
+            Assert.False(Harness.Live<SaveBox>());
+            // Battle: the node sets the fight up, the transition loads the battle scene.
+            h.Until(() => Harness.Live<BattleTransition>(), 400, KeyCode.RightArrow);
+            Assert.Equal("5", OV_Controller.Current_Point);
+            Assert.Equal(1, OV_Controller.Battle3);
+            Assert.Equal("CT_Punk", BattleSpawner.Enemy1);
+            Assert.Contains("sound FightStart", h.Output.ToString());
+            h.Until(() => Harness.Scene == "02_Battle", 200);
             Assert.Empty(Engine.Errors);
         }
-    
+
         private static Harness AtTitle()
         {
             // What the boot leaves: the display's size, the default layout and volumes.
