@@ -16,6 +16,8 @@ namespace Tests
             OverworldPlayer_Obj.NextPosX = 0; OverworldPlayer_Obj.NextPosY = 0;
             OV_Controller.Left_Go = OV_Controller.Right_Go = OV_Controller.Up_Go = OV_Controller.Down_Go = false;
             OV_Controller.Moving = false;
+            OV_Controller.MenuOpen = false;
+            OV_Controller.SaverSpecial = false;
             OV_Controller.Item3 = 0; OV_Controller.Battle3 = 0; OV_Controller.Angel2 = 0;
             PC_HUD.Player = "Lisa";
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
@@ -274,6 +276,105 @@ namespace Tests
             Assert.True(Harness.Live<OverworldPlayer_Obj>());
             Assert.Equal(312f, OverworldPlayer_Obj.PosX);
             Assert.Equal(0, OV_Controller.Current_Area);
+            Assert.Empty(Engine.Errors);
+        }
+    
+        /// <summary>At a node a direction moves the player only where the node's locks open it; walking back stops at the node left.</summary>
+        [Fact]
+        public void DirectionsMoveOnlyAlongOpenRoutes()
+        {
+            Harness h = OnFirstMap();
+            h.Until(() => OV_Controller.Current_Point == "1", 400);
+            h.Frames(5);
+            h.Frames(20, KeyCode.UpArrow);
+            h.Frames(20, KeyCode.DownArrow);
+            Assert.False(OV_Controller.Up_Go || OV_Controller.Down_Go);
+            Assert.Equal(-158f, OverworldPlayer_Obj.PosY, 1);
+            Assert.Equal(200f, OverworldPlayer_Obj.PosX, 1);
+            h.Until(() => OV_Controller.Current_Point == "2", 400, KeyCode.RightArrow);
+            h.Frames(5);
+            Assert.Equal("1", OV_Controller.Last_Point);
+            h.Until(() => OV_Controller.Current_Point == "1", 400, KeyCode.LeftArrow);
+            h.Frames(5);
+            Assert.False(OV_Controller.Left_Go);
+            Assert.Equal(200f, OverworldPlayer_Obj.PosX, 1);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>An item box already taken shows "Empty." and gives nothing; the map caps small chickens at 9.</summary>
+        [Fact]
+        public void TakenItemBoxIsEmptyAndCountsAreCapped()
+        {
+            Harness h = OnFirstMap();
+            OV_Controller.Item3 = 2;
+            PC_HUD.MChickenSm = 12;
+            h.Until(() => OV_Controller.Current_Point == "1", 400);
+            h.Frames(2);
+            Assert.Equal(9, PC_HUD.MChickenSm);
+            h.Until(() => OV_Controller.Current_Point == "2", 400, KeyCode.RightArrow);
+            h.Frames(5);
+            h.Press(KeyCode.S);
+            h.Frames(2);
+            Assert.Contains("label Text: Empty.", h.Output.ToString());
+            Assert.Equal(0, PC_HUD.MApple);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>On the first episode's map, point 10's way up opens only once its battle is won.</summary>
+        [Fact]
+        public void PointRouteOpensAfterItsBattle()
+        {
+            Harness h = OnMap();
+            OV_Controller.Battle4 = 0;
+            OV_Controller.Current_Point = "10";
+            h.Frames(1);
+            Assert.False(OV_Controller.Up_True);
+            Assert.True(OV_Controller.Left_True && OV_Controller.Right_True);
+            OV_Controller.Battle4 = 1;
+            h.Frames(1);
+            Assert.True(OV_Controller.Up_True);
+        }
+
+        /// <summary>The options' choices: volumes wrap both ways, resolution stops at its ends, rows wrap and reopen on the live value.</summary>
+        [Fact]
+        public void OptionsValueSteps()
+        {
+            Harness h = AtTitleOptions();
+            // Resolution: 1920 is the last of 640, 1280, 1920; right stays there.
+            Assert.Equal(2, OV_MenuController.S_PositionState);
+            h.Press(KeyCode.RightArrow);
+            Assert.Equal(2, OV_MenuController.S_PositionState);
+            h.Press(KeyCode.LeftArrow);
+            h.Press(KeyCode.LeftArrow);
+            h.Press(KeyCode.LeftArrow);
+            Assert.Equal(0, OV_MenuController.S_PositionState);
+            // Sound row opens on the live volume (0.6 is the first choice); left wraps to off.
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(3, OV_MenuController.PositionState);
+            Assert.Equal(0, OV_MenuController.S_PositionState);
+            h.Press(KeyCode.LeftArrow);
+            Assert.Equal(3, OV_MenuController.S_PositionState);
+            h.Press(KeyCode.S);
+            Assert.Equal(0f, Game_State.SF_Vol);
+            h.Press(KeyCode.RightArrow);
+            Assert.Equal(0, OV_MenuController.S_PositionState);
+            // Music row opens on 0.5 (the first choice).
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(0, OV_MenuController.S_PositionState);
+            // Rows: up from the first row wraps to quit; down from quit wraps to resolution,
+            // reopened on the held resolution.
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(7, OV_MenuController.PositionState);
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(0, OV_MenuController.PositionState);
+            Assert.Equal(2, OV_MenuController.S_PositionState);
+            h.Press(KeyCode.UpArrow);
+            Assert.Equal(7, OV_MenuController.PositionState);
+            Assert.False(Engine.QuitRequested);
             Assert.Empty(Engine.Errors);
         }
     }
