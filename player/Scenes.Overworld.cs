@@ -47,13 +47,24 @@ namespace Player
 
         private static void Scene_03A_OverworldTut(Host host) { Map(host, Route(152f, -158f)); }
         private static void Scene_03B_OverworldDemo(Host host) { Map(host, Route(296f, -704f)); }
-        private static void Scene_04_OverWorld(Host host) { Map(host, Route(312f, -384f)); }
-        private static void Scene_05_OverWorld2(Host host) { Map(host, Route(296f, -704f)); }
-        private static void Scene_06_OverWorld3(Host host) { Map(host, Route(-16f, -494f)); }
-        private static void Scene_07_OverWorld4(Host host) { Map(host, Route(-50f, -302f)); }
-        private static void Scene_08_OverWorld5(Host host) { Map(host, Route(-50f, -302f)); }
+        private static void Scene_04_OverWorld(Host host) { Map(host, Route(312f, -384f), Barricade(string.Empty, "10", "4")); }
+        private static void Scene_05_OverWorld2(Host host)
+        {
+            Map(host, Route(296f, -704f), Barricade("Map2_Barricade1", "38", "19"));
+            Put<Map2_Bikes>("Map2_Bikes");
+            Map2_Truck truck = Put<Map2_Truck>("Map2_Truck");
+            truck.Empty = Engine.Prefab("Truck_Empty");
+            truck.Mercedez = Engine.Prefab("Truck_Mercedez");
+        }
+        private static void Scene_06_OverWorld3(Host host)
+        {
+            Map(host, Route(-16f, -494f), Barricade("Map3_Barricade1", "40", "26"));
+            Put<Map3_Bikes>("Map3_Bikes");
+        }
+        private static void Scene_07_OverWorld4(Host host) { Map(host, Route(-50f, -302f), Barricade("Map4_Barricade1", "20", "10")); }
+        private static void Scene_08_OverWorld5(Host host) { Map(host, Route(-50f, -302f), Barricade("Map5_Barricade1", "8", "4")); }
 
-        private static void Map(Host host, List<MapNode> route)
+        private static void Map(Host host, List<MapNode> route, Action<Func<MapNode, GameObject>> props = null)
         {
             Put<PC_Ctrl>("PC_Ctrl");
             Put<MapContacts>("Physics2D");
@@ -65,26 +76,48 @@ namespace Player
             Wire(controller, shared);
             foreach (GameObject prefab in new[] { battle, empty, item, info, truck })
                 foreach (MonoBehaviour part in prefab.GetComponentsInChildren<MonoBehaviour>(true)) Wire(part, shared);
-            foreach (MapNode n in route)
+            GameObject[] kinds = { battle, empty, item, info, truck };
+            foreach (MapNode n in route) Node(n, false, kinds);
+            props?.Invoke(n => Node(n, true, kinds));
+        }
+
+        /// <summary>A node of the map (or, as a template, one that a map prop spawns).</summary>
+        private static GameObject Node(MapNode n, bool template, GameObject[] kinds)
+        {
+            GameObject node = template ? Engine.Prefab("Node_" + n.ID) : new GameObject("Node_" + n.ID);
+            node.transform.position = n.At;
+            Node_BELNELIX_NodeSpawner spawner = node.AddComponent<Node_BELNELIX_NodeSpawner>();
+            spawner.Node_BELNELIX_BattleBase = kinds[0];
+            spawner.Node_BELNELIX_EmptyBase = kinds[1];
+            spawner.Node_BELNELIX_ItemBase = kinds[2];
+            spawner.Node_BELNELIX_InfoBase = kinds[3];
+            spawner.Node_BELNELIX_TruckBase = kinds[4];
+            // Inspector strings arrive empty, never null. The holder hands its values to the
+            // spawner in Awake, which the scene load runs after the whole scene is up.
+            Holder h = node.AddComponent<Holder>();
+            foreach (var f in typeof(Holder).GetFields())
+                if (f.FieldType == typeof(string)) f.SetValue(h, string.Empty);
+            h.NodeType = n.Type;
+            h.NodeID = n.ID;
+            h.LeftLock = n.Left; h.RightLock = n.Right; h.UpLock = n.Up; h.DownLock = n.Down;
+            n.Set?.Invoke(h);
+            return node;
+        }
+
+        /// <summary>
+        /// A barricade (OV_SpecialObj) that stands on the route until its area's progress lets it
+        /// go, with the battle or empty node it spawns in its place.
+        /// </summary>
+        private static Action<Func<MapNode, GameObject>> Barricade(string tag, string point, string battle)
+        {
+            return node =>
             {
-                GameObject node = new GameObject("Node_" + n.ID);
-                node.transform.position = n.At;
-                Node_BELNELIX_NodeSpawner spawner = node.AddComponent<Node_BELNELIX_NodeSpawner>();
-                spawner.Node_BELNELIX_BattleBase = battle;
-                spawner.Node_BELNELIX_EmptyBase = empty;
-                spawner.Node_BELNELIX_ItemBase = item;
-                spawner.Node_BELNELIX_InfoBase = info;
-                spawner.Node_BELNELIX_TruckBase = truck;
-                // Inspector strings arrive empty, never null. The holder hands its values to the
-                // spawner in Awake, which the scene load runs after the whole scene is up.
-                Holder h = node.AddComponent<Holder>();
-                foreach (var f in typeof(Holder).GetFields())
-                    if (f.FieldType == typeof(string)) f.SetValue(h, string.Empty);
-                h.NodeType = n.Type;
-                h.NodeID = n.ID;
-                h.LeftLock = n.Left; h.RightLock = n.Right; h.UpLock = n.Up; h.DownLock = n.Down;
-                n.Set?.Invoke(h);
-            }
+                OV_SpecialObj obj = Put<OV_SpecialObj>(tag == string.Empty ? "Barricade" : tag);
+                obj.SpecialTag = tag;
+                obj.EmptyNodeSpawn = node(new MapNode(Holder.NodeTypes.Empty, point, 0, 0, true, true, false, false));
+                obj.BattleNodeSpawn = node(new MapNode(Holder.NodeTypes.Battle, point, 0, 0, true, true, false, false, h =>
+                    { h.BattleID = battle; h.BT_Type = Holder.BattleTypes.Single; h.SS_Enemy1 = Holder.Enemies.CT_Punk; }));
+            };
         }
 
         private static void MapPrefabs(OV_Controller c)
