@@ -163,6 +163,7 @@ namespace Player
             save.gameObject.AddComponent<OV_TutorialBase>();
             Engine.Prefab("Text", save.transform).AddComponent<UILabel>().text = "Saved.";
             c.SaveBox = save.gameObject;
+            load.SaveBox = save.gameObject;
             c.SavingBox = Prefab<NowSavingObj>("NowSaving").gameObject;
             TitlePrefabs(out Start_Screen title, out MapLoaderObj loader);
             c.MapLoaderObject = loader.gameObject;

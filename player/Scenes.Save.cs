@@ -1,7 +1,7 @@
 // Save and load: the end-of-episode save prompts (ER_Save with its SV_ labels) that the cutscene
-// scene's SuperCutsceneManager opens by the fields Save_EP0 to Save_EP4; what the map and cutscene
-// scenes need for their loading (LoadScreen, CS_LoadScreen); the save-data loading scene
-// (LoadingObj, which moves on to the intro).
+// scene's SuperCutsceneManager opens by the fields Save_EP0 to Save_EP4; what the cutscene scene
+// needs for its loading (CS_LoadScreen; a map's LoadScreen comes from its OV_Spawner); the
+// save-data loading scene (LoadingObj, which moves on to the intro).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -27,22 +27,6 @@ namespace Player
             Engine.Prefab("SV_No", prompt.transform).AddComponent<GUIText>().gameObject.AddComponent<SV_No>();
             return prompt;
         }
-
-        /// <summary>What a map scene needs for its loading: the load screen that covers it and then gives control.</summary>
-        private static void MapLoading()
-        {
-            LoadScreen cover = Put<LoadScreen>("LoadScreen");
-            cover.Images = Art("LoadScreen", 1);
-            cover.SaveBox = Prefab<SaveBox>("SaveBox").gameObject;
-        }
-
-        private static void Scene_03A_OverworldTut(Host host) { MapLoading(); }
-        private static void Scene_03B_OverworldDemo(Host host) { MapLoading(); }
-        private static void Scene_04_OverWorld(Host host) { MapLoading(); }
-        private static void Scene_05_OverWorld2(Host host) { MapLoading(); }
-        private static void Scene_06_OverWorld3(Host host) { MapLoading(); }
-        private static void Scene_07_OverWorld4(Host host) { MapLoading(); }
-        private static void Scene_08_OverWorld5(Host host) { MapLoading(); }
 
         /// <summary>What the cutscene scene needs for its loading: the cover that lifts once the cutscene is up.</summary>
         private static void Scene_OS_SuperCutscene(Host host)

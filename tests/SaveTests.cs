@@ -345,7 +345,8 @@ namespace Tests
             Assert.Contains("draw Loading_2", h.Output.ToString());
             Assert.True(OV_Controller.LoadOut);
             h.Until(() => Harness.Scene == "05_OverWorld2", 40);
-            Assert.True(Harness.Live<LoadScreen>());
+            // The map's spawner puts its load screen up on its first frame.
+            h.Until(() => Harness.Live<LoadScreen>(), 3);
             OV_Controller.Controller = false;
             h.Until(() => !Harness.Live<LoadScreen>(), 70);
             Assert.True(OV_Controller.Controller);
