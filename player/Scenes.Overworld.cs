@@ -26,21 +26,22 @@ namespace Player
 
         /// <summary>
         /// The map's route: nodes sit 10 units below the line the player walks (the node scripts
-        /// put the player at the node's y + 10). Along the first map's row from the entry point
-        /// (152, -158): a stop, an item, a talker, a save truck and a battle.
+        /// put the player at the node's y + 10). Along the row from the map's entry point, points
+        /// 61 to 65 (apart from the points the controller's rules name): a stop, an item, a
+        /// talker, a save truck and a battle.
         /// </summary>
         public static List<MapNode> Route(float x, float y)
         {
             float ny = y - 10f;
             return new List<MapNode>
             {
-                new MapNode(Holder.NodeTypes.Empty, "1", x + 48, ny, true, true, false, false),
-                new MapNode(Holder.NodeTypes.Item, "2", x + 96, ny, true, true, false, false, h =>
+                new MapNode(Holder.NodeTypes.Empty, "61", x + 48, ny, true, true, false, false),
+                new MapNode(Holder.NodeTypes.Item, "62", x + 96, ny, true, true, false, false, h =>
                     { h.ItemID = "3"; h.OV_IT_Type = Holder.Item.Apple; h.valForC = 2; h.Placement = Holder.Orientation.Up; }),
-                new MapNode(Holder.NodeTypes.Info, "3", x + 144, ny, true, true, false, false, h =>
-                    { h.InfoID = "2"; h.Speaker = Holder.Speakers.Angel1; h.Shifts = Holder.DialogTypes.Single; h.Shift1 = "G_101"; h.InfoPlacement = Holder.Orientation.Up; }),
-                new MapNode(Holder.NodeTypes.Save, "4", x + 192, ny, true, true, false, false, h => { h.SaveID = "3"; }),
-                new MapNode(Holder.NodeTypes.Battle, "5", x + 240, ny + 2, true, true, false, false, h =>
+                new MapNode(Holder.NodeTypes.Info, "63", x + 144, ny, true, true, false, false, h =>
+                    { h.InfoID = "5"; h.Speaker = Holder.Speakers.Angel1; h.Shifts = Holder.DialogTypes.Single; h.Shift1 = "G_101"; h.InfoPlacement = Holder.Orientation.Up; }),
+                new MapNode(Holder.NodeTypes.Save, "64", x + 192, ny, true, true, false, false, h => { h.SaveID = "3"; }),
+                new MapNode(Holder.NodeTypes.Battle, "65", x + 240, ny + 2, true, true, false, false, h =>
                     { h.BattleID = "3"; h.OV_Enemy = Holder.Enemies.CT_Punk; h.BT_Type = Holder.BattleTypes.Single; h.SS_Enemy1 = Holder.Enemies.CT_Punk; }),
             };
         }

@@ -18,7 +18,7 @@ namespace Tests
             OV_Controller.Moving = false;
             OV_Controller.MenuOpen = false;
             OV_Controller.SaverSpecial = false;
-            OV_Controller.Item3 = 0; OV_Controller.Battle3 = 0; OV_Controller.Angel2 = 0;
+            OV_Controller.Item3 = 0; OV_Controller.Battle3 = 0; OV_Controller.Angel5 = 0;
             PC_HUD.Player = "Lisa";
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
             Game_State.CurrentLanguage = "ENG";
@@ -41,12 +41,12 @@ namespace Tests
         public void PlayerWalksNodeToNodeToTheBattle()
         {
             Harness h = OnFirstMap();
-            h.Until(() => OV_Controller.Current_Point == "1", 400);
+            h.Until(() => OV_Controller.Current_Point == "61", 400);
             h.Frames(5);
             Assert.False(OV_Controller.Right_Go);
             Assert.Equal(200f, OverworldPlayer_Obj.PosX, 1);
             // Item: confirm opens it, the box adds the items, the next confirm closes it.
-            h.Until(() => OV_Controller.Current_Point == "2", 400, KeyCode.RightArrow);
+            h.Until(() => OV_Controller.Current_Point == "62", 400, KeyCode.RightArrow);
             h.Frames(5);
             h.Press(KeyCode.S);
             h.Frames(3);
@@ -57,7 +57,7 @@ namespace Tests
             Assert.False(Harness.Live<OV_ItemText>());
             Assert.Equal(3, OV_Controller.Item3);
             // Talker: confirm opens the info box on its subject and takes control until it ends.
-            h.Until(() => OV_Controller.Current_Point == "3", 400, KeyCode.RightArrow);
+            h.Until(() => OV_Controller.Current_Point == "63", 400, KeyCode.RightArrow);
             h.Frames(5);
             h.Press(KeyCode.S);
             h.Frames(2);
@@ -71,7 +71,7 @@ namespace Tests
             Assert.True(OV_Controller.Controller);
             // Save truck: the saving box heals the party and saves; the save box closes on confirm.
             OV_Controller.Lisa_HP = 50;
-            h.Until(() => OV_Controller.Current_Point == "4", 400, KeyCode.RightArrow);
+            h.Until(() => OV_Controller.Current_Point == "64", 400, KeyCode.RightArrow);
             h.Until(() => Harness.Live<SaveBox>(), 120);
             Assert.Equal(1, OV_Controller.Save3);
             Assert.Equal(OV_Controller.Lisa_HP_Cap, OV_Controller.Lisa_HP);
@@ -81,7 +81,7 @@ namespace Tests
             Assert.False(Harness.Live<SaveBox>());
             // Battle: the node sets the fight up, the transition loads the battle scene.
             h.Until(() => Harness.Live<BattleTransition>(), 400, KeyCode.RightArrow);
-            Assert.Equal("5", OV_Controller.Current_Point);
+            Assert.Equal("65", OV_Controller.Current_Point);
             Assert.Equal(1, OV_Controller.Battle3);
             Assert.Equal("CT_Punk", BattleSpawner.Enemy1);
             Assert.Contains("sound FightStart", h.Output.ToString());
@@ -284,17 +284,17 @@ namespace Tests
         public void DirectionsMoveOnlyAlongOpenRoutes()
         {
             Harness h = OnFirstMap();
-            h.Until(() => OV_Controller.Current_Point == "1", 400);
+            h.Until(() => OV_Controller.Current_Point == "61", 400);
             h.Frames(5);
             h.Frames(20, KeyCode.UpArrow);
             h.Frames(20, KeyCode.DownArrow);
             Assert.False(OV_Controller.Up_Go || OV_Controller.Down_Go);
             Assert.Equal(-158f, OverworldPlayer_Obj.PosY, 1);
             Assert.Equal(200f, OverworldPlayer_Obj.PosX, 1);
-            h.Until(() => OV_Controller.Current_Point == "2", 400, KeyCode.RightArrow);
+            h.Until(() => OV_Controller.Current_Point == "62", 400, KeyCode.RightArrow);
             h.Frames(5);
-            Assert.Equal("1", OV_Controller.Last_Point);
-            h.Until(() => OV_Controller.Current_Point == "1", 400, KeyCode.LeftArrow);
+            Assert.Equal("61", OV_Controller.Last_Point);
+            h.Until(() => OV_Controller.Current_Point == "61", 400, KeyCode.LeftArrow);
             h.Frames(5);
             Assert.False(OV_Controller.Left_Go);
             Assert.Equal(200f, OverworldPlayer_Obj.PosX, 1);
@@ -308,10 +308,10 @@ namespace Tests
             Harness h = OnFirstMap();
             OV_Controller.Item3 = 2;
             PC_HUD.MChickenSm = 12;
-            h.Until(() => OV_Controller.Current_Point == "1", 400);
+            h.Until(() => OV_Controller.Current_Point == "61", 400);
             h.Frames(2);
             Assert.Equal(9, PC_HUD.MChickenSm);
-            h.Until(() => OV_Controller.Current_Point == "2", 400, KeyCode.RightArrow);
+            h.Until(() => OV_Controller.Current_Point == "62", 400, KeyCode.RightArrow);
             h.Frames(5);
             h.Press(KeyCode.S);
             h.Frames(2);
