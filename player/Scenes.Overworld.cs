@@ -72,7 +72,8 @@ namespace Player
             OV_Controller controller = Put<OV_Controller>("OV_Controller");
             MapPrefabs(controller);
             NodePrefabs(out GameObject battle, out GameObject empty, out GameObject item, out GameObject info, out GameObject truck, controller);
-            // What other parts make (the cutscene, the demo pause screens, ...), by field name.
+            // What other parts make (the cutscene, the text boxes the nodes open, the demo pause
+            // screens, ...), by field name.
             Dictionary<string, GameObject> shared = SharedPrefabs();
             Wire(controller, shared);
             foreach (GameObject prefab in new[] { battle, empty, item, info, truck })
@@ -158,7 +159,6 @@ namespace Player
             c.OV_Hud = hud;
 
             c.PCOV_Menu = PauseMenu();
-            c.ItemBox = TextBox<OV_ItemText>("ItemBox");
             // The save box holds control while it shows and closes, as a text box, on confirm.
             SaveBox save = Prefab<SaveBox>("SaveBox");
             save.gameObject.AddComponent<OV_TutorialBase>();
@@ -171,14 +171,6 @@ namespace Player
             c.Save = Sound("Save");
         }
 
-        /// <summary>A text box: the box's script with its label's script on a child.</summary>
-        private static GameObject TextBox<T>(string name) where T : Component
-        {
-            OV_TutorialBase box = Prefab<OV_TutorialBase>(name);
-            Engine.Prefab("Text", box.transform).AddComponent<UILabel>().gameObject.AddComponent<T>();
-            return box.gameObject;
-        }
-
         private static void NodePrefabs(out GameObject battle, out GameObject empty, out GameObject item, out GameObject info, out GameObject truck, OV_Controller c)
         {
             Node_BELNELIX_EmptyBase e = Prefab<Node_BELNELIX_EmptyBase>("Node_BELNELIX_EmptyBase");
@@ -188,18 +180,11 @@ namespace Player
             Node_BELNELIX_ItemBase i = Prefab<Node_BELNELIX_ItemBase>("Node_BELNELIX_ItemBase");
             Collider<Node_BELNELIX_ItemCollider>(i.transform);
             Engine.Prefab("Anim", i.transform).AddComponent<Animator>().gameObject.AddComponent<Node_BELNELIX_ItemAnim>();
-            i.ItemBox = c.ItemBox;
             i.Open = Sound("Open");
             i.Node_BELNELIX_EmptyBase = empty;
             item = i.gameObject;
 
-            // The talker's box: the info text holder with the core it fills with the lines.
-            IN_TextHolder box = Prefab<IN_TextHolder>("GenericInfo");
-            box.GameAsset = Data("Info.xml");
-            box.IN_Generic = Prefab<Info_BELNELIX_GenericCore>("Info_BELNELIX_GenericCore").gameObject;
             Node_BELNELIX_InfoBase f = Prefab<Node_BELNELIX_InfoBase>("Node_BELNELIX_InfoBase");
-            f.GenericInfo = box.gameObject;
-            f.ItemBox = c.ItemBox;
             f.SavingBox = c.SavingBox;
             Collider<Node_BELNELIX_InfoCollider>(f.transform);
             Engine.Prefab("Anim", f.transform).AddComponent<Animator>().gameObject.AddComponent<Node_BELNELIX_InfoAnim>();

@@ -51,7 +51,7 @@ namespace Tests
             h.Press(KeyCode.S);
             h.Frames(3);
             Assert.Equal(2, PC_HUD.MApple);
-            Assert.Contains("label Text: You got \\nApple X2!", h.Output.ToString());
+            Assert.Contains("label ItemBox(Clone): You got \\nApple X2!", h.Output.ToString());
             h.Press(KeyCode.S);
             h.Frames(3);
             Assert.False(Harness.Live<OV_ItemText>());
@@ -64,9 +64,9 @@ namespace Tests
             Assert.True(Harness.Live<IN_TextHolder>());
             Assert.Equal("G_101", OVPC_HUD.InfoID);
             Assert.False(OV_Controller.Controller);
-            // The box's core ends it when its lines are done (the dialogue's part).
-            UnityEngine.Object.FindObjectOfType<Info_BELNELIX_GenericCore>().Break = true;
-            h.Frames(3);
+            // Confirm moves through its lines; after the last the box ends and control is back.
+            for (int i = 0; i < 10 && Harness.Live<IN_TextHolder>(); i++) { h.Press(KeyCode.S); h.Frames(10); }
+            Assert.Contains("G_101, line 2.", h.Output.ToString());
             Assert.False(Harness.Live<IN_TextHolder>());
             Assert.True(OV_Controller.Controller);
             // Save truck: the saving box heals the party and saves; the save box closes on confirm.
@@ -315,7 +315,7 @@ namespace Tests
             h.Frames(5);
             h.Press(KeyCode.S);
             h.Frames(2);
-            Assert.Contains("label Text: Empty.", h.Output.ToString());
+            Assert.Contains("label ItemBox(Clone): Empty.", h.Output.ToString());
             Assert.Equal(0, PC_HUD.MApple);
             Assert.Empty(Engine.Errors);
         }
