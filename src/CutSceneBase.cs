@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// The cutscene state that the map nodes, the HUD, the faces and the loaders share. On a cutscene
@@ -54,7 +55,8 @@ public class CutSceneBase : MonoBehaviour
 
 	/// <summary>
 	/// The last section has ended (the holder closes the scene): MapToMap gives the map back its
-	/// control, MapToBattle loads the battle, BattleToMap lets BT_Spawn go back to the map.
+	/// control, MapToBattle loads the battle, BattleToMap lets BT_Spawn go back to the map, and a
+	/// super cutscene goes on to the current area's map.
 	/// </summary>
 	private void HandOn()
 	{
@@ -76,6 +78,13 @@ public class CutSceneBase : MonoBehaviour
 		{
 			CutSceneBase.EndCS = false;
 			CutSceneBase.ID_Hold = string.Empty;
+		}
+		// A super cutscene has a scene of its own: with no next step it goes on to the map of the
+		// current area, as the loaders name them.
+		if (string.IsNullOrEmpty(CutSceneBase.NextStep) && SceneManager.GetActiveScene().name == "OS_SuperCutscene")
+		{
+			string[] maps = { "03B_OverworldDemo", "03A_OverworldTut", "04_OverWorld", "05_OverWorld2", "06_OverWorld3", "07_OverWorld4", "08_OverWorld5" };
+			Application.LoadLevel(maps[OV_Controller.Current_Area + 2]);
 		}
 		CutSceneBase.NextStep = string.Empty;
 	}

@@ -27,7 +27,8 @@ namespace Tests
             Harness h = new Harness();
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
             SuperCutsceneManager.SuperCutsceneID = "None";
-            h.Host.LoadFirst("OS_SuperCutscene");
+            h.Host.LoadFirst("StartingScene");
+            Engine.Build(() => Scenes.Put<PC_Ctrl>("PC_Ctrl"));
             PC_HUD.Controller = false;
             PC_HUD.GlobalController = false;
             PC_HUD.ClearDialog = false;
@@ -96,7 +97,7 @@ namespace Tests
             Assert.Equal(string.Empty, CutSceneBase.NextStep);
         }
 
-        /// <summary>A new game's super cutscene: the cola step, the news step, then SUP_00 with its faces, background and music cues.</summary>
+        /// <summary>A new game's super cutscene: the cola step, the news step, then SUP_00 with its faces, background and music cues, then the first map.</summary>
         [Fact]
         public void NewGameSuperCutsceneRunsItsStepsAndTheSceneWithFaces()
         {
@@ -123,10 +124,13 @@ namespace Tests
             Assert.Equal(1, CutSceneBase.BG_ID);
             Assert.True(Object.FindObjectOfType<CutsceneBG_Blue>().GetComponent<UI2DSprite>().enabled);
             Assert.False(Object.FindObjectOfType<CutsceneBG_Red>().GetComponent<UI2DSprite>().enabled);
+            OV_Controller.Current_Area = -1;
             h.Press(KeyCode.S);
             h.Frames(3);
             Assert.Null(Core);
             Assert.False(CutSceneBase.CutSceneActive);
+            // With no next step, the super cutscene goes on to the current area's map.
+            Assert.Equal("03A_OverworldTut", Harness.Scene);
         }
 
         /// <summary>A battle tutorial box (PC_HUD's GenericTutorial) closed with no enemy left: control comes back with the prompt to go on.</summary>
