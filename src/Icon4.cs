@@ -1,11 +1,28 @@
 using UnityEngine;
 
 /// <summary>
-/// Status icon slot 4 over a fighter.
+/// Status icon slot 4 over a fighter. StatSlot is the status id the fighter put in its slot 4
+/// (0 is empty); the icon's clip is chosen by it and the icon shows while Visible and the slot is
+/// filled. The fighter sets Flipper to 1 after it turns: the icon then turns back if the turn left
+/// it mirrored, so it always reads the right way.
 /// </summary>
 public class Icon4 : MonoBehaviour
 {
 	public int Flipper;
 	public int StatSlot;
-	public bool Visible;
+	public bool Visible = true;
+
+	void Update () {
+		if (Flipper == 1) {
+			if (transform.lossyScale.x < 0) {
+				Vector3 Scale = transform.localScale;
+				Scale.x *= -1;
+				transform.localScale = Scale;
+			}
+			Flipper = 0;
+		}
+
+		GetComponent<Animator> ().SetInteger ("Status", StatSlot);
+		GetComponent<Renderer> ().enabled = Visible && StatSlot > 0;
+	}
 }

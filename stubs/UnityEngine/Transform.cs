@@ -66,7 +66,10 @@ namespace UnityEngine
             set { localRotation = Quaternion.Euler(value); }
         }
 
-        public Vector3 lossyScale { get { return localScale; } }
+        public Vector3 lossyScale
+        {
+            get { return ReferenceEquals(parentTransform, null) ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); }
+        }
 
         public Vector3 right { get { return localRotation * Vector3.right; } }
         public Vector3 up { get { return localRotation * Vector3.up; } }

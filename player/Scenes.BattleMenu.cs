@@ -1,0 +1,129 @@
+// The battle menu, the defence menu and the popups and icons on fighters: the prefabs that the
+// fighters and enemies instantiate from their Inspector fields, by the names of those fields.
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+namespace Player
+{
+    public static partial class Scenes
+    {
+        /// <summary>
+        /// MenuBaseObj and MenuCursorObj: the fighters' battle menu (strikes, grapples, items);
+        /// WepMenuBaseObj and WepMenuCursorObj: the menu with a weapon in hand; IsBox: the defence
+        /// menu an enemy opens when it attacks.
+        /// </summary>
+        static partial void BattleMenuPrefabs(Dictionary<string, GameObject> prefabs)
+        {
+            MenuBase menu = Prefab<MenuBase>("MenuBase");
+            menu.gameObject.AddComponent<MenuBuilder>();
+            menu.gameObject.AddComponent<TabsBase>().Images = Art("Tabs", 34);
+            Label<Line1>(menu, "Line1");
+            Label<Line2>(menu, "Line2");
+            Label<Line3>(menu, "Line3");
+            Label<FP_Line1>(menu, "FP_Line1");
+            Label<FP_Line2>(menu, "FP_Line2");
+            Label<FP_Line3>(menu, "FP_Line3");
+            Label<Descriptions>(menu, "Descriptions");
+            prefabs["MenuBaseObj"] = menu.gameObject;
+
+            MCursor cursor = Prefab<MCursor>("MCursor");
+            cursor.Images = Art("MCursor", 1);
+            cursor.Select = Sound("Select");
+            cursor.NoSelect = Sound("NoSelect");
+            cursor.DeSelect = Sound("DeSelect");
+            prefabs["MenuCursorObj"] = cursor.gameObject;
+
+            MenuBase wepMenu = Prefab<MenuBase>("WepMenuBase");
+            wepMenu.gameObject.AddComponent<WepTabBase>().Images = Art("WepTabs", 1);
+            Label<WepLine1>(wepMenu, "WepLine1");
+            Label<WepLine2>(wepMenu, "WepLine2");
+            Label<WepLine3>(wepMenu, "WepLine3");
+            Label<WepDescriptions>(wepMenu, "WepDescriptions");
+            prefabs["WepMenuBaseObj"] = wepMenu.gameObject;
+
+            WepMCursor wepCursor = Prefab<WepMCursor>("WepMCursor");
+            wepCursor.Images = Art("WepMCursor", 2);
+            wepCursor.Select = Sound("Select");
+            wepCursor.NoSelect = Sound("NoSelect");
+            wepCursor.DeSelect = Sound("DeSelect");
+            prefabs["WepMenuCursorObj"] = wepCursor.gameObject;
+
+            MenuBase defMenu = Prefab<MenuBase>("DefMenu");
+            defMenu.gameObject.AddComponent<TabsBase>().Images = Art("Tabs", 34);
+            DMCursor defCursor = defMenu.gameObject.AddComponent<DMCursor>();
+            defCursor.Images = Art("DMCursor", 1);
+            defCursor.Select = Sound("Select");
+            defCursor.NoSelect = Sound("NoSelect");
+            Label<DefLine1>(defMenu, "DefLine1");
+            Label<DefLine2>(defMenu, "DefLine2");
+            Label<DefLine3>(defMenu, "DefLine3");
+            Label<DefDescriptions>(defMenu, "DefDescriptions");
+            prefabs["IsBox"] = defMenu.gameObject;
+        }
+
+        /// <summary>Status: the status popup (StatusBase with its text); Heal: the heal number.</summary>
+        static partial void StatusPrefabs(Dictionary<string, GameObject> prefabs)
+        {
+            StatusBase status = Prefab<StatusBase>("Status");
+            status.gameObject.AddComponent<SpriteRenderer>();
+            status.gameObject.AddComponent<Animator>();
+            Text<BStatusText>(status, "BStatusText");
+            prefabs["Status"] = status.gameObject;
+
+            HealBase heal = Prefab<HealBase>("Heal");
+            Text<BHealText>(heal, "BHealText");
+            prefabs["Heal"] = heal.gameObject;
+        }
+
+        /// <summary>
+        /// The four status icons a fighter carries as children (Icon1 to Icon4), set into the
+        /// owner's fields of those names when it has them; enemies find them as children.
+        /// </summary>
+        public static void StatusIcons(Component owner)
+        {
+            Component[] icons =
+            {
+                Icon<Icon1>(owner, "Icon1"), Icon<Icon2>(owner, "Icon2"), Icon<Icon3>(owner, "Icon3"), Icon<Icon4>(owner, "Icon4"),
+            };
+            foreach (Component icon in icons)
+            {
+                icon.transform.localPosition = new Vector3(0, General_Values.StandardStatus, 0);
+                FieldInfo f = owner.GetType().GetField(icon.gameObject.name, BindingFlags.Instance | BindingFlags.Public);
+                if (f != null && f.FieldType == typeof(GameObject)) f.SetValue(owner, icon.gameObject);
+            }
+        }
+
+        private static T Icon<T>(Component owner, string name) where T : Component
+        {
+            GameObject go = owner.gameObject.isTemplateObject ? Engine.Prefab(name, owner.transform) : Child(owner, name);
+            go.AddComponent<SpriteRenderer>();
+            go.AddComponent<Animator>();
+            return go.AddComponent<T>();
+        }
+
+        private static GameObject Child(Component owner, string name)
+        {
+            GameObject go = new GameObject(name);
+            go.transform.SetParent(owner.transform, false);
+            return go;
+        }
+
+        /// <summary>A menu line: an NGUI label under the menu with the script that fills it.</summary>
+        private static T Label<T>(Component menu, string name) where T : Component
+        {
+            GameObject go = Engine.Prefab(name, menu.transform);
+            go.AddComponent<UILabel>();
+            return go.AddComponent<T>();
+        }
+
+        /// <summary>A black popup text under a popup: a text mesh with its renderer and script.</summary>
+        private static T Text<T>(Component popup, string name) where T : Component
+        {
+            GameObject go = Engine.Prefab(name, popup.transform);
+            go.AddComponent<MeshRenderer>();
+            go.AddComponent<TextMesh>();
+            return go.AddComponent<T>();
+        }
+    }
+}
