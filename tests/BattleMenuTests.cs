@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -17,11 +18,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// The state a fighter's turn in battle leaves when it opens its menu (Lisa_PC.BasicMenu):
-        /// a full turn bar, the fight points, the unlocked tabs; then the menu from the fighter's
-        /// prefabs, with the controls.
+        /// The state a fighter's turn in battle stands in when its menu opens: a full turn bar, its
+        /// fight points, the unlocked tabs, no lock from a tutorial; with the controls up.
         /// </summary>
-        private static Harness MenuUp(string player, float fightPoints)
+        private static Harness Battle(string player, float fightPoints)
         {
             Databases();
             Harness h = new Harness();
@@ -31,46 +31,133 @@ namespace Tests
             PC_HUD.FightPoints = fightPoints;
             PC_HUD.SceneState = 0;
             PC_HUD.PCWeapon = "None";
+            PC_HUD.OpenMenu = false;
+            PC_HUD.Fall = 0;
+            PC_HUD.SuperActive = false;
             Game_State.Level = 1;
             Game_State.TabState = 2;
             Game_State.FirstItem = 0;
             BattleSpawner.BattleTimeline = 1;
+            BattleCameraController.Zooming = false;
             CutsceneIABase.IAB = false;
-            MCursor.ArrowFrozen = MCursor.CancelFrozen = MCursor.ConfirmFrozen = MCursor.ChoiceFrozen = MCursor.TabsFrozen = MCursor.TextFrozen = false;
-            MCursor.MFreeze = false;
+            MenuBase.MenuExist = false;
+            MCursor.ArrowFrozen = MCursor.CancelFrozen = MCursor.ConfirmFrozen = MCursor.ChoiceFrozen = false;
+            MCursor.TabsFrozen = MCursor.TextFrozen = MCursor.MFreeze = MCursor.OP_Menu_Frozen = false;
+            DMCursor.DoNotFrozen = DMCursor.BlockTurnFrozen = false;
             Lisa_PC.MenuAttack = 0;
-            Dictionary<string, GameObject> prefabs = Scenes.SharedPrefabs();
-            Engine.Build(() =>
-            {
-                Scenes.Put<PC_Ctrl>("PC_Ctrl");
-                Object.Instantiate(prefabs["MenuBaseObj"], new Vector2(0, 0), Quaternion.identity);
-                Object.Instantiate(prefabs["MenuCursorObj"], new Vector2(0, 0), Quaternion.identity);
-            });
-            h.Frames(3);
+            Engine.Build(() => Scenes.Put<PC_Ctrl>("PC_Ctrl"));
+            h.Frames(1);
             return h;
         }
 
-        private static string Label(string name)
+        /// <summary>The fighter's menu put up from its prefabs, as Lisa_PC.BasicMenu does.</summary>
+        private static Harness MenuUp(string player, float fightPoints)
         {
-            return GameObject.Find(name).GetComponent<UILabel>().text;
+            Harness h = Battle(player, fightPoints);
+            Dictionary<string, GameObject> prefabs = Scenes.SharedPrefabs();
+            Engine.Build(() =>
+            {
+                Object.Instantiate(prefabs["MenuBaseObj"], new Vector2(0, 0), Quaternion.identity);
+                Object.Instantiate(prefabs["MenuCursorObj"], new Vector2(0, 0), Quaternion.identity);
+            });
+            h.Frames(2);
+            return h;
         }
 
-        [Fact]
-        public void Probe()
+        /// <summary>Lisa as the battle puts her up: her body, status icons, hurt box and the shared prefabs.</summary>
+        private static Lisa_PC Lisa(Harness h)
         {
-            Game_State.MiddleKick = true;
-            Game_State.LegKick = true;
+            Dictionary<string, GameObject> prefabs = Scenes.SharedPrefabs();
+            Lisa_PC lisa = null;
+            Engine.Build(() =>
+            {
+                Lisa_PC body = Scenes.Prefab<Lisa_PC>("Lisa");
+                body.gameObject.AddComponent<Animator>();
+                body.gameObject.AddComponent<Rigidbody2D>();
+                body.gameObject.AddComponent<SpriteRenderer>();
+                Scenes.StatusIcons(body);
+                GameObject grapple = Engine.Prefab("Grapple", body.transform);
+                grapple.AddComponent<SpriteRenderer>();
+                grapple.AddComponent<PrototypeGrapple>();
+                Scenes.Wire(Engine.Prefab("LisaHurtBox", body.transform).AddComponent<LisaHurtBox>(), prefabs);
+                Scenes.Wire(body, prefabs);
+                // The fighter's own boxes and effects (another part's prefabs) as blank templates.
+                foreach (FieldInfo f in typeof(Lisa_PC).GetFields(BindingFlags.Instance | BindingFlags.Public))
+                    if (f.FieldType == typeof(GameObject) && f.GetValue(body) == null) f.SetValue(body, Engine.Prefab(f.Name));
+                lisa = Object.Instantiate(body.gameObject, new Vector2(-120, -62), Quaternion.identity).GetComponent<Lisa_PC>();
+            });
+            h.Frames(2);
+            return lisa;
+        }
+
+        private static string Label(string name) { return GameObject.Find(name).GetComponent<UILabel>().text; }
+
+        private static string Sounds(Harness h) { return h.Output.ToString(); }
+
+        /// <summary>
+        /// Job 13: in her turn Lisa opens her menu, pages to the items tab, takes an apple and
+        /// confirms; she eats it and its heal shows over her.
+        /// </summary>
+        [Fact]
+        public void FighterPicksAnItemFromHerMenuAndItsHealShows()
+        {
             PC_HUD.MApple = 2;
-            Harness h = MenuUp("Lisa", 20);
-            h.Press(KeyCode.DownArrow);
-            h.Press(KeyCode.DownArrow);
-            h.Press(KeyCode.DownArrow);
-            h.Press(KeyCode.E);
-            h.Press(KeyCode.E);
-            h.Press(KeyCode.S);
+            PC_HUD.HealthPoints = 50;
+            Harness h = Battle("Lisa", 20);
+            Lisa_PC lisa = Lisa(h);
+            PC_HUD.BattlePhase = PC_HUD.BattlePhases.Movement;
+            PC_HUD.GlobalController = true;
+            PC_HUD.Controller = true;
+
             h.Press(KeyCode.A);
-            h.Frames(3);
-            Assert.Fail(h.Output.ToString() + string.Join("\n", Engine.Errors));
+            Assert.True(MenuBase.MenuExist);
+            Assert.Equal("Boxing Jab L", Label("Line1"));
+            h.Press(KeyCode.E);
+            h.Press(KeyCode.E);
+            Assert.Equal("Apple", Label("Line1"));
+            Assert.Equal("2x", Label("FP_Line1"));
+            h.Press(KeyCode.S);
+            Assert.Equal(200, MCursor.Slot1);
+            Assert.Equal(1, PC_HUD.MApple);
+            h.Press(KeyCode.A);
+            Assert.False(Harness.Live<MCursor>());
+            Assert.False(Harness.Live<MenuBase>());
+            Assert.Equal("Apple", lisa.CurrentAnimation);
+
+            // The clip's hit frame.
+            lisa.SendMessage("Hitbox");
+            h.Frames(2);
+            Assert.Equal(75, PC_HUD.HealthPoints);
+            Assert.Contains("label BHealText: 25", h.Output.ToString());
+            h.Until(() => !Harness.Live<HealBase>(), 60);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
+        /// Job 16 (popups and icons): a weakening put on Lisa shows its popup over her, and her
+        /// first status icon shows it while it lasts; the popup goes after a second.
+        /// </summary>
+        [Fact]
+        public void StatusOnFighterShowsPopupAndIcon()
+        {
+            Harness h = Battle("Lisa", 20);
+            Lisa_PC lisa = Lisa(h);
+            Icon1 icon = lisa.GetComponentInChildren<Icon1>();
+            Assert.False(icon.GetComponent<Renderer>().enabled);
+
+            lisa.GetComponentInChildren<LisaHurtBox>().SendMessage("AtDown", true);
+            h.Frames(2);
+            StatusBase popup = lisa.GetComponentInChildren<StatusBase>();
+            Assert.Equal("01_Weak", popup.GetComponent<Animator>().CurrentState);
+            Assert.True(popup.GetComponent<Renderer>().enabled);
+            Assert.Equal("", popup.GetComponentInChildren<TextMesh>().text);
+            Assert.Equal(4, icon.StatSlot);
+            Assert.Equal(4, icon.GetComponent<Animator>().GetInteger("Status"));
+            Assert.True(icon.GetComponent<Renderer>().enabled);
+
+            h.Until(() => !Harness.Live<StatusBase>(), 70);
+            Assert.True(icon.GetComponent<Renderer>().enabled);
+            Assert.Empty(Engine.Errors);
         }
     }
 }
