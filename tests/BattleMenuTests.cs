@@ -159,5 +159,155 @@ namespace Tests
             Assert.True(icon.GetComponent<Renderer>().enabled);
             Assert.Empty(Engine.Errors);
         }
+    
+        /// <summary>Lisa's strikes as learned: the three basics and the kicks asked for.</summary>
+        private static void LisaKnows(bool middleKick, bool legKick)
+        {
+            Game_State.MiddleKick = middleKick;
+            Game_State.LegKick = legKick;
+            Game_State.CookedBodyShots = Game_State.BoxingUppercut = Game_State.DashingStraight = Game_State.GlacialUpper = false;
+            Game_State.LCombo1 = Game_State.LCombo2 = Game_State.LCombo3 = Game_State.LCombo4 = Game_State.LCombo5 = false;
+        }
+
+        private static bool Refused(Harness h, int from)
+        {
+            return h.Output.ToString().Substring(from).Contains("sound NoSelect");
+        }
+
+        /// <summary>
+        /// Paging bounds: with five strikes, up from the top row stays on page 0, down past row 2
+        /// turns to page 1, and nothing turns past the last page; an empty row takes nothing; the
+        /// tabs stop at the first one and at the last one unlocked.
+        /// </summary>
+        [Fact]
+        public void PagesAndTabsTurnOnlyAsFarAsTheListsGo()
+        {
+            LisaKnows(true, true);
+            Harness h = MenuUp("Lisa", 20);
+            h.Press(KeyCode.UpArrow);
+            Assert.Equal(0, MCursor.MPage);
+            Assert.Equal(2, MCursor.MPosition);
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(1, MCursor.MPage);
+            Assert.Equal("Middle Kick", Label("Line1"));
+            Assert.Equal("Leg Kick", Label("Line2"));
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.DownArrow);
+            int before = h.Output.ToString().Length;
+            h.Press(KeyCode.S);
+            Assert.Equal(0, MCursor.Slot1);
+            Assert.DoesNotContain("sound", h.Output.ToString().Substring(before));
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(1, MCursor.MPage);
+            h.Press(KeyCode.RightArrow);
+            Assert.Equal(1, MCursor.MPage);
+            h.Press(KeyCode.LeftArrow);
+            Assert.Equal(0, MCursor.MPage);
+            Assert.Equal("Boxing Jab L", Label("Line1"));
+
+            h.Press(KeyCode.Q);
+            Assert.Equal(0, MCursor.MTab);
+            Game_State.TabState = 1;
+            h.Press(KeyCode.E);
+            h.Press(KeyCode.E);
+            Assert.Equal(1, MCursor.MTab);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
+        /// FP check: a strike that costs more than the fight points left is refused and costs
+        /// nothing; one within them is taken, paid and spends a turn; cancelling it pays the points
+        /// back; confirming hands the choice to the fighter and closes the menu, and without a
+        /// choice confirming does nothing.
+        /// </summary>
+        [Fact]
+        public void FightPointsDecideWhatIsTakenAndCancelPaysThemBack()
+        {
+            LisaKnows(false, false);
+            Harness h = MenuUp("Lisa", 3);
+            h.Press(KeyCode.A);
+            Assert.True(Harness.Live<MCursor>());
+
+            h.Press(KeyCode.UpArrow);
+            Assert.Equal("4FP", Label("FP_Line3"));
+            int before = h.Output.ToString().Length;
+            h.Press(KeyCode.S);
+            Assert.True(Refused(h, before));
+            Assert.Equal(0, MCursor.Slot1);
+            Assert.Equal(3f, PC_HUD.FightPoints);
+
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.S);
+            Assert.Equal(1, MCursor.Slot1);
+            Assert.Equal(1f, PC_HUD.FightPoints);
+            Assert.Equal(2, PC_HUD.Turn);
+            h.Press(KeyCode.D);
+            Assert.Equal(0, MCursor.Slot1);
+            Assert.Equal(3f, PC_HUD.FightPoints);
+
+            h.Press(KeyCode.S);
+            h.Press(KeyCode.A);
+            Assert.Equal(1, Lisa_PC.MenuAttack);
+            Assert.Equal(1, MCursor.Slot1);
+            Assert.False(Harness.Live<MCursor>());
+            Assert.False(MenuBase.MenuExist);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
+        /// Lock checks: a strike not yet learned is not listed, and with no turn left every strike
+        /// is refused whatever the fight points.
+        /// </summary>
+        [Fact]
+        public void UnlearnedStrikesAreNotListedAndNoTurnLeftRefusesAll()
+        {
+            LisaKnows(false, true);
+            Harness h = MenuUp("Lisa", 20);
+            h.Press(KeyCode.UpArrow);
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal("Leg Kick", Label("Line1"));
+            Assert.Equal("", Label("Line2"));
+
+            PC_HUD.Turn = 0;
+            h.Frames(1);
+            int before = h.Output.ToString().Length;
+            h.Press(KeyCode.S);
+            Assert.True(Refused(h, before));
+            Assert.Equal(0, MCursor.Slot1);
+            Assert.Equal(20f, PC_HUD.FightPoints);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
+        /// The defence menu an attacking enemy opens: blocking costs the turn's fight points and is
+        /// refused without them; with them it is taken, paid, and lets the attacker go on.
+        /// </summary>
+        [Fact]
+        public void DefenceMenuBlockNeedsTheTurnFightPoints()
+        {
+            Harness h = Battle("Lisa", 3);
+            PC_HUD.TurnFP = 5;
+            PC_HUD.PlayerFlip = PC_HUD.AggressorFlip;
+            Engine.Build(() => Object.Instantiate(Scenes.SharedPrefabs()["IsBox"], new Vector2(0, 0), Quaternion.identity));
+            h.Frames(2);
+            Assert.Equal("Brace          0FP", Label("DefLine1"));
+            Assert.False(DMCursor.AttackerAttacking);
+
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(1, DMCursor.MPosition);
+            h.Press(KeyCode.S);
+            Assert.True(Harness.Live<DMCursor>());
+            Assert.Equal(3f, PC_HUD.FightPoints);
+
+            PC_HUD.FightPoints = 8;
+            h.Press(KeyCode.S);
+            Assert.True(DMCursor.Blocking);
+            Assert.True(DMCursor.AttackerAttacking);
+            Assert.Equal(3f, PC_HUD.FightPoints);
+            Assert.False(Harness.Live<DMCursor>());
+            h.Frames(2);
+            Assert.False(Harness.Live<MenuBase>());
+            Assert.Empty(Engine.Errors);
+        }
     }
 }
