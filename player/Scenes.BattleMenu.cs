@@ -1,7 +1,6 @@
 // The battle menu, the defence menu and the popups and icons on fighters: the prefabs that the
 // fighters and enemies instantiate from their Inspector fields, by the names of those fields.
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 
 namespace Player
@@ -77,36 +76,24 @@ namespace Player
         }
 
         /// <summary>
-        /// The four status icons a fighter carries as children (Icon1 to Icon4), set into the
-        /// owner's fields of those names when it has them; enemies find them as children.
+        /// The four status icons a fighter or enemy prefab carries as children (Icon1 to Icon4),
+        /// which it finds in Start; each shows by its renderer and picks its clip through its animator.
         /// </summary>
         public static void StatusIcons(Component owner)
         {
-            Component[] icons =
-            {
-                Icon<Icon1>(owner, "Icon1"), Icon<Icon2>(owner, "Icon2"), Icon<Icon3>(owner, "Icon3"), Icon<Icon4>(owner, "Icon4"),
-            };
-            foreach (Component icon in icons)
-            {
-                icon.transform.localPosition = new Vector3(0, General_Values.StandardStatus, 0);
-                FieldInfo f = owner.GetType().GetField(icon.gameObject.name, BindingFlags.Instance | BindingFlags.Public);
-                if (f != null && f.FieldType == typeof(GameObject)) f.SetValue(owner, icon.gameObject);
-            }
+            Icon<Icon1>(owner, "Icon1");
+            Icon<Icon2>(owner, "Icon2");
+            Icon<Icon3>(owner, "Icon3");
+            Icon<Icon4>(owner, "Icon4");
         }
 
         private static T Icon<T>(Component owner, string name) where T : Component
         {
-            GameObject go = owner.gameObject.isTemplateObject ? Engine.Prefab(name, owner.transform) : Child(owner, name);
+            GameObject go = Engine.Prefab(name, owner.transform);
             go.AddComponent<SpriteRenderer>();
             go.AddComponent<Animator>();
+            go.transform.localPosition = new Vector3(0, General_Values.StandardStatus, 0);
             return go.AddComponent<T>();
-        }
-
-        private static GameObject Child(Component owner, string name)
-        {
-            GameObject go = new GameObject(name);
-            go.transform.SetParent(owner.transform, false);
-            return go;
         }
 
         /// <summary>A menu line: an NGUI label under the menu with the script that fills it.</summary>
