@@ -92,8 +92,6 @@ namespace Tests
 
         private static string Label(string name) { return GameObject.Find(name).GetComponent<UILabel>().text; }
 
-        private static string Sounds(Harness h) { return h.Output.ToString(); }
-
         /// <summary>
         /// Job 13: in her turn Lisa opens her menu, pages to the items tab, takes an apple and
         /// confirms; she eats it and its heal shows over her.
