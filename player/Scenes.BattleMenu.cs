@@ -24,14 +24,14 @@ namespace Player
             Label<FP_Line2>(menu, "FP_Line2");
             Label<FP_Line3>(menu, "FP_Line3");
             Label<Descriptions>(menu, "Descriptions");
-            prefabs["MenuBaseObj"] = menu.gameObject;
+            prefabs.TryAdd("MenuBaseObj", menu.gameObject);
 
             MCursor cursor = Prefab<MCursor>("MCursor");
             cursor.Images = Art("MCursor", 1);
             cursor.Select = Sound("Select");
             cursor.NoSelect = Sound("NoSelect");
             cursor.DeSelect = Sound("DeSelect");
-            prefabs["MenuCursorObj"] = cursor.gameObject;
+            prefabs.TryAdd("MenuCursorObj", cursor.gameObject);
 
             MenuBase wepMenu = Prefab<MenuBase>("WepMenuBase");
             wepMenu.gameObject.AddComponent<WepTabBase>().Images = Art("WepTabs", 1);
@@ -39,14 +39,14 @@ namespace Player
             Label<WepLine2>(wepMenu, "WepLine2");
             Label<WepLine3>(wepMenu, "WepLine3");
             Label<WepDescriptions>(wepMenu, "WepDescriptions");
-            prefabs["WepMenuBaseObj"] = wepMenu.gameObject;
+            prefabs.TryAdd("WepMenuBaseObj", wepMenu.gameObject);
 
             WepMCursor wepCursor = Prefab<WepMCursor>("WepMCursor");
             wepCursor.Images = Art("WepMCursor", 2);
             wepCursor.Select = Sound("Select");
             wepCursor.NoSelect = Sound("NoSelect");
             wepCursor.DeSelect = Sound("DeSelect");
-            prefabs["WepMenuCursorObj"] = wepCursor.gameObject;
+            prefabs.TryAdd("WepMenuCursorObj", wepCursor.gameObject);
 
             MenuBase defMenu = Prefab<MenuBase>("DefMenu");
             defMenu.gameObject.AddComponent<TabsBase>().Images = Art("Tabs", 34);
@@ -58,7 +58,7 @@ namespace Player
             Label<DefLine2>(defMenu, "DefLine2");
             Label<DefLine3>(defMenu, "DefLine3");
             Label<DefDescriptions>(defMenu, "DefDescriptions");
-            prefabs["IsBox"] = defMenu.gameObject;
+            prefabs.TryAdd("IsBox", defMenu.gameObject);
         }
 
         /// <summary>Status: the status popup (StatusBase with its text); Heal: the heal number.</summary>
@@ -68,11 +68,11 @@ namespace Player
             status.gameObject.AddComponent<SpriteRenderer>();
             status.gameObject.AddComponent<Animator>();
             Text<BStatusText>(status, "BStatusText");
-            prefabs["Status"] = status.gameObject;
+            prefabs.TryAdd("Status", status.gameObject);
 
             HealBase heal = Prefab<HealBase>("Heal");
             Text<BHealText>(heal, "BHealText");
-            prefabs["Heal"] = heal.gameObject;
+            prefabs.TryAdd("Heal", heal.gameObject);
         }
 
         /// <summary>
