@@ -65,35 +65,12 @@ namespace Player
         static partial void StatusPrefabs(Dictionary<string, GameObject> prefabs)
         {
             StatusBase status = Prefab<StatusBase>("Status");
-            status.gameObject.AddComponent<SpriteRenderer>();
-            status.gameObject.AddComponent<Animator>();
             Text<BStatusText>(status, "BStatusText");
             prefabs.TryAdd("Status", status.gameObject);
 
             HealBase heal = Prefab<HealBase>("Heal");
             Text<BHealText>(heal, "BHealText");
             prefabs.TryAdd("Heal", heal.gameObject);
-        }
-
-        /// <summary>
-        /// The four status icons a fighter or enemy prefab carries as children (Icon1 to Icon4),
-        /// which it finds in Start; each shows by its renderer and picks its clip through its animator.
-        /// </summary>
-        public static void StatusIcons(Component owner)
-        {
-            Icon<Icon1>(owner, "Icon1");
-            Icon<Icon2>(owner, "Icon2");
-            Icon<Icon3>(owner, "Icon3");
-            Icon<Icon4>(owner, "Icon4");
-        }
-
-        private static T Icon<T>(Component owner, string name) where T : Component
-        {
-            GameObject go = Engine.Prefab(name, owner.transform);
-            go.AddComponent<SpriteRenderer>();
-            go.AddComponent<Animator>();
-            go.transform.localPosition = new Vector3(0, General_Values.StandardStatus, 0);
-            return go.AddComponent<T>();
         }
 
         /// <summary>A menu line: an NGUI label under the menu with the script that fills it.</summary>

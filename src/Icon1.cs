@@ -6,6 +6,8 @@ using UnityEngine;
 /// filled. The fighter sets Flipper to 1 after it turns: the icon then turns back if the turn left
 /// it mirrored, so it always reads the right way.
 /// </summary>
+[RequireComponent (typeof (SpriteRenderer))]
+[RequireComponent (typeof (Animator))]
 public class Icon1 : MonoBehaviour
 {
 	public int Flipper;

@@ -6,6 +6,8 @@ using UnityEngine;
 /// one after another), then plays the clip named by Status for a second and is removed. With FP
 /// above 0 its BStatusText child shows Status as text (the "+15FP" gains).
 /// </summary>
+[RequireComponent (typeof (SpriteRenderer))]
+[RequireComponent (typeof (Animator))]
 public class StatusBase : MonoBehaviour
 {
 	public string Status;

@@ -65,6 +65,9 @@ namespace UnityEngine
 
         public Component AddComponent(Type type)
         {
+            // As in Unity, the components a script requires come with it.
+            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+                if (GetComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
             Component c = (Component)Activator.CreateInstance(type, true);
             c.owner = this;
             components.Add(c);
