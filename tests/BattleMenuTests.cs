@@ -43,6 +43,8 @@ namespace Tests
             MenuBase.MenuExist = false;
             MCursor.ArrowFrozen = MCursor.CancelFrozen = MCursor.ConfirmFrozen = MCursor.ChoiceFrozen = false;
             MCursor.TabsFrozen = MCursor.TextFrozen = MCursor.MFreeze = MCursor.OP_Menu_Frozen = false;
+            // The page arrows as a first menu finds them (the strike pages keep the last menu's).
+            MCursor.LeftTrue = MCursor.RightTrue = false;
             DMCursor.DoNotFrozen = DMCursor.BlockTurnFrozen = false;
             Lisa_PC.MenuAttack = 0;
             Engine.Build(() => Scenes.Put<PC_Ctrl>("PC_Ctrl"));
@@ -75,7 +77,10 @@ namespace Tests
                 body.gameObject.AddComponent<Animator>();
                 body.gameObject.AddComponent<Rigidbody2D>();
                 body.gameObject.AddComponent<SpriteRenderer>();
-                Scenes.StatusIcons(body);
+                Engine.Prefab("Icon1", body.transform).AddComponent<Icon1>();
+                Engine.Prefab("Icon2", body.transform).AddComponent<Icon2>();
+                Engine.Prefab("Icon3", body.transform).AddComponent<Icon3>();
+                Engine.Prefab("Icon4", body.transform).AddComponent<Icon4>();
                 GameObject grapple = Engine.Prefab("Grapple", body.transform);
                 grapple.AddComponent<SpriteRenderer>();
                 grapple.AddComponent<PrototypeGrapple>();
