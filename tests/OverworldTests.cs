@@ -16,6 +16,7 @@ namespace Tests
             OverworldPlayer_Obj.NextPosX = 0; OverworldPlayer_Obj.NextPosY = 0;
             OV_Controller.Left_Go = OV_Controller.Right_Go = OV_Controller.Up_Go = OV_Controller.Down_Go = false;
             OV_Controller.Moving = false;
+            OverworldPlayer_Obj.AllStoper = false;
             OV_Controller.MenuOpen = false;
             OV_Controller.SaverSpecial = false;
             OV_Controller.Item3 = 0; OV_Controller.Battle3 = 0; OV_Controller.Angel5 = 0;
