@@ -72,11 +72,15 @@ namespace Player
         /// <summary>The battle scene's tutorial and story-beat objects (TutorialBase, RTCS_Manager), put up with the battle scene.</summary>
         static partial void BattleTutorial(Host host);
 
-        /// <summary>Sets each empty GameObject field of the component that a shared prefab is named for.</summary>
+        /// <summary>
+        /// Sets each empty GameObject field of the component that a shared prefab is named for: by
+        /// "Class.Field" where one field name holds different prefabs in different classes, else by field.
+        /// </summary>
         public static void Wire(Component target, Dictionary<string, GameObject> prefabs)
         {
             foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
-                if (f.FieldType == typeof(GameObject) && f.GetValue(target) == null && prefabs.TryGetValue(f.Name, out GameObject prefab))
+                if (f.FieldType == typeof(GameObject) && f.GetValue(target) == null
+                    && (prefabs.TryGetValue(target.GetType().Name + "." + f.Name, out GameObject prefab) || prefabs.TryGetValue(f.Name, out prefab)))
                     f.SetValue(target, prefab);
         }
 
