@@ -568,9 +568,7 @@ public class NuRefundBase : MonoBehaviour
 							Showing = false;
 						}
 						
-						// RegCombo was cleared just above, so the same frame also advances
-						// TimerState; the 2000 ms check then advances it again, skipping step 1.
-						if (PC_HUD.RegCombo == false) {
+						else {
 							Timer.Reset ();
 							Timer.Start ();
 							TimerState += 1;
@@ -584,10 +582,9 @@ public class NuRefundBase : MonoBehaviour
 							label.text = PC_HUD.ComboHits + "HIGH RISK!" + "\n" + "+" + Mathf.RoundToInt(PC_HUD.ComboHits * PC_HUD.RawFP * PC_HUD.RefundMod) + "FP";
 							Timer.Reset ();
 							Timer.Start ();
-							TimerState += 1;
 							Showing = false;
 						}
-						if (PC_HUD.HighRisk == false) {
+						else {
 							Timer.Reset ();
 							Timer.Start ();
 							TimerState += 1;
@@ -602,13 +599,11 @@ public class NuRefundBase : MonoBehaviour
 							label.text = PC_HUD.ComboHits + " HIT COMBO!" + "\n" + "FINISHER!" + "\n" + "+" + Mathf.RoundToInt (PC_HUD.ComboHits * PC_HUD.RawFP * PC_HUD.RefundMod) + "FP";
 							Timer.Reset ();
 							Timer.Start ();
-							// Finisher does not advance TimerState itself. It clears its flag so
-							// the next frame's false branch advances, and the timer later advances
-							// once more.
+							// Finisher does not advance TimerState itself; the timer advances it.
 							PC_HUD.Finisher = false;
 							Showing = false;
 						}
-						if (PC_HUD.Finisher == false) {
+						else {
 							Timer.Reset ();
 							Timer.Start ();
 							TimerState += 1;
@@ -627,7 +622,7 @@ public class NuRefundBase : MonoBehaviour
 							PC_HUD.Pity = false;
 							Showing = false;
 						}
-						if (PC_HUD.Pity == false) {
+						else {
 							Timer.Reset ();
 							Timer.Start ();
 							TimerState += 1;
@@ -644,8 +639,7 @@ public class NuRefundBase : MonoBehaviour
 							PC_HUD.Whiff = false;
 							Showing = false;
 						}
-						// The advance here depends on Pity, not Whiff.
-						if (PC_HUD.Pity == false) {
+						else {
 							Timer.Reset ();
 							Timer.Start ();
 							TimerState += 1;
@@ -663,7 +657,7 @@ public class NuRefundBase : MonoBehaviour
 							PC_HUD.NovGrapple = false;
 							Showing = false;
 						}
-						if (PC_HUD.NovGrapple == false) {
+						else {
 							Timer.Reset ();
 							Timer.Start ();
 							TimerState += 1;
@@ -682,7 +676,7 @@ public class NuRefundBase : MonoBehaviour
 							PC_HUD.ProGrapple = false;
 							Showing = false;
 						}
-						if (PC_HUD.ProGrapple == false) {
+						else {
 							Timer.Reset ();
 							Timer.Start ();
 							TimerState += 1;
@@ -701,7 +695,7 @@ public class NuRefundBase : MonoBehaviour
 							PC_HUD.Bullseye = false;
 							Showing = false;
 						}
-						if (PC_HUD.Bullseye == false) {
+						else {
 							Timer.Reset ();
 							Timer.Start ();
 							TimerState += 1;

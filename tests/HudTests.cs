@@ -21,6 +21,8 @@ namespace Tests
             OV_Controller.LoadOut = false;
             CutSceneBase.CutSceneActive = false;
             MenuBase.MenuExist = false;
+            MCursor.FPFrozen = false;
+            MCursor.TurnFrozen = false;
             Game_State.SuperLock = 1;
             Game_State.HPValOn = false;
             PC_HUD.Player = player;
@@ -97,6 +99,121 @@ namespace Tests
             GameObject overlay = GameObject.Find("DebugEnemyHP1");
             Assert.True(overlay.GetComponent<Renderer>().enabled);
             Assert.Equal("Punk\nEnemy1HP:28\nEnemy1KDS:0\nEnemy1Turn:0", overlay.GetComponent<TextMesh>().text);
+            Assert.Empty(Engine.Errors);
+        }
+    }
+
+    public class RefundTests
+    {
+        /// <summary>The refund box of a fight, with a status popup to show the payout.</summary>
+        private static NuRefundBase Box(Fight f)
+        {
+            NuRefundBase box = Object.FindObjectOfType<NuRefundBase>();
+            if (box.Status == null) box.Status = Scenes.Prefab<StatusBase>("Status").gameObject;
+            return box;
+        }
+
+        /// <summary>Runs frames at 60 a second until the condition holds (the box times its messages in real time).</summary>
+        private static void RealTime(Fight f, System.Func<bool> condition)
+        {
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < 3000)
+            {
+                System.Threading.Thread.Sleep(16);
+                f.H.Host.Frame();
+            }
+            Assert.True(condition(), f.H.Tail());
+        }
+
+        /// <summary>Sets what landed hits leave behind: the count, their FP costs and the bonus flags.</summary>
+        private static void Hits(int hits, float rawFP)
+        {
+            PC_HUD.Hits = hits;
+            PC_HUD.ComboHits = 1;
+            PC_HUD.Misses = 0;
+            PC_HUD.RawFP = rawFP;
+            PC_HUD.RefundMod = 0;
+            PC_HUD.ReFundOut = true;
+            NuRefundBase.Zactive = true;
+        }
+
+        /// <summary>Job 18: hits show in the box; at turn end each bonus shows in turn and the points are paid once.</summary>
+        [Fact]
+        public void TurnEndShowsEachBonusAndPaysThePoints()
+        {
+            Fight f = new Fight();
+            NuRefundBase box = Box(f);
+            MCursor.FPFrozen = true;
+            PC_HUD.FightPoints = 10;
+            Hits(3, 12);
+            PC_HUD.RegCombo = true;
+            PC_HUD.HighRisk = true;
+            f.H.Frames(1);
+            Assert.Equal("3 HITS", box.GetComponent<UILabel>().text);
+            Assert.True(GameObject.Find("RefundBox1").GetComponent<UI2DSprite>().enabled);
+
+            PC_HUD.TurnEnd = true;
+            f.H.Frames(1);
+            Assert.Equal("3 HITS\n+4FP", box.GetComponent<UILabel>().text);
+            RealTime(f, () => NuRefundBase.TimerState == 1);
+            f.H.Frames(1);
+            Assert.StartsWith("1HIGH RISK!", box.GetComponent<UILabel>().text);
+            Assert.Equal(10f, PC_HUD.FightPoints);
+            RealTime(f, () => !NuRefundBase.Zactive);
+            // 3 hits x 12 FP x (0.1 combo + 0.03 high risk) = 4.68, paid as 5.
+            Assert.Equal(15f, PC_HUD.FightPoints);
+            Assert.Equal("+5FP", Object.FindObjectOfType<StatusBase>().Status);
+            f.H.Frames(1);
+            Assert.Equal(string.Empty, box.GetComponent<UILabel>().text);
+            Assert.False(PC_HUD.TurnEnd);
+            Assert.Equal(0, PC_HUD.Hits);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>Settled at once (no control): grapple bonuses top up a small modifier only, misses and bullseyes pay their own way.</summary>
+        [Fact]
+        public void BonusesSettledAtOnce()
+        {
+            Fight f = new Fight();
+            Box(f);
+            PC_HUD.GlobalController = false;
+
+            // Combo 0.1 + novice grapple 0.3: the grapple pays RawFP x 0.4 once, not per hit.
+            PC_HUD.FightPoints = 0;
+            Hits(2, 20);
+            PC_HUD.RegCombo = true;
+            PC_HUD.NovGrapple = true;
+            NuRefundBase.TimerState = 5;
+            PC_HUD.TurnEnd = true;
+            f.H.Frames(2);
+            Assert.Equal(8f, PC_HUD.FightPoints);
+
+            // After the novice bonus the modifier is 0.4, so the pro bonus adds nothing: 10 x 0.4 = 4.
+            PC_HUD.FightPoints = 0;
+            Hits(1, 10);
+            PC_HUD.RegCombo = true;
+            PC_HUD.NovGrapple = true;
+            PC_HUD.ProGrapple = true;
+            NuRefundBase.TimerState = 6;
+            PC_HUD.TurnEnd = true;
+            f.H.Frames(2);
+            Assert.Equal(4f, PC_HUD.FightPoints);
+
+            // Two misses pay from the miss pool; a bullseye pays a flat 12.
+            PC_HUD.FightPoints = 0;
+            Hits(0, 0);
+            PC_HUD.Misses = 2;
+            PC_HUD.MissRefundPool = 30;
+            PC_HUD.Pity = true;
+            PC_HUD.TurnEnd = true;
+            f.H.Frames(2);
+            Assert.Equal(3f, PC_HUD.FightPoints);
+            Hits(0, 0);
+            PC_HUD.Bullseye = true;
+            NuRefundBase.TimerState = 7;
+            PC_HUD.TurnEnd = true;
+            f.H.Frames(2);
+            Assert.Equal(15f, PC_HUD.FightPoints);
             Assert.Empty(Engine.Errors);
         }
     }
