@@ -217,4 +217,101 @@ namespace Tests
             Assert.Empty(Engine.Errors);
         }
     }
+
+    public class VictoryTests
+    {
+        /// <summary>Runs frames at 60 a second for the given real time (the banner waits one second of real time).</summary>
+        private static void Wait(Fight f, int milliseconds)
+        {
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                System.Threading.Thread.Sleep(16);
+                f.H.Host.Frame();
+            }
+        }
+
+        private static Fight Won(string reward)
+        {
+            Fight f = new Fight();
+            GameObject tutorial = f.Prefabs["YouWin"].GetComponent<YouWin>().GenericTutorial;
+            if (tutorial == null) f.Prefabs["YouWin"].GetComponent<YouWin>().GenericTutorial = Engine.Prefab("GenericTutorial");
+            PC_HUD.CurrentEndGet = reward;
+            PC_HUD.EnemyCount = 0;
+            f.H.Frames(2);
+            return f;
+        }
+
+        /// <summary>Job 18: the last enemy down brings the banner and fanfare; a second on, control comes back with the prompt to walk on.</summary>
+        [Fact]
+        public void VictoryBannerThenPromptToMoveOn()
+        {
+            Game_State.LegKick = false;
+            Fight f = Won("U_Lisa_LegBrusier");
+            Assert.True(Harness.Live<YouWin>());
+            Assert.True(Harness.Live<FanFareScript>());
+            Assert.True(PC_HUD.BattleEnd);
+            Assert.False(PC_HUD.GlobalController);
+            Assert.Contains(GUI.Draws, d => d.StartsWith("YouWin_0 "));
+            Assert.True(Game_State.LegKick);
+
+            // The reward's popup comes a second later, then the banner goes.
+            Wait(f, 1100);
+            Assert.False(Harness.Live<YouWin>());
+            Assert.Equal("U_Lisa_LegBrusier", PC_HUD.TutorialID);
+            Assert.False(PC_HUD.OpenMenu);
+
+            // With nothing (left) to show, control returns and the thumbs blink to send the player on.
+            PC_HUD.CurrentEndGet = string.Empty;
+            PC_HUD.BattleEnd = false;
+            f.H.Frames(2);
+            Wait(f, 1100);
+            Assert.True(PC_HUD.Controller && PC_HUD.GlobalController);
+            Assert.True(Harness.Live<EndThumbGo>());
+            f.H.Frames(125);
+            Assert.Contains(GUI.Draws, d => d.StartsWith("ThumbGoEnd_0 "));
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>A move already owned is not shown again; level rewards raise the caps once.</summary>
+        [Fact]
+        public void RewardsGrantedOnce()
+        {
+            Game_State.LegKick = true;
+            Fight f = Won("U_Lisa_LegBrusier");
+            Assert.Equal(string.Empty, PC_HUD.CurrentEndGet);
+            Wait(f, 1100);
+            Assert.True(Harness.Live<EndThumbGo>());
+
+            Game_State.Episode1_Clear = false;
+            f = Won("U_Level_1");
+            float lisa = OV_Controller.Lisa_FP_Cap, brad = OV_Controller.Brad_FP_Cap, bruce = OV_Controller.Bruce_FP_Cap;
+            Wait(f, 1100);
+            Assert.Equal(lisa + 6, OV_Controller.Lisa_FP_Cap);
+            Assert.Equal(brad + 5, OV_Controller.Brad_FP_Cap);
+            Assert.Equal(bruce + 4, OV_Controller.Bruce_FP_Cap);
+            f.H.Frames(5);
+            Assert.Equal(lisa + 6, OV_Controller.Lisa_FP_Cap);
+
+            // Once the episode is cleared, level rewards are dropped.
+            Game_State.Episode1_Clear = true;
+            Won("U_Level_2");
+            Assert.Equal(string.Empty, PC_HUD.CurrentEndGet);
+            Game_State.Episode1_Clear = false;
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>The chapter end plays its music and, after a second, confirm returns to the intro.</summary>
+        [Fact]
+        public void ChapterEndReturnsToIntro()
+        {
+            Harness h = new Harness();
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            h.Host.LoadFirst("00_DemoEnd");
+            Assert.True(Harness.Live<ChapterEnd>());
+            h.Frames(60);
+            h.Press(KeyCode.S);
+            h.Until(() => Harness.Scene == "04_Intro", 5);
+        }
+    }
 }
