@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Death menu controller. Section empty shows the main menu (0 retry, 1 quit to map); Section
+/// Death menu controller. Section empty shows the main menu (0 retry, 1 quit to map, 2 continue
+/// with another fighter, which opens the picker); Section
 /// "Players" shows the character picker (0 Lisa, 1 Brad, 2 Bruce). The static state is read by
 /// other scripts and by the next loaded scene.
 /// </summary>
@@ -364,22 +365,29 @@ public class DeathMenuCursor : MonoBehaviour
                     BradAlive = 0;
                     BruceAlive = 0;
                 }
+                // Continue with another fighter: the picker, with the fighters' stats.
+                if (MPosition == 2)
+                {
+                    Section = "Players";
+                    MPosition = 0;
+                    Instantiate(PlayerStats, new Vector2(0, 0), transform.rotation);
+                }
             }
 
-            // Main menu up and down toggle between 0 and 1. Pressing up at 0 wraps to 1, and
-            // pressing down at 1 wraps to 0.
+            // Main menu up and down move over 0 to 2. Pressing up at 0 wraps to 2, and
+            // pressing down at 2 wraps to 0.
             if (PC_Ctrl.M_Up)
             {
                 if (MPosition >= 1)
                 { MPosition = MPosition - 1; }
                 else if (MPosition == 0)
-                { MPosition = 1; }
+                { MPosition = 2; }
             }
             if (PC_Ctrl.M_Down)
             {
-                if (MPosition <= 0)
+                if (MPosition <= 1)
                 { MPosition = MPosition + 1; }
-                else if (MPosition == 1)
+                else if (MPosition == 2)
                 { MPosition = 0; }
             }
         }
@@ -391,8 +399,7 @@ public class DeathMenuCursor : MonoBehaviour
 
         else if (Section == "Players")
         {
-            // Back returns to the main menu but keeps MPosition, so the main cursor index can be 2
-            // here.
+            // Back returns to the main menu but keeps MPosition.
             if (PC_Ctrl.Face_BT2)
             { Section = string.Empty; }
 
@@ -599,8 +606,7 @@ public class DeathMenuCursor : MonoBehaviour
 
         if (Section != "Players")
         {
-            // The arrow rows sit at y 125, 163 and 200. Index 2 can only appear here after backing
-            // out of the picker.
+            // The arrow rows sit at y 125, 163 and 200.
             if (MPosition == 0)
             { GUI.DrawTexture(new Rect(94, 125, 8, 14), Images[0]); }
             if (MPosition == 1)

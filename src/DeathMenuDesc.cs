@@ -27,6 +27,8 @@ public class DeathMenuDesc : MonoBehaviour {
         { MyLabel.text = string.Empty; }
         if (DeathMenuCursor.MPosition == 1)
         { MyLabel.text = ("Quit to the map to regroup.\n\n"); }
+        if (DeathMenuCursor.MPosition == 2)
+        { MyLabel.text = ("Continue the fight with\nanother fighter.\n"); }
         if (DeathMenuCursor.Section == "Players")
         { MyLabel.text = string.Empty; }
     }

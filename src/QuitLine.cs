@@ -18,12 +18,12 @@ public class QuitLine : MonoBehaviour
 
 	private void Update()
 	{
-		// Both section branches clear the text, so this label never shows words; only its colour
+		// Outside "Players" the label reads "CONTINUE"; inside it the text is blanked. Its colour
 		// tracks MPosition.
 		if (DeathMenuCursor.Section != "Players")
 		{
 			UILabel component = base.GetComponent<UILabel>();
-			component.text = string.Empty;
+			component.text = "CONTINUE";
 			if (DeathMenuCursor.MPosition == 2)
 			{
 				component.color = Color.white;

@@ -314,4 +314,120 @@ namespace Tests
             h.Until(() => Harness.Scene == "04_Intro", 5);
         }
     }
+
+    public class DeathMenuTests
+    {
+        /// <summary>The death menu as a defeat of <paramref name="player"/> leaves it: that fighter flagged, holds kept.</summary>
+        private static Harness Defeated(string player)
+        {
+            Harness h = new Harness();
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            PC_HUD.Player = player;
+            PC_HUD.CurrentSetting = "OverWorld";
+            DeathMenuCursor.ContinueState = "Initial";
+            DeathMenuCursor.LisaAlive = player == "Lisa" ? 1 : 0;
+            DeathMenuCursor.BradAlive = 0;
+            DeathMenuCursor.BruceAlive = 0;
+            DeathMenuCursor.BaseLisa_Health = 80;
+            DeathMenuCursor.Enemy1_Health = 12;
+            OV_Controller.Lisa_HP = 0;
+            OV_Controller.Current_Area = 0;
+            OV_Controller.Last_Point = "3";
+            OV_Controller.Battle2 = 1;
+            OverworldPlayer_Obj.LastPosX = 96;
+            BT_Spawn.Apple_Hold = 2;
+            PC_HUD.MApple = 1;
+            h.Host.LoadFirst("03_DeathMenu");
+            h.Frames(2);
+            return h;
+        }
+
+        private static string Label(string name) { return GameObject.Find(name).GetComponent<UILabel>().text; }
+
+        /// <summary>Job 19: retry restores the fight as it began; quit goes back to the map; continue picks another fighter.</summary>
+        [Fact]
+        public void EachChoiceDoesWhatItSays()
+        {
+            Harness h = Defeated("Lisa");
+            Assert.Equal("RESTART FIGHT", Label("RestartLine"));
+            Assert.Equal("QUIT", Label("ContinueLine"));
+            Assert.Equal("CONTINUE", Label("QuitLine"));
+            Assert.StartsWith("Restart the fight", Label("DeathMenuDesc"));
+            h.Press(KeyCode.S);
+            h.Until(() => Harness.Scene == "02_Battle", 5);
+            Assert.Equal(80f, OV_Controller.Lisa_HP);
+            Assert.Equal(3, PC_HUD.MApple);
+            Assert.Equal(0, DeathMenuCursor.LisaAlive);
+            Assert.True(BattleSpawner.BattleGo);
+
+            h = Defeated("Lisa");
+            h.Press(KeyCode.DownArrow);
+            Assert.StartsWith("Quit to the map", Label("DeathMenuDesc"));
+            h.Press(KeyCode.S);
+            h.Until(() => Harness.Scene == "04_OverWorld", 5);
+            Assert.Equal(0, OV_Controller.Battle2);
+            Assert.Equal(96f, OverworldPlayer_Obj.CurrentPosX);
+            Assert.Equal(3, OV_Controller.SavedPoint);
+
+            h = Defeated("Lisa");
+            h.Press(KeyCode.UpArrow);
+            Assert.Equal(2, DeathMenuCursor.MPosition);
+            Assert.StartsWith("Continue the fight", Label("DeathMenuDesc"));
+            h.Press(KeyCode.S);
+            Assert.Equal("Players", DeathMenuCursor.Section);
+            Assert.True(Harness.Live<DeathStatsBase>());
+            Assert.Equal("0/", Label("DeathScreenCurrentHP_Lisa"));
+            Assert.Equal(Color.grey, GameObject.Find("DeathScreenName_Lisa").GetComponent<UILabel>().color);
+            Assert.Equal(string.Empty, Label("RestartLine"));
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.S);
+            h.Until(() => Harness.Scene == "02_Battle", 5);
+            Assert.Equal("Brad", BattleSpawner.Player);
+            Assert.Equal("Secondary", DeathMenuCursor.ContinueState);
+            Assert.Equal(12f, DeathMenuCursor.BaseEnemy1_Health);
+            Assert.Empty(Engine.Errors.Where(e => e.StackTrace.Contains("Death") || e.StackTrace.Contains("Line")));
+        }
+
+        /// <summary>Who may be picked: a fallen fighter is skipped by the cursor and refused on confirm; back leaves the picker.</summary>
+        [Fact]
+        public void FallenFightersCannotBePicked()
+        {
+            Harness h = Defeated("Lisa");
+            DeathMenuCursor.BruceAlive = 1;
+            DeathMenuCursor.MPosition = 2;
+            h.Press(KeyCode.S);
+            Assert.Equal(0, DeathMenuCursor.MPosition);
+
+            // Confirm on a fallen fighter only sounds the refusal.
+            h.Host.Frame(KeyCode.S);
+            Assert.Contains("sound NoSelect", h.Tail());
+            h.Host.Frame();
+            Assert.Equal("03_DeathMenu", Harness.Scene);
+
+            // Down and up both settle on Brad, the only one standing.
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(1, DeathMenuCursor.MPosition);
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(1, DeathMenuCursor.MPosition);
+            h.Press(KeyCode.UpArrow);
+            Assert.Equal(1, DeathMenuCursor.MPosition);
+
+            // Back closes the picker and its stats.
+            h.Press(KeyCode.A);
+            Assert.Equal(string.Empty, DeathMenuCursor.Section);
+            h.Frames(1);
+            Assert.False(Harness.Live<DeathStatsBase>());
+        }
+
+        /// <summary>After a continue, retry is closed: only quit or another fighter remain.</summary>
+        [Fact]
+        public void NoRetryAfterAContinue()
+        {
+            Harness h = Defeated("Brad");
+            DeathMenuCursor.ContinueState = "Secondary";
+            h.Press(KeyCode.S);
+            h.Frames(2);
+            Assert.Equal("03_DeathMenu", Harness.Scene);
+        }
+    }
 }
