@@ -1,5 +1,5 @@
 // The battle HUD (the spawner's Hud1, Hud2, NuRefund and EnemyHealthBars prefabs, the debug overlays),
-// the damage numbers, the victory objects, the death menu scene and the chapter end.
+// the damage numbers, the victory objects and the death menu scene.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -32,12 +32,12 @@ namespace Player
             Part<PC_HUD2>(hud1.transform, "PC_HUD2").gameObject.AddComponent<UILabel>();
             Part<SuperMeterFill>(hud1.transform, "SuperMeterFill").gameObject.AddComponent<UI2DSprite>();
             Part<SuperMeterFlash>(hud1.transform, "SuperMeterFlash").gameObject.AddComponent<UI2DSprite>();
-            prefabs["Hud1"] = hud1;
+            prefabs.TryAdd("Hud1", hud1);
 
             // The portrait and the turn pips (drawn in OnGUI).
             Hud_Base hud2 = Prefab<Hud_Base>("Hud2");
             hud2.Images = Art("Hud", 7);
-            prefabs["Hud2"] = hud2.gameObject;
+            prefabs.TryAdd("Hud2", hud2.gameObject);
 
             // The turn-end refund box.
             NuRefundBase refund = Prefab<NuRefundBase>("NuRefund");
@@ -46,7 +46,7 @@ namespace Player
             Part<RefundBox2>(refund, "RefundBox2").gameObject.AddComponent<UI2DSprite>();
             Part<RefundBox3>(refund, "RefundBox3").gameObject.AddComponent<UI2DSprite>();
             Wire(refund, prefabs);
-            prefabs["NuRefund"] = refund.gameObject;
+            prefabs.TryAdd("NuRefund", refund.gameObject);
 
             // The enemies' portraits, names and HP.
             EnemyLifeBarsBase bars = Prefab<EnemyLifeBarsBase>("EnemyHealthBars");
@@ -59,36 +59,36 @@ namespace Player
             Part<EnemyHP1>(bars, "EnemyHP1").gameObject.AddComponent<UILabel>();
             Part<EnemyHP2>(bars, "EnemyHP2").gameObject.AddComponent<UILabel>();
             Part<EnemyHP3>(bars, "EnemyHP3").gameObject.AddComponent<UILabel>();
-            prefabs["EnemyHealthBars"] = bars.gameObject;
+            prefabs.TryAdd("EnemyHealthBars", bars.gameObject);
 
             // Damage numbers: enemies, props and the boxing bag carry a DamageBase, the fighters an
             // AltDamageBase, both in a field named Damage (Bruce's is DamageLabel).
             DamageBase damage = Prefab<DamageBase>("Damage");
             TextPart<BDamageText>(damage, "BDamageText");
-            prefabs["Damage"] = damage.gameObject;
+            prefabs.TryAdd("Damage", damage.gameObject);
             AltDamageBase altDamage = Prefab<AltDamageBase>("AltDamage");
             TextPart<AltBDamageText>(altDamage, "AltBDamageText");
             TextPart<AltWDamageText>(altDamage, "AltWDamageText");
             foreach (string owner in new[] { "Lisa_PC", "Brad_PC", "LisaHurtBox", "BradHurtBox", "BruceHurtBox" })
-                prefabs[owner + ".Damage"] = altDamage.gameObject;
-            prefabs["DamageLabel"] = altDamage.gameObject;
+                prefabs.TryAdd(owner + ".Damage", altDamage.gameObject);
+            prefabs.TryAdd("DamageLabel", altDamage.gameObject);
 
             // Victory: the banner, its fanfare, and the prompt to walk on.
             EndThumbGo thumb = Prefab<EndThumbGo>("ThumbGoEnd");
             thumb.Images = Art("ThumbGoEnd", 1);
             thumb.GoSound = Sound("Go");
-            prefabs["ThumbGoEnd"] = thumb.gameObject;
+            prefabs.TryAdd("ThumbGoEnd", thumb.gameObject);
             ThumbGo thumbGo = Prefab<ThumbGo>("ThumbGo");
             thumbGo.Images = Art("ThumbGo", 1);
             thumbGo.GoSound = Sound("Go");
-            prefabs["ThumbGo"] = thumbGo.gameObject;
+            prefabs.TryAdd("ThumbGo", thumbGo.gameObject);
             YouWin win = Prefab<YouWin>("YouWin");
             win.Images = Art("YouWin", 1);
             win.WinSound = Prefab<FanFareScript>("FanFare").gameObject;
             win.ThumbGoEnd = thumb.gameObject;
             win.Demo2 = Engine.Prefab("Demo2");
             Wire(win, prefabs);
-            prefabs["YouWin"] = win.gameObject;
+            prefabs.TryAdd("YouWin", win.gameObject);
         }
 
         static partial void BattleHud(Host host)
@@ -116,8 +116,8 @@ namespace Player
             cursor.Images = Art("DeathMenu", 10);
             cursor.Select = Sound("Select");
             cursor.NoSelect = Sound("NoSelect");
-            cursor.DeathSong = Engine.Prefab("DeathSong");
             cursor.PlayerStats = DeathStatsPrefab();
+            Wire(cursor, SharedPrefabs());
         }
 
         /// <summary>The picker's stats: each fighter's name, HP and FP.</summary>
@@ -146,12 +146,6 @@ namespace Player
             Part<DeathScreenCurrentFP_Bruce>(stats, "DeathScreenCurrentFP_Bruce").gameObject.AddComponent<UILabel>();
             Part<DeathScreenCapFP_Bruce>(stats, "DeathScreenCapFP_Bruce").gameObject.AddComponent<UILabel>();
             return stats.gameObject;
-        }
-
-        private static void Scene_00_DemoEnd(Host host)
-        {
-            Put<PC_Ctrl>("PC_Ctrl");
-            Put<ChapterEnd>("ChapterEnd").EndMusic = Engine.Prefab("EndMusic");
         }
     }
 }

@@ -300,19 +300,6 @@ namespace Tests
             Game_State.Episode1_Clear = false;
             Assert.Empty(Engine.Errors);
         }
-
-        /// <summary>The chapter end plays its music and, after a second, confirm returns to the intro.</summary>
-        [Fact]
-        public void ChapterEndReturnsToIntro()
-        {
-            Harness h = new Harness();
-            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
-            h.Host.LoadFirst("00_DemoEnd");
-            Assert.True(Harness.Live<ChapterEnd>());
-            h.Frames(60);
-            h.Press(KeyCode.S);
-            h.Until(() => Harness.Scene == "04_Intro", 5);
-        }
     }
 
     public class DeathMenuTests
