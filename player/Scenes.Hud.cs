@@ -84,7 +84,9 @@ namespace Player
             prefabs.TryAdd("ThumbGo", thumbGo.gameObject);
             YouWin win = Prefab<YouWin>("YouWin");
             win.Images = Art("YouWin", 1);
-            win.WinSound = Prefab<FanFareScript>("FanFare").gameObject;
+            FanFareScript fanfare = Prefab<FanFareScript>("FanFare");
+            fanfare.gameObject.AddComponent<AudioSource>().clip = Sound("FanFare");
+            win.WinSound = fanfare.gameObject;
             win.ThumbGoEnd = thumb.gameObject;
             win.Demo2 = Engine.Prefab("Demo2");
             Wire(win, prefabs);

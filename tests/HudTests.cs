@@ -249,7 +249,7 @@ namespace Tests
             Game_State.LegKick = false;
             Fight f = Won("U_Lisa_LegBrusier");
             Assert.True(Harness.Live<YouWin>());
-            Assert.True(Harness.Live<FanFareScript>());
+            Assert.Contains("sound FanFare", f.H.Output.ToString());
             Assert.True(PC_HUD.BattleEnd);
             Assert.False(PC_HUD.GlobalController);
             Assert.Contains(GUI.Draws, d => d.StartsWith("YouWin_0 "));
