@@ -73,6 +73,15 @@ namespace Player
                 prefabs.TryAdd(owner + ".Damage", altDamage.gameObject);
             prefabs.TryAdd("DamageLabel", altDamage.gameObject);
 
+            // Heal numbers: in a fight (unless the status part brings its own) and in the map's menu.
+            HealBase heal = Prefab<HealBase>("Heal");
+            TextPart<BHealText>(heal, "BHealText");
+            prefabs.TryAdd("Heal", heal.gameObject);
+            HealBase_OV mapHeal = Prefab<HealBase_OV>("HealOV");
+            mapHeal.HealSound = Sound("Heal");
+            TextPart<BHealText_OV>(mapHeal, "BHealText_OV");
+            prefabs.TryAdd("OV_MenuController.Heal", mapHeal.gameObject);
+
             // Victory: the banner, its fanfare, and the prompt to walk on.
             EndThumbGo thumb = Prefab<EndThumbGo>("ThumbGoEnd");
             thumb.Images = Art("ThumbGoEnd", 1);

@@ -83,8 +83,11 @@ namespace Tests
             PC_HUD.SuperPoints = 12;
             GameObject number = Object.Instantiate(f.Prefabs["Damage"], new Vector2(10, 0), Quaternion.identity);
             number.GetComponentInChildren<DamageBase>().BasicDamage = 12;
+            GameObject heal = Object.Instantiate(f.Prefabs["Heal"], new Vector2(-10, 0), Quaternion.identity);
+            heal.GetComponentInChildren<HealBase>().Heal = 20;
             f.H.Frames(2);
             Assert.Equal("65", Fight.Label("PC_HUD_CHP"));
+            Assert.Equal("20", heal.GetComponentInChildren<BHealText>().GetComponent<TextMesh>().text);
             Assert.Equal("28", Fight.Label("EnemyHP1"));
             Assert.Equal(0.6f, GameObject.Find("SuperMeterFill").GetComponent<UI2DSprite>().fillAmount);
             Assert.Equal("12", number.GetComponentInChildren<BDamageText>().GetComponent<TextMesh>().text);
