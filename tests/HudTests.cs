@@ -326,6 +326,8 @@ namespace Tests
             OV_Controller.Battle2 = 1;
             OverworldPlayer_Obj.LastPosX = 96;
             BT_Spawn.Apple_Hold = 2;
+            BT_Spawn.Enemy3_2 = "None";
+            BT_Spawn.Enemy3_2_Hold = "Gene";
             PC_HUD.MApple = 1;
             h.Host.LoadFirst("03_DeathMenu");
             h.Frames(2);
@@ -370,9 +372,11 @@ namespace Tests
             Assert.Equal(Color.grey, GameObject.Find("DeathScreenName_Lisa").GetComponent<UILabel>().color);
             Assert.Equal(string.Empty, Label("RestartLine"));
             h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.DownArrow);
             h.Press(KeyCode.S);
             h.Until(() => Harness.Scene == "02_Battle", 5);
-            Assert.Equal("Brad", BattleSpawner.Player);
+            Assert.Equal("Bruce", BattleSpawner.Player);
+            Assert.Equal("Gene", BT_Spawn.Enemy3_2);
             Assert.Equal("Secondary", DeathMenuCursor.ContinueState);
             Assert.Equal(12f, DeathMenuCursor.BaseEnemy1_Health);
             Assert.Empty(Engine.Errors.Where(e => e.StackTrace.Contains("Death") || e.StackTrace.Contains("Line")));
