@@ -105,14 +105,17 @@ namespace Player
         static partial void BattleHud(Host host)
         {
             // Debug overlays for the three enemy slots, shown while hit boxes are visible.
-            foreach (GameObject overlay in new[] { new GameObject("DebugEnemyHP1"), new GameObject("DebugEnemyHP2"), new GameObject("DebugEnemyHP3") })
-            {
-                overlay.AddComponent<MeshRenderer>();
-                overlay.AddComponent<TextMesh>();
-            }
-            GameObject.Find("DebugEnemyHP1").AddComponent<DebugEnemyHP1>();
-            GameObject.Find("DebugEnemyHP2").AddComponent<DebugEnemyHP2>();
-            GameObject.Find("DebugEnemyHP3").AddComponent<DebugEnemyHP3>();
+            Overlay<DebugEnemyHP1>("DebugEnemyHP1");
+            Overlay<DebugEnemyHP2>("DebugEnemyHP2");
+            Overlay<DebugEnemyHP3>("DebugEnemyHP3");
+        }
+
+        private static void Overlay<T>(string name) where T : Component
+        {
+            GameObject overlay = new GameObject(name);
+            overlay.AddComponent<MeshRenderer>();
+            overlay.AddComponent<TextMesh>();
+            overlay.AddComponent<T>();
         }
 
         private static void Scene_03_DeathMenu(Host host)
