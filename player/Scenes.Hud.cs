@@ -108,6 +108,9 @@ namespace Player
             Overlay<DebugEnemyHP1>("DebugEnemyHP1");
             Overlay<DebugEnemyHP2>("DebugEnemyHP2");
             Overlay<DebugEnemyHP3>("DebugEnemyHP3");
+            // The banner's popups come from parts whose prefabs are made after the HUD's.
+            PC_HUD hud = Object.FindObjectOfType<PC_HUD>();
+            if (hud != null && hud.YouWin != null) Wire(hud.YouWin.GetComponent<YouWin>(), SharedPrefabs());
         }
 
         private static void Overlay<T>(string name) where T : Component

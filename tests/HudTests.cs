@@ -237,8 +237,6 @@ namespace Tests
         private static Fight Won(string reward)
         {
             Fight f = new Fight();
-            GameObject tutorial = f.Prefabs["YouWin"].GetComponent<YouWin>().GenericTutorial;
-            if (tutorial == null) f.Prefabs["YouWin"].GetComponent<YouWin>().GenericTutorial = Engine.Prefab("GenericTutorial");
             PC_HUD.CurrentEndGet = reward;
             PC_HUD.EnemyCount = 0;
             f.H.Frames(2);
