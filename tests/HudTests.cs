@@ -51,7 +51,7 @@ namespace Tests
             });
             H.Frames(1);
             // What the enemy sets once it is up (PC_HUD.Start clears the slots).
-            PC_HUD.EnemyID1 = 1; PC_HUD.EnemyName1 = "Punk"; PC_HUD.EnemyHP1 = 40;
+            PC_HUD.EnemyID1 = 1; PC_HUD.EnemyName1 = "Punk"; PC_HUD.EnemyHP1 = 40; PC_HUD.EnemyKDS1 = 0; PC_HUD.EnemyTurn1 = 0;
             PC_HUD.EnemyID2 = 0; PC_HUD.EnemyID3 = 0;
             H.Frames(2);
             PC_HUD.Controller = true;
@@ -102,6 +102,8 @@ namespace Tests
             GameObject overlay = GameObject.Find("DebugEnemyHP1");
             Assert.True(overlay.GetComponent<Renderer>().enabled);
             Assert.Equal("Punk\nEnemy1HP:28\nEnemy1KDS:0\nEnemy1Turn:0", overlay.GetComponent<TextMesh>().text);
+            PC_HUD.DebugOn = false;
+            PC_HUD.VisibleHitBox = false;
             Assert.Empty(Engine.Errors);
         }
     }
@@ -170,6 +172,7 @@ namespace Tests
             Assert.Equal(string.Empty, box.GetComponent<UILabel>().text);
             Assert.False(PC_HUD.TurnEnd);
             Assert.Equal(0, PC_HUD.Hits);
+            MCursor.FPFrozen = false;
             Assert.Empty(Engine.Errors);
         }
 
