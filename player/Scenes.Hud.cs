@@ -24,8 +24,13 @@ namespace Player
 
         static partial void HudPrefabs(Dictionary<string, GameObject> prefabs)
         {
-            // The HP, FP and turn labels and the super meter (NGUI).
+            // The HUD's controller (made by the spawner once the fighter is chosen, as its Start reads
+            // the fighter), the HP, FP and turn labels and the super meter (NGUI).
             GameObject hud1 = Engine.Prefab("Hud1");
+            hud1.AddComponent<UILabel>();
+            PC_HUD controller = hud1.AddComponent<PC_HUD>();
+            controller.TurnRegenSound = Sound("TurnRegen");
+            controller.SuperSound = Sound("Super");
             Part<PC_HUD3>(hud1.transform, "PC_HUD3").gameObject.AddComponent<UILabel>();
             Part<PC_HUD_CHP>(hud1.transform, "PC_HUD_CHP").gameObject.AddComponent<UILabel>();
             Part<PC_HUD_CFP>(hud1.transform, "PC_HUD_CFP").gameObject.AddComponent<UILabel>();
@@ -100,6 +105,7 @@ namespace Player
             win.Demo2 = Engine.Prefab("Demo2");
             Wire(win, prefabs);
             prefabs.TryAdd("YouWin", win.gameObject);
+            Wire(controller, prefabs);
         }
 
         static partial void BattleHud(Host host)
@@ -108,9 +114,18 @@ namespace Player
             Overlay<DebugEnemyHP1>("DebugEnemyHP1");
             Overlay<DebugEnemyHP2>("DebugEnemyHP2");
             Overlay<DebugEnemyHP3>("DebugEnemyHP3");
-            // The banner's popups come from parts whose prefabs are made after the HUD's.
-            PC_HUD hud = Object.FindObjectOfType<PC_HUD>();
-            if (hud != null && hud.YouWin != null) Wire(hud.YouWin.GetComponent<YouWin>(), SharedPrefabs());
+            // The HUD controller's and the banner's popups come from parts whose prefabs are made
+            // after the HUD's: wired once all are made, in the spawner's HUD and any live one.
+            Dictionary<string, GameObject> shared = SharedPrefabs();
+            List<PC_HUD> huds = new List<PC_HUD>(Object.FindObjectsOfType<PC_HUD>());
+            BattleSpawner spawner = Object.FindObjectOfType<BattleSpawner>();
+            if (spawner != null && spawner.Hud1 != null) huds.Add(spawner.Hud1.GetComponent<PC_HUD>());
+            foreach (PC_HUD hud in huds)
+            {
+                if (hud == null) continue;
+                Wire(hud, shared);
+                if (hud.YouWin != null) Wire(hud.YouWin.GetComponent<YouWin>(), shared);
+            }
         }
 
         private static void Overlay<T>(string name) where T : Component

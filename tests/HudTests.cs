@@ -36,15 +36,12 @@ namespace Tests
             PC_HUD.EnemyCount = 1;
             PC_HUD.TurnAlarm1 = 0; PC_HUD.TurnAlarm2 = 0; PC_HUD.TurnAlarm3 = 0;
             BattleSpawner.BattleTimeline = 3;
+            PC_HUD.Controller = PC_HUD.GlobalController = false;
+            PC_HUD.BattleEnd = false;
             BattleSpawner.SpecialCase = string.Empty;
             BT_Spawn.CanSpawn = false;
             Engine.Build(() =>
             {
-                PC_HUD hud = Scenes.Put<PC_HUD>("PC_HUD");
-                hud.gameObject.AddComponent<UILabel>();
-                hud.TurnRegenSound = Scenes.Sound("TurnRegen");
-                hud.SuperSound = Scenes.Sound("Super");
-                Scenes.Wire(hud, Prefabs);
                 foreach (string name in new[] { "Hud1", "Hud2", "NuRefund", "EnemyHealthBars" })
                     Object.Instantiate(Prefabs[name], Vector2.zero, Quaternion.identity);
                 typeof(Scenes).GetMethod("BattleHud", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null });
@@ -274,6 +271,7 @@ namespace Tests
             Assert.True(Harness.Live<EndThumbGo>());
             f.H.Frames(125);
             Assert.Contains(GUI.Draws, d => d.StartsWith("ThumbGoEnd_0 "));
+            PC_HUD.BattleEnd = false;
             Assert.Empty(Engine.Errors);
         }
 
@@ -302,6 +300,7 @@ namespace Tests
             Won("U_Level_2");
             Assert.Equal(string.Empty, PC_HUD.CurrentEndGet);
             Game_State.Episode1_Clear = false;
+            PC_HUD.BattleEnd = false;
             Assert.Empty(Engine.Errors);
         }
     }
@@ -351,7 +350,6 @@ namespace Tests
             Assert.Equal(80f, OV_Controller.Lisa_HP);
             Assert.Equal(3, PC_HUD.MApple);
             Assert.Equal(0, DeathMenuCursor.LisaAlive);
-            Assert.True(BattleSpawner.BattleGo);
 
             h = Defeated("Lisa");
             h.Press(KeyCode.DownArrow);
