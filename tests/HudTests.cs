@@ -38,6 +38,7 @@ namespace Tests
             BattleSpawner.BattleTimeline = 3;
             PC_HUD.Controller = PC_HUD.GlobalController = false;
             PC_HUD.BattleEnd = false;
+            PC_HUD.TurnEnd = false;
             BattleSpawner.SpecialCase = string.Empty;
             BT_Spawn.CanSpawn = false;
             Engine.Build(() =>
