@@ -28,7 +28,7 @@ public class DeathMenuDesc : MonoBehaviour {
         if (DeathMenuCursor.MPosition == 1)
         { MyLabel.text = ("Quit to the map to regroup.\n\n"); }
         if (DeathMenuCursor.MPosition == 2)
-        { MyLabel.text = ("Continue the fight with\nanother fighter.\n"); }
+        { MyLabel.text = string.Empty; }
         if (DeathMenuCursor.Section == "Players")
         { MyLabel.text = string.Empty; }
     }

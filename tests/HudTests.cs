@@ -364,7 +364,7 @@ namespace Tests
             h = Defeated("Lisa");
             h.Press(KeyCode.UpArrow);
             Assert.Equal(2, DeathMenuCursor.MPosition);
-            Assert.StartsWith("Continue the fight", Label("DeathMenuDesc"));
+            Assert.Equal(string.Empty, Label("DeathMenuDesc"));
             h.Press(KeyCode.S);
             Assert.Equal("Players", DeathMenuCursor.Section);
             Assert.True(Harness.Live<DeathStatsBase>());
