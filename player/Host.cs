@@ -18,6 +18,10 @@ namespace Player
         private List<string> lastDraws = new List<string>();
         private readonly List<(Type type, string member, object value, float seconds)> clipRules = new List<(Type, string, object, float)>();
         private readonly HashSet<(Component, string)> clipSeen = new HashSet<(Component, string)>();
+        private readonly List<(Type type, int frames)> clipLoops = new List<(Type, int)>();
+        private readonly List<(Type type, string method, int frames, string[] clips)> clipEvents = new List<(Type, string, int, string[])>();
+        private readonly Dictionary<Component, (string clip, int start)> clipsPlaying = new Dictionary<Component, (string, int)>(ReferenceEqualityComparer.Instance);
+        private readonly HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
 
         public Host(TextWriter output)
         {
@@ -54,6 +58,24 @@ namespace Player
             if (!clipRules.Contains((typeof(T), member, value, seconds))) clipRules.Add((typeof(T), member, value, seconds));
         }
 
+        /// <summary>
+        /// For every live component of type <paramref name="type"/> (made in the scene or instantiated later): each time
+        /// its clip (CurrentAnimation) has played <paramref name="seconds"/>, the clip's end event sets AnimationEnd = 1.
+        /// </summary>
+        public void ClipEnds(Type type, float seconds)
+        {
+            clipLoops.Add((type, (int)Math.Round(seconds * 60)));
+        }
+
+        /// <summary>
+        /// An event inside a clip: when one of <paramref name="clips"/> has played <paramref name="seconds"/> on a live
+        /// component of type <paramref name="type"/>, the clip calls <paramref name="method"/> on its object.
+        /// </summary>
+        public void ClipEvent(Type type, string method, float seconds, params string[] clips)
+        {
+            clipEvents.Add((type, method, (int)Math.Round(seconds * 60), clips));
+        }
+
         public void Frame(params KeyCode[] keys)
         {
             Input.SetKeys(keys);
@@ -61,6 +83,8 @@ namespace Player
                 foreach (Component c in UnityEngine.Object.FindObjectsOfType<Component>())
                     if (rule.type.IsInstanceOfType(c) && clipSeen.Add((c, rule.member))) ClipEnd(c, rule.member, rule.value, rule.seconds);
             RunClipEnds();
+            RunClipRules();
+            Contacts();
             Engine.Frame();
             Flush();
         }
@@ -77,6 +101,94 @@ namespace Player
                 if (p != null) p.SetValue(clip.target, clip.value);
                 else clip.target.GetType().GetField(clip.member, flags).SetValue(clip.target, clip.value);
             }
+        }
+
+        private const BindingFlags MemberFlags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static object Member(Component c, string name)
+        {
+            PropertyInfo p = c.GetType().GetProperty(name, MemberFlags);
+            return p != null ? p.GetValue(c) : c.GetType().GetField(name, MemberFlags).GetValue(c);
+        }
+
+        private static void SetMember(Component c, string name, object value)
+        {
+            PropertyInfo p = c.GetType().GetProperty(name, MemberFlags);
+            if (p != null) p.SetValue(c, value);
+            else c.GetType().GetField(name, MemberFlags).SetValue(c, value);
+        }
+
+        private void RunClipRules()
+        {
+            foreach ((Type type, int frames) in clipLoops)
+            {
+                foreach (Component c in UnityEngine.Object.FindObjectsOfType<Component>())
+                {
+                    if (!type.IsInstanceOfType(c)) continue;
+                    string now = (string)Member(c, "CurrentAnimation");
+                    if (!clipsPlaying.TryGetValue(c, out var playing) || playing.clip != now)
+                    {
+                        clipsPlaying[c] = (now, Engine.FrameCount);
+                        continue;
+                    }
+                    int played = Engine.FrameCount - playing.start;
+                    foreach (var e in clipEvents)
+                        if (e.type.IsInstanceOfType(c) && played == e.frames && Array.IndexOf(e.clips, now) >= 0)
+                            c.SendMessage(e.method, SendMessageOptions.DontRequireReceiver);
+                    if (played < frames || (int)Member(c, "AnimationEnd") != 0) continue;
+                    // The clip has come round to its end: its event fires and it plays on from the start.
+                    SetMember(c, "AnimationEnd", 1);
+                    clipsPlaying[c] = (now, Engine.FrameCount);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The physics step: bodies move by their velocity; two live colliders whose boxes overlap, one of them on a
+        /// body, each get OnCollisionEnter2D with the other object, then OnCollisionStay2D while they touch and
+        /// OnCollisionExit2D when they part.
+        /// </summary>
+        private void Contacts()
+        {
+            // Bodies move by their velocity over the physics step (no gravity or forces here).
+            foreach (Rigidbody2D body in UnityEngine.Object.FindObjectsOfType<Rigidbody2D>())
+                if (body.simulated && !body.isKinematic && body.velocity != Vector2.zero)
+                    body.transform.position += (Vector3)(body.velocity * Time.fixedDeltaTime);
+            Collider2D[] all = UnityEngine.Object.FindObjectsOfType<Collider2D>();
+            HashSet<(Collider2D, Collider2D)> now = new HashSet<(Collider2D, Collider2D)>();
+            for (int i = 0; i < all.Length; i++)
+                for (int j = i + 1; j < all.Length; j++)
+                {
+                    Collider2D a = all[i], b = all[j];
+                    if (!a.enabled || !b.enabled || a.gameObject == b.gameObject || !Overlap(a, b)) continue;
+                    if (a.GetComponentInParent<Rigidbody2D>() == null && b.GetComponentInParent<Rigidbody2D>() == null) continue;
+                    now.Add((a, b));
+                    string message = touching.Contains((a, b)) ? "OnCollisionStay2D" : "OnCollisionEnter2D";
+                    a.gameObject.SendMessage(message, new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
+                    b.gameObject.SendMessage(message, new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
+                }
+            foreach ((Collider2D a, Collider2D b) in touching)
+            {
+                if (now.Contains((a, b)) || a == null || b == null) continue;
+                a.gameObject.SendMessage("OnCollisionExit2D", new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
+                b.gameObject.SendMessage("OnCollisionExit2D", new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
+            }
+            touching.Clear();
+            touching.UnionWith(now);
+        }
+
+        private static bool Overlap(Collider2D a, Collider2D b)
+        {
+            Rect ra = Box(a), rb = Box(b);
+            return ra.x < rb.x + rb.width && rb.x < ra.x + ra.width && ra.y < rb.y + rb.height && rb.y < ra.y + ra.height;
+        }
+
+        private static Rect Box(Collider2D c)
+        {
+            Vector3 p = c.transform.position;
+            Vector2 size = c is BoxCollider2D box ? box.size : Vector2.one;
+            Vector2 offset = c is BoxCollider2D box2 ? box2.offset : Vector2.zero;
+            return new Rect(p.x + offset.x - size.x / 2, p.y + offset.y - size.y / 2, size.x, size.y);
         }
 
         private void Flush()

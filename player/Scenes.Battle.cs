@@ -1,0 +1,372 @@
+// The battle scene (02_Battle): the spawner with the prefabs of the fighters, enemies, props and
+// stage pieces it names, the HUD controller, the controls and the battle camera. Prefabs that other
+// parts make (battle menu, status popups, HUD) come from SharedPrefabs.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+
+namespace Player
+{
+    public static partial class Scenes
+    {
+        /// <summary>The enemies the spawner names, each a prefab carrying Enemy_BattleObj and its *_Battle behaviour.</summary>
+        public static readonly string[] BattleEnemies =
+        {
+            "John", "CT_Punk", "Rhonda", "Gene", "Heather", "Abbey", "Gloria", "Dan", "Carlos", "Mercedez", "Chris", "Brick",
+            "Alex", "Pratt", "Keith", "Pike", "JWong", "Wendy", "BK_Punk", "Yang", "JaneLi", "Connor", "Andrea",
+            "HeartBreaker", "BlackHeart", "CrimsonMask", "Dutch", "Dylan", "Rummie", "Dart", "Gregg", "Seth", "Jackie", "Reznor",
+        };
+
+        /// <summary>The runners the spawner names, by the runner type each one is.</summary>
+        private static readonly Dictionary<string, string> BattleRunners = new Dictionary<string, string>
+        {
+            { "WJogger", "Runner_1" }, { "WJogger2", "Runner_1" }, { "WJogger3", "Runner_1" },
+            { "Cyclist1", "Rider_1" }, { "Cyclist2", "Rider_1" }, { "Cyclist3", "Rider_1" },
+            { "Biker1", "Biker_1" }, { "Biker2", "Biker_1" },
+        };
+
+        /// <summary>Arena props (boxes that break and drop their pickup).</summary>
+        private static readonly string[] BattleProps =
+        {
+            "NewsBox", "MailBox", "TrashCan", "SodaMachine", "SnackMachine", "Bench", "Barriers", "ParkTrash",
+        };
+
+        /// <summary>Pickups a prop drops, by the tag the fighters' foot boxes and ItemUse read.</summary>
+        private static readonly string[] BattlePickups =
+        {
+            "Apple", "Orange", "HotDog", "ChickenSm", "ChickenMd", "ChickenLg", "ChickenMdx", "ChickenLgx", "BBQRibs", "MixedGreens",
+            "FPColaSm", "FPColaMd", "FPColaLg", "StickyBandage", "FirstAidSm", "FirstAidLg", "AntidoteX", "EyeDrops", "RKOEnergy",
+            "TripleShot", "Tofudog", "Chocolatebar", "Defenderade", "Accusense", "Ragingsky", "Speeddemon",
+        };
+
+        /// <summary>Hit box fields whose tag is not the field name without "Box".</summary>
+        private static readonly Dictionary<string, string> HitTags = new Dictionary<string, string>
+        {
+            { "LisaChinshotBox", "LisaChinShot" }, { "LisaDashStraightBox", "LisaDashingStraight" },
+            { "LisaKucklePunchBox", "LisaKnucklePunch" }, { "LisaSkullCrusherBox", "LisaSkullCrus" },
+            { "LisaAbDestroyerBox", "LisaAbDes" }, { "BradDustyElbowBox", "BradElbow" }, { "BradGutSmashBox", "BradGutPunch" },
+            { "BradHeelLBox", "BradPunchL" }, { "BradHeelRBox", "BradPunchR" }, { "BradMexPlexBox", "BradMexPlex" },
+            { "AltBradMexPlexBox", "BradMexPlexAlt" }, { "AltBradBrainBusterBox", "BradBrainBusterAlt" },
+            { "BradGrappleHeadbuttBox", "BradGrappleHeadbutt" }, { "BruceHighPriceKickBox", "BruceHPKick" },
+            { "BrucePlexusPunchBox", "BrucePlexPunch" }, { "BruceTallykickBox", "BruceTallyKick" },
+            { "BruceJamDestroyerBox", "BruceJamDestroyer" },
+        };
+
+        private static void Scene_02_Battle(Host host)
+        {
+            Dictionary<string, GameObject> shared = SharedPrefabs();
+            // Animation clips end after half a second: their end events set AnimationEnd.
+            foreach (Type t in new[] { typeof(Lisa_PC), typeof(Brad_PC), typeof(Bruce_PC), typeof(Enemy_BattleObj), typeof(Enemy_Battle_Runner),
+                typeof(EnemyObjHybrid), typeof(Manju_BattleObj), typeof(Item_BattleObj) })
+                host.ClipEnds(t, 0.5f);
+            // The strike frame of an attack clip makes its hit box.
+            host.ClipEvent(typeof(Enemy_BattleObj), "Hitbox", 0.25f, "Attack1", "Attack1_B", "Attack2", "Attack3", "Attack4", "Attack5", "Buff1", "Buff2",
+                "Buff3", "Counter", "GCounter", "GCounter2", "Grab", "Throw1", "Throw2", "Throw3", "WeaponAttack1", "WeaponAttack2", "WeaponAttack3");
+            string[] strikes = { "Accusense", "AntidoteX", "Apple", "BBQRibs", "ChickenLg", "ChickenLgx", "ChickenMd", "ChickenMdx", "ChickenSm",
+                "Chocolatebar", "Clobber", "Defenderade", "EyeDrops", "FPColaLg", "FPColaMd", "FPColaSm", "FirstAidLg", "FirstAidSm", "Grab", "HotDog",
+                "MixedGreens", "Orange", "PickUp", "QT1", "QT2", "QT3", "RKOEnergy", "Ragingsky", "Speeddemon", "Stab", "StickyBandage", "Thrash", "Tofudog",
+                "TripleShot", "Weapon_BatonAttack", "Weapon_ChainAttack", "Weapon_KnifeAttack", "Weapon_KnifeThrow", "Weapon_PipeAttack", "Weapon_TwoXFourAttack" };
+            host.ClipEvent(typeof(Lisa_PC), "Hitbox", 0.25f, Concat(strikes, "AbDestroyers", "BodyBlows", "ChinShot", "DashingStraight", "HipToss", "JabL",
+                "JabR", "KnucklePunch", "LegKick", "MidKick", "SkullCrusher", "Uppercut"));
+            host.ClipEvent(typeof(Brad_PC), "Hitbox", 0.25f, Concat(strikes, "BodySlam", "BrainBuster", "DustyElbow", "GrappleHeadbutt", "GrapplePunch",
+                "GutSmash", "HeelPunchL", "HeelPunchR", "MexPlex", "PileDriver", "ToeKick", "Uppercut"));
+            host.ClipEvent(typeof(Bruce_PC), "Hitbox", 0.25f, Concat(strikes, "Cotovelada", "HighPricedKick", "JamDestroyer", "LowKick", "PlexPunch",
+                "PunchL", "PunchR", "SpinTripKick", "SuaveSweep", "TallyKick"));
+
+            Put<PC_Ctrl>("PC_Ctrl");
+
+            // The camera sits under its rig: BattleCameraController moves the rig, the shake moves the camera in it.
+            GameObject rig = new GameObject("CameraRig");
+            rig.AddComponent<CameraIGuess>();
+            GameObject cam = new GameObject("Main Camera");
+            cam.tag = "MainCamera";
+            cam.transform.SetParent(rig.transform, false);
+            cam.AddComponent<Camera>();
+            cam.AddComponent<BattleCameraController>();
+            cam.AddComponent<ShakeOnKeyPress>();
+
+            Put<PreLoad>("PreLoad");
+
+            GameObject spawnerObject = new GameObject("BattleSpawner");
+            spawnerObject.AddComponent<GUITexture>();
+            BattleSpawner spawner = spawnerObject.AddComponent<BattleSpawner>();
+            BattlePrefabs(spawner, shared);
+        }
+
+        /// <summary>Fills the spawner's Inspector fields: fighters, enemies, props, stage pieces, music, the Ready banner.</summary>
+        public static void BattlePrefabs(BattleSpawner spawner, Dictionary<string, GameObject> shared)
+        {
+            spawner.Images = Art("BattleSpawner", 2);
+            spawner.Lisa = Fighter<Lisa_PC, LisaHurtBox, LisaFootBox, PCAttachedWeaponLisa>("Lisa", shared);
+            spawner.Brad = Fighter<Brad_PC, BradHurtBox, BradFootBox, PCAttachedWeaponBrad>("Brad", shared);
+            spawner.Bruce = Fighter<Bruce_PC, BruceHurtBox, BruceFootBox, PCAttachedWeaponBruce>("Bruce", shared);
+            foreach (string name in BattleEnemies)
+                SetField(spawner, name == "CT_Punk" ? "Punk" : name, Enemy(name, shared));
+            foreach (KeyValuePair<string, string> runner in BattleRunners)
+                SetField(spawner, runner.Key, Runner(runner.Key, runner.Value, shared));
+            spawner.Manju = Engine.Prefab("Manju");
+            spawner.Manju.AddComponent<Animator>();
+            spawner.Manju.AddComponent<SpriteRenderer>();
+            spawner.Manju.AddComponent<Manju_BattleObj>();
+            Wire(spawner.Manju.GetComponent<Manju_BattleObj>(), shared);
+            foreach (string name in BattleProps) SetField(spawner, name, Prop(name, shared));
+
+            FightReady ready = Prefab<FightReady>("Ready");
+            ready.Images = Art("Ready", 1);
+            FightBegin fight = Prefab<FightBegin>("Fight");
+            fight.Images = Art("Fight", 1);
+            Wire(fight, shared);
+            ready.Fight = fight.gameObject;
+            spawner.Ready = ready.gameObject;
+            string[] music = { "EnergeticFist", "MidBoss", "Boss", "PhoneCall" };
+            for (int i = 0; i < 4; i++)
+            {
+                AudioSource bgm = Prefab<AudioSource>("BGM" + (i + 1));
+                bgm.clip = Sound(music[i]);
+                SetField(spawner, "BGM" + (i + 1), bgm.gameObject);
+            }
+            Wire(spawner, shared);
+            if (spawner.Hud1 == null)
+            {
+                // The spawner makes the HUD once the fighter is chosen: its controller reads the fighter's HP and FP.
+                GameObject hud = Engine.Prefab("Hud1");
+                hud.AddComponent<UILabel>();
+                PC_HUD controller = hud.AddComponent<PC_HUD>();
+                controller.TurnRegenSound = Sound("TurnRegen");
+                controller.SuperSound = Sound("Super");
+                Wire(controller, shared);
+                spawner.Hud1 = hud;
+            }
+            // What is left are the stage's background pieces: blank art.
+            foreach (FieldInfo f in typeof(BattleSpawner).GetFields(BindingFlags.Instance | BindingFlags.Public))
+            {
+                if (f.FieldType != typeof(GameObject) || f.GetValue(spawner) != null || IsShared(f.Name)) continue;
+                GameObject piece = Engine.Prefab(f.Name);
+                piece.AddComponent<SpriteRenderer>().sprite = new Sprite(f.Name);
+                f.SetValue(spawner, piece);
+            }
+        }
+
+        /// <summary>Fields of the spawner that other parts' prefabs fill (HUD, refunds, life bars) or that no battle here names.</summary>
+        private static bool IsShared(string field)
+        {
+            return field == "Hud1" || field == "Hud2" || field == "NuRefund" || field == "EnemyHealthBars" || field == "RealTimeCutsceneManager"
+                || field == "TJohn" || field == "BoxingBag" || field == "NuBoxingBag" || field.StartsWith("Chopper") || field == "Dump";
+        }
+
+        private static string[] Concat(string[] a, params string[] b)
+        {
+            string[] all = new string[a.Length + b.Length];
+            a.CopyTo(all, 0);
+            b.CopyTo(all, a.Length);
+            return all;
+        }
+
+        private static void SetField(object target, string field, object value)
+        {
+            FieldInfo f = target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public);
+            if (f != null && f.GetValue(target) == null) f.SetValue(target, value);
+        }
+
+        /// <summary>A child object of a prefab with one component.</summary>
+        private static T Child<T>(GameObject parent, string name) where T : Component
+        {
+            return Engine.Prefab(name, parent.transform).AddComponent<T>();
+        }
+
+        private static BoxCollider2D Box(GameObject go, float w, float h, float oy)
+        {
+            BoxCollider2D box = go.AddComponent<BoxCollider2D>();
+            box.size = new Vector2(w, h);
+            box.offset = new Vector2(0, oy);
+            return box;
+        }
+
+        /// <summary>The four status icons every fighter and enemy looks up among its children.</summary>
+        private static void Icons(GameObject owner)
+        {
+            Child<Icon1>(owner, "Icon1").gameObject.AddComponent<SpriteRenderer>();
+            Child<Icon2>(owner, "Icon2").gameObject.AddComponent<SpriteRenderer>();
+            Child<Icon3>(owner, "Icon3").gameObject.AddComponent<SpriteRenderer>();
+            Child<Icon4>(owner, "Icon4").gameObject.AddComponent<SpriteRenderer>();
+        }
+
+        /// <summary>A short-lived hit box, tagged for the hurt boxes that read it.</summary>
+        private static GameObject HitBox(string name, string tag)
+        {
+            GameObject box = Engine.Prefab(name);
+            box.tag = tag;
+            box.AddComponent<Hitbox1>();
+            Box(box, 30, 30, 0);
+            box.AddComponent<Rigidbody2D>().gravityScale = 0;
+            return box;
+        }
+
+        private static GameObject Fighter<TPC, THurt, TFoot, TWeapon>(string name, Dictionary<string, GameObject> shared)
+            where TPC : Component where THurt : Component where TFoot : Component where TWeapon : Component
+        {
+            GameObject go = Engine.Prefab(name);
+            go.AddComponent<Animator>();
+            go.AddComponent<SpriteRenderer>();
+            go.AddComponent<Rigidbody2D>().gravityScale = 0;
+            TPC pc = go.AddComponent<TPC>();
+            Icons(go);
+            Child<PrototypeGrapple>(go, "GP_Prototype").gameObject.AddComponent<SpriteRenderer>();
+            GameObject grapple = Child<Grapple>(go, "Grapple").gameObject;
+            grapple.AddComponent<SpriteRenderer>();
+            THurt hurt = Child<THurt>(go, name + "HurtBox");
+            hurt.gameObject.tag = "Player";
+            Box(hurt.gameObject, 30, 60, 30);
+            SetField(hurt, "HeightClass", "Standard");
+            Wire(hurt, shared);
+            TFoot foot = Child<TFoot>(go, name + "FootBox");
+            Box(foot.gameObject, 30, 10, 0);
+            Wire(foot, shared);
+            TWeapon weapon = Child<TWeapon>(go, name + "Weapon");
+            weapon.gameObject.AddComponent<SpriteRenderer>();
+            SetField(weapon, "WeaponFrames", new Sprite[40]);
+            foreach (FieldInfo f in typeof(TPC).GetFields(BindingFlags.Instance | BindingFlags.Public))
+            {
+                if (f.FieldType == typeof(AudioClip)) f.SetValue(pc, Sound(f.Name));
+                if (f.FieldType != typeof(GameObject) || !f.Name.EndsWith("Box")) continue;
+                string tag = f.Name.StartsWith("PV") ? (f.Name.Contains("Grab") ? "GrapPreview" : "Previews")
+                    : HitTags.TryGetValue(f.Name, out string t) ? t : f.Name.Substring(0, f.Name.Length - 3);
+                if (f.Name == "PickUpBox") { f.SetValue(pc, PickUpBox(shared)); continue; }
+                f.SetValue(pc, HitBox(f.Name, tag));
+            }
+            // Weapons held and thrown: pickups tagged with the weapon's name.
+            foreach (string w in new[] { "Knife", "Baton", "Pipe", "TwoXFour", "Chain" })
+            {
+                SetField(pc, w, Pickup(w, true, shared));
+                SetField(pc, w + "Attack", HitBox(w + "Attack", "P" + w + "Hitbox"));
+            }
+            SetField(pc, "KnifeThrow", HitBox("KnifeThrow", "PTKnifeHitBox"));
+            Wire(pc, shared);
+            return go;
+        }
+
+        /// <summary>The box a fighter's pick-up clip makes: it uses the pickup it lands on.</summary>
+        private static GameObject PickUpBox(Dictionary<string, GameObject> shared)
+        {
+            GameObject box = Engine.Prefab("PickUpBox");
+            box.tag = "ItemUse";
+            ItemUse use = box.AddComponent<ItemUse>();
+            use.HealSound = Sound("Heal");
+            Wire(use, shared);
+            Box(box, 30, 30, 0);
+            box.AddComponent<Rigidbody2D>().gravityScale = 0;
+            return box;
+        }
+
+        /// <summary>A pickup lying in the arena, tagged with its name.</summary>
+        private static GameObject Pickup(string name, bool weapon, Dictionary<string, GameObject> shared)
+        {
+            GameObject go = Engine.Prefab(name);
+            go.tag = name;
+            go.AddComponent<SpriteRenderer>();
+            Item item = go.AddComponent<Item>();
+            item.MyType = name;
+            item.Weapon = weapon;
+            item.MyDrop = new[] { new Sprite(name + "_0"), new Sprite(name + "_1") };
+            Box(go, 20, 20, 0);
+            ItemHurtBox hurt = Child<ItemHurtBox>(go, name + "HurtBox");
+            hurt.MyWeapon = weapon;
+            Box(hurt.gameObject, 20, 20, 0);
+            return go;
+        }
+
+        /// <summary>An arena box: its hurt box takes the hits, its break effect shows, and it drops its pickup.</summary>
+        private static GameObject Prop(string name, Dictionary<string, GameObject> shared)
+        {
+            GameObject go = Engine.Prefab(name);
+            go.AddComponent<Animator>();
+            go.AddComponent<SpriteRenderer>();
+            Item_BattleObj prop = go.AddComponent<Item_BattleObj>();
+            prop.MyName = name;
+            prop.FallSound = Sound("PropFall");
+            prop.HitSound = Sound("PropHit");
+            foreach (string p in BattlePickups) SetField(prop, p, Pickup(p, false, shared));
+            SetField(prop, "SpecialDrop", Pickup("SpecialDrop", false, shared));
+            Item_BattleHurtBox hurt = Child<Item_BattleHurtBox>(go, name + "HurtBox");
+            hurt.gameObject.tag = "Item";
+            Box(hurt.gameObject, 40, 40, 20);
+            Wire(hurt, shared);
+            Break_FX fx = Child<Break_FX>(go, name + "Break");
+            fx.gameObject.AddComponent<Animator>();
+            fx.gameObject.AddComponent<SpriteRenderer>();
+            return go;
+        }
+
+        private static GameObject EnemyBody(string name)
+        {
+            GameObject go = Engine.Prefab(name);
+            go.tag = "Enemy";
+            go.AddComponent<Animator>();
+            go.AddComponent<SpriteRenderer>();
+            go.AddComponent<Rigidbody2D>().gravityScale = 0;
+            Icons(go);
+            return go;
+        }
+
+        private static GameObject Enemy(string name, Dictionary<string, GameObject> shared)
+        {
+            GameObject go = EnemyBody(name);
+            Enemy_BattleObj enemy = go.AddComponent<Enemy_BattleObj>();
+            enemy.MyName = name;
+            enemy.MyPersonalID = Array.IndexOf(BattleEnemies, name) + 1;
+            enemy.BaseType = "Brawler";
+            enemy.NormalSpeed = "Medium";
+            enemy.SlowSpeed = "Slow";
+            enemy.FastSpeed = "Fast";
+            enemy.Health = 100;
+            enemy.BaseKDS = 9;
+            enemy.GCR1 = 20; enemy.GCR2 = 40; enemy.GCR3 = 60; enemy.GCR4 = 80;
+            enemy.FallBackSound = Sound("FallBack");
+            enemy.FallDownSound = Sound("FallDown");
+            enemy.RegHit = Sound("RegHit");
+            foreach (FieldInfo f in typeof(Enemy_BattleObj).GetFields(BindingFlags.Instance | BindingFlags.Public))
+            {
+                if (f.FieldType == typeof(GameObject) && f.Name.Contains("HitBox")) f.SetValue(enemy, HitBox(name + f.Name, "WJoggerHit"));
+                if (f.FieldType == typeof(Vector2) && f.Name.EndsWith("_Position")) f.SetValue(enemy, new Vector2(25, 26));
+            }
+            foreach (string w in new[] { "Weapon1", "Weapon2", "Weapon3" }) SetField(enemy, w, Pickup(name + w, true, shared));
+            SetField(enemy, "PickUpBox", PickUpBox(shared));
+            Wire(enemy, shared);
+            go.AddComponent(Type.GetType(name + "_Battle, Game"));
+            Child<Grapple>(go, "Grapple").gameObject.AddComponent<SpriteRenderer>();
+            Enemy_BattleHurtbox hurt = Child<Enemy_BattleHurtbox>(go, name + "HurtBox");
+            hurt.gameObject.tag = "Enemy";
+            Box(hurt.gameObject, 30, 60, 30);
+            hurt.HeightClass = "Standard";
+            hurt.DefenseType = "Normal";
+            Wire(hurt, shared);
+            return go;
+        }
+
+        private static GameObject Runner(string name, string type, Dictionary<string, GameObject> shared)
+        {
+            GameObject go = EnemyBody(name);
+            Enemy_Battle_Runner runner = go.AddComponent<Enemy_Battle_Runner>();
+            runner.MyName = name;
+            runner.BaseType = type;
+            runner.Health = 40;
+            Wire(runner, shared);
+            Enemy_RunnerBattleHurtbox hurt = Child<Enemy_RunnerBattleHurtbox>(go, name + "HurtBox");
+            hurt.gameObject.tag = "Enemy";
+            Box(hurt.gameObject, 30, 60, 30);
+            Wire(hurt, shared);
+            GameObject hit = HitBox(name + "Hit", "WJoggerHit");
+            SetField(runner, "HitBox1", hit);
+            if (type != "Runner_1")
+            {
+                // Riders and bikers carry their vehicle: a prop that leaves them when they are knocked off.
+                GameObject bike = Prop(name + "Bike", shared);
+                bike.transform.SetParent(go.transform, false);
+                bike.AddComponent<Rigidbody2D>().gravityScale = 0;
+                bike.AddComponent<Enemy_Battle_Bike>();
+            }
+            return go;
+        }
+    }
+}
