@@ -51,6 +51,9 @@ namespace Player
             { "BradGrappleHeadbuttBox", "BradGrappleHeadbutt" }, { "BruceHighPriceKickBox", "BruceHPKick" },
             { "BrucePlexusPunchBox", "BrucePlexPunch" }, { "BruceTallykickBox", "BruceTallyKick" },
             { "BruceJamDestroyerBox", "BruceJamDestroyer" },
+            { "LisaHitBox1", "LisaQT1" }, { "LisaHitBox2", "LisaQT2" }, { "LisaHitBox3", "LisaQT3" },
+            { "BradHitBox1", "BradQT1" }, { "BradHitBox2", "BradQT2" }, { "BradHitBox3", "BradQT3" },
+            { "BruceHitBox1", "BruceQT1" }, { "BruceHitBox2", "BruceQT2" }, { "BruceHitBox3", "BruceQT3" },
         };
 
         private static void Scene_02_Battle(Host host)
@@ -63,6 +66,8 @@ namespace Player
             // The strike frame of an attack clip makes its hit box.
             host.ClipEvent(typeof(Enemy_BattleObj), "Hitbox", 0.25f, "Attack1", "Attack1_B", "Attack2", "Attack3", "Attack4", "Attack5", "Buff1", "Buff2",
                 "Buff3", "Counter", "GCounter", "GCounter2", "Grab", "Throw1", "Throw2", "Throw3", "WeaponAttack1", "WeaponAttack2", "WeaponAttack3");
+            // A defeated enemy's Death clip ends by taking it out of the fight.
+            host.ClipEvent(typeof(Enemy_BattleObj), "Death", 0.5f, "Death");
             string[] strikes = { "Accusense", "AntidoteX", "Apple", "BBQRibs", "ChickenLg", "ChickenLgx", "ChickenMd", "ChickenMdx", "ChickenSm",
                 "Chocolatebar", "Clobber", "Defenderade", "EyeDrops", "FPColaLg", "FPColaMd", "FPColaSm", "FirstAidLg", "FirstAidSm", "Grab", "HotDog",
                 "MixedGreens", "Orange", "PickUp", "QT1", "QT2", "QT3", "RKOEnergy", "Ragingsky", "Speeddemon", "Stab", "StickyBandage", "Thrash", "Tofudog",
@@ -94,6 +99,14 @@ namespace Player
             BattlePrefabs(spawner, shared);
         }
 
+        /// <summary>The flash a battle node makes (its Loader): it loads 02_Battle when OV_Controller.BattleGo is set.</summary>
+        public static GameObject BattleTransitionPrefab()
+        {
+            BattleTransition transition = Prefab<BattleTransition>("BattleTransition");
+            transition.Images = Art("BattleTransition", 2);
+            return transition.gameObject;
+        }
+
         /// <summary>Fills the spawner's Inspector fields: fighters, enemies, props, stage pieces, music, the Ready banner.</summary>
         public static void BattlePrefabs(BattleSpawner spawner, Dictionary<string, GameObject> shared)
         {
@@ -108,7 +121,8 @@ namespace Player
             spawner.Manju = Engine.Prefab("Manju");
             spawner.Manju.AddComponent<Animator>();
             spawner.Manju.AddComponent<SpriteRenderer>();
-            spawner.Manju.AddComponent<Manju_BattleObj>();
+            spawner.Manju.AddComponent<Rigidbody2D>().gravityScale = 0;
+            spawner.Manju.AddComponent<Manju_BattleObj>().BaseType = "Brawler";
             Wire(spawner.Manju.GetComponent<Manju_BattleObj>(), shared);
             foreach (string name in BattleProps) SetField(spawner, name, Prop(name, shared));
 
@@ -229,7 +243,7 @@ namespace Player
             foreach (FieldInfo f in typeof(TPC).GetFields(BindingFlags.Instance | BindingFlags.Public))
             {
                 if (f.FieldType == typeof(AudioClip)) f.SetValue(pc, Sound(f.Name));
-                if (f.FieldType != typeof(GameObject) || !f.Name.EndsWith("Box")) continue;
+                if (f.FieldType != typeof(GameObject) || !(f.Name.EndsWith("Box") || f.Name.Contains("HitBox"))) continue;
                 string tag = f.Name.StartsWith("PV") ? (f.Name.Contains("Grab") ? "GrapPreview" : "Previews")
                     : HitTags.TryGetValue(f.Name, out string t) ? t : f.Name.Substring(0, f.Name.Length - 3);
                 if (f.Name == "PickUpBox") { f.SetValue(pc, PickUpBox(shared)); continue; }
@@ -242,6 +256,7 @@ namespace Player
                 SetField(pc, w + "Attack", HitBox(w + "Attack", "P" + w + "Hitbox"));
             }
             SetField(pc, "KnifeThrow", HitBox("KnifeThrow", "PTKnifeHitBox"));
+            SetField(pc, "Super", HitBox("Super", name + "Super"));
             Wire(pc, shared);
             return go;
         }
@@ -316,6 +331,7 @@ namespace Player
             enemy.MyName = name;
             enemy.MyPersonalID = Array.IndexOf(BattleEnemies, name) + 1;
             enemy.BaseType = "Brawler";
+            enemy.PrefWeapon1 = enemy.PrefWeapon2 = enemy.PrefWeapon3 = "None";
             enemy.NormalSpeed = "Medium";
             enemy.SlowSpeed = "Slow";
             enemy.FastSpeed = "Fast";

@@ -1,5 +1,5 @@
 using System;
-using System.Linq;
+using System.Collections.Generic;
 using System.Reflection;
 using Player;
 using UnityEngine;
@@ -7,10 +7,20 @@ using Xunit;
 
 namespace Tests
 {
-    public class BattleTests
+    /// <summary>Putting a fight up as the game does, and the steps a test takes inside it.</summary>
+    internal static class Battle
     {
-        /// <summary>Sets the spawner's strings as a battle node does, then loads the battle scene.</summary>
+        /// <summary>Sets the spawner's strings as a battle node does (and the state earlier scenes leave), then loads the battle scene.</summary>
         internal static Harness Fight(string player, string enemy1, string enemy2 = "None", string enemy3 = "None", string item = "None")
+        {
+            Harness h = new Harness();
+            Node(player, enemy1, enemy2, enemy3, item);
+            h.Host.LoadFirst("02_Battle");
+            Placeholders(UnityEngine.Object.FindObjectOfType<BattleSpawner>(), 2);
+            return h;
+        }
+
+        internal static void Node(string player, string enemy1, string enemy2 = "None", string enemy3 = "None", string item = "None")
         {
             BattleSpawner.Player = player;
             BattleSpawner.Enemy1 = enemy1;
@@ -22,27 +32,77 @@ namespace Tests
             BattleSpawner.Item1 = item;
             BattleSpawner.Item1_Drop = "Apple";
             BattleSpawner.Item1_Placement = "Left";
+            BattleSpawner.WeaponE1 = BattleSpawner.WeaponE2 = BattleSpawner.WeaponE3 = 0;
             BattleSpawner.BattleGo = true;
+            BT_Spawn.Enemy1_2 = "None";
             PC_HUD.SpawnBattle = false;
-            DeathMenuCursor.ContinueState = "Initial";
-            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
-            PC_HUD.CurrentStartGet = PC_HUD.CurrentEndGet = string.Empty;
             PC_HUD.Player = player;
+            PC_HUD.CurrentStartGet = PC_HUD.CurrentEndGet = string.Empty;
+            PC_HUD.ScreenShaker = false;
+            PC_HUD.EnemyShift = false;
+            PC_HUD.PickedUp = false;
+            PC_HUD.EnemyLockOn = false;
+            UnityEngine.Random.InitState(7);
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            MenuBase.MenuExist = false;
+            PC_HUD.OpenMenu = false;
+            DeathMenuCursor.ContinueState = "Initial";
             OV_Controller.Lisa_HP_Cap = OV_Controller.Brad_HP_Cap = OV_Controller.Bruce_HP_Cap = 100;
             OV_Controller.Lisa_HP = OV_Controller.Brad_HP = OV_Controller.Bruce_HP = 100;
-            Harness h = new Harness();
-            h.Host.LoadFirst("02_Battle");
-            // The HUD, refund and life-bar prefabs are other parts'; where one is missing the spawner gets a blank one.
-            BattleSpawner spawner = UnityEngine.Object.FindObjectOfType<BattleSpawner>();
-            Placeholders(spawner, 2);
+        }
+
+        /// <summary>
+        /// A fight already past its Ready and Fight banners (which wait on real time): the fighters stand, the timeline
+        /// is at 3 and the fighters move.
+        /// </summary>
+        internal static Harness AtFight(string player, string enemy1, string item = "None")
+        {
+            Harness h = Fight(player, enemy1, item: item);
+            h.Until(() => Harness.Live<PC_HUD>() && Harness.Live<FightReady>(), 20);
+            h.Frames(1);
+            foreach (FightReady ready in UnityEngine.Object.FindObjectsOfType<FightReady>()) UnityEngine.Object.DestroyImmediate(ready.gameObject);
+            BattleSpawner.BattleTimeline = 3;
+            PC_HUD.BattlePhase = PC_HUD.BattlePhases.Movement;
+            // Where the walk-on leaves the fighter when the banners have shown.
+            Fighter().transform.position = new Vector3(-90f, -63f, -63f);
+            h.Frames(1);
             return h;
+        }
+
+        internal static T Find<T>() where T : UnityEngine.Object { return UnityEngine.Object.FindObjectOfType<T>(); }
+
+        /// <summary>The player's fighter, whichever it is.</summary>
+        internal static Component Fighter()
+        {
+            return (Component)Find<Lisa_PC>() ?? (Component)Find<Brad_PC>() ?? Find<Bruce_PC>();
+        }
+
+        internal static string Clip(Component c)
+        {
+            PropertyInfo p = c.GetType().GetProperty("CurrentAnimation");
+            return (string)(p != null ? p.GetValue(c) : c.GetType().GetField("CurrentAnimation").GetValue(c));
+        }
+
+        /// <summary>Stands the object just in front of the fighter (to its right, at its height).</summary>
+        internal static void InFront(Component c, float gap = 22f)
+        {
+            Vector3 p = Fighter().transform.position;
+            c.transform.position = new Vector3(p.x + gap, p.y, p.y);
+        }
+
+        /// <summary>The defence menu's choice when an enemy's turn opens it: take the attack.</summary>
+        internal static void TakeTheAttack()
+        {
+            DMCursor.AttackerAttacking = true;
+            MenuBase.MenuExist = false;
+            PC_HUD.OpenMenu = false;
         }
 
         /// <summary>
         /// Blank prefabs for the fields that other parts' prefabs fill (menus, popups, HUD) where none is there yet,
         /// down through the prefabs these components carry; a popup carries the number its maker sets.
         /// </summary>
-        private static void Placeholders(Component owner, int depth)
+        internal static void Placeholders(Component owner, int depth)
         {
             foreach (Component c in owner.GetComponentsInChildren<Component>(true))
                 foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
@@ -60,22 +120,129 @@ namespace Tests
                     else if (depth > 0 && prefab.isTemplateObject) Placeholders(prefab.transform, depth - 1);
                 }
         }
+    }
 
+    public class BattleFlowTests
+    {
+        /// <summary>
+        /// A battle node's flash loads 02_Battle; the spawner builds the fight from the node's strings (fighter, enemy,
+        /// stage, music, HUD, Ready banner), and Ready then Fight move the timeline on to the fight itself.
+        /// </summary>
         [Fact]
-        public void Scratch()
+        public void BattleNodeFightIsBuiltAndReadyFightMoveTheTimelineOn()
         {
-            Harness h = Fight("Lisa", "UJohn");
-            var sb = new System.Text.StringBuilder();
-            for (int i = 0; i < 45; i++)
+            Harness h = new Harness();
+            h.Host.LoadFirst("00_DemoEnd");
+            Battle.Node("Lisa", "UJohn");
+            OV_Controller.BattleGo = true;
+            UnityEngine.Object.Instantiate(Scenes.BattleTransitionPrefab());
+            h.Until(() => Harness.Scene == "02_Battle", 120);
+            Battle.Placeholders(Battle.Find<BattleSpawner>(), 2);
+            h.Until(() => !Harness.Live<BattleSpawner>(), 10);
+
+            Assert.NotNull(Battle.Find<Lisa_PC>());
+            Enemy_BattleObj john = Battle.Find<Enemy_BattleObj>();
+            Assert.NotNull(john.GetComponent<John_Battle>());
+            Assert.Equal(1, john.EnemyID);
+            Assert.Equal("Lisa", PC_HUD.Player);
+            Assert.Equal(100f, PC_HUD.HealthPoints);
+            Assert.Contains("+ BGM1(Clone)", h.Output.ToString());
+            Assert.Contains("+ SoNo1_", h.Output.ToString());
+            Assert.Equal(1, BattleSpawner.BattleTimeline);
+            Assert.Equal(PC_HUD.BattlePhases.WalkOn, PC_HUD.BattlePhase);
+
+            // The banners count real time: 3.2 s for Ready, 1.2 s for Fight.
+            for (int i = 0; i < 400 && BattleSpawner.BattleTimeline != 3; i++)
             {
-                for (int k = 0; k < 20; k++) { h.Host.Frame(); System.Threading.Thread.Sleep(16);
-                    if (PC_HUD.OpenMenu) { DMCursor.AttackerAttacking = true; MenuBase.MenuExist = false; PC_HUD.OpenMenu = false; sb.AppendLine("menu " + Engine.FrameCount); } }
-                var e = UnityEngine.Object.FindObjectOfType<Enemy_BattleObj>();
-                var l = UnityEngine.Object.FindObjectOfType<Lisa_PC>();
-                sb.AppendLine($"f{Engine.FrameCount} TL={BattleSpawner.BattleTimeline} ph={PC_HUD.BattlePhase} ctl={PC_HUD.Controller} gctl={PC_HUD.GlobalController} L={l?.CurrentAnimation}@{l?.transform.position} E={e?.CurrentAnimation}@{e?.transform.position} EH={e?.Health} HP={PC_HUD.HealthPoints} AtCycle={e?.AtCycle} turn={PC_HUD.Turn}");
+                h.Host.Frame();
+                System.Threading.Thread.Sleep(15);
+                if (BattleSpawner.BattleTimeline == 2) Assert.Equal(PC_HUD.BattlePhases.Redying, PC_HUD.BattlePhase);
             }
-            System.IO.File.WriteAllText("/tmp/battle_scratch.txt", h.Output.ToString());
-            System.IO.File.WriteAllText("/tmp/battle_state.txt", sb.ToString());
+            Assert.Equal(3, BattleSpawner.BattleTimeline);
+            Assert.Equal(PC_HUD.BattlePhases.Movement, PC_HUD.BattlePhase);
+            Assert.False(Harness.Live<FightReady>());
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>Each enemy string spawns its slot's enemy; a name in no slot and an empty slot spawn nothing.</summary>
+        [Fact]
+        public void SpawnerFillsOneSlotPerEnemyString()
+        {
+            Harness h = Battle.Fight("Brad", "CT_Punk", "Rhonda", "Gene W_S_");
+            h.Until(() => !Harness.Live<BattleSpawner>(), 10);
+            h.Frames(1);
+            Enemy_BattleObj[] enemies = UnityEngine.Object.FindObjectsOfType<Enemy_BattleObj>();
+            Assert.Equal(3, enemies.Length);
+            Assert.Equal(3, PC_HUD.EnemyCount);
+            Enemy_BattleObj gene = Array.Find(enemies, e => e.MyName == "Gene");
+            Assert.Equal(3, gene.EnemyID);
+            // The weapon tag in the string arms the enemy of that slot once.
+            Assert.Equal(2, gene.MyWeapon);
+            Assert.Equal(0, BattleSpawner.WeaponE3);
+            Assert.NotNull(Battle.Find<Brad_PC>());
+            Assert.Equal(2, PC_HUD.PlayerInt);
+        }
+    }
+
+    public class FighterTests
+    {
+        /// <summary>
+        /// The fighter walks with the arrows, and a quick strike (confirm) on an enemy in front makes its hit box: the
+        /// enemy takes damage and is hurt, a turn is used, and the hit shakes the camera.
+        /// </summary>
+        [Theory]
+        [InlineData("Lisa")]
+        [InlineData("Brad")]
+        [InlineData("Bruce")]
+        public void FighterWalksAndHisQuickStrikeHurtsTheEnemy(string player)
+        {
+            Harness h = Battle.AtFight(player, "UJohn");
+            Component fighter = Battle.Fighter();
+            float x = fighter.transform.position.x;
+            h.Frames(20, KeyCode.RightArrow);
+            Assert.True(fighter.transform.position.x > x + 5, "walked right");
+            h.Frames(5);
+
+            Enemy_BattleObj john = Battle.Find<Enemy_BattleObj>();
+            Battle.InFront(john);
+            int turns = PC_HUD.Turn;
+            h.Press(KeyCode.S);
+            Assert.Equal("QT1", Battle.Clip(fighter));
+            h.Until(() => john.Health < john.Health_Cap, 60);
+            Assert.Equal(turns - 1, PC_HUD.Turn);
+            Assert.StartsWith("Hurt", john.CurrentAnimation);
+            Assert.Empty(Engine.Errors);
+        }
+    }
+
+    public class EnemyTests
+    {
+        public static IEnumerable<object[]> Enemies()
+        {
+            foreach (string name in Scenes.BattleEnemies) yield return new object[] { name };
+        }
+
+        /// <summary>
+        /// Every enemy behaviour through one path: in front of the fighter it takes her quick strike (damage and a hurt
+        /// clip), then takes its turn (the defence menu opens) and attacks once the attack is taken.
+        /// </summary>
+        [Theory]
+        [MemberData(nameof(Enemies))]
+        public void EnemyTakesDamageThenTakesItsTurnAndAttacks(string name)
+        {
+            Harness h = Battle.AtFight("Lisa", name == "John" ? "UJohn" : name);
+            Enemy_BattleObj enemy = Array.Find(UnityEngine.Object.FindObjectsOfType<Enemy_BattleObj>(), e => e.MyName == name);
+            Assert.NotNull(enemy.GetComponent(name + "_Battle"));
+            Battle.InFront(enemy);
+            h.Press(KeyCode.S);
+            h.Until(() => enemy.Health < enemy.Health_Cap, 60);
+            h.Until(() => PC_HUD.OpenMenu, 600);
+            Assert.Equal(PC_HUD.BattlePhases.EMenu, PC_HUD.BattlePhase);
+            Assert.Equal(name, PC_HUD.Attacker);
+            Battle.TakeTheAttack();
+            string[] attacks = { "Attack", "WeaponAttack", "Grab", "Buff", "Throw", "Counter", "GCounter", "Charge", "SPCharge", "Run", "Switch" };
+            h.Until(() => Array.Exists(attacks, a => enemy.CurrentAnimation.StartsWith(a)), 120);
+            Assert.Empty(Engine.Errors);
         }
     }
 }
