@@ -18,7 +18,7 @@ namespace Player
         private List<string> lastDraws = new List<string>();
         private readonly List<(Type type, string member, object value, float seconds)> clipRules = new List<(Type, string, object, float)>();
         private readonly HashSet<(Component, string)> clipSeen = new HashSet<(Component, string)>();
-        private readonly List<(Type type, int frames)> clipLoops = new List<(Type, int)>();
+        private readonly List<(Type type, int frames, string[] clips)> clipLoops = new List<(Type, int, string[])>();
         private readonly List<(Type type, string method, int frames, string[] clips)> clipEvents = new List<(Type, string, int, string[])>();
         private readonly Dictionary<Component, (string clip, int start)> clipsPlaying = new Dictionary<Component, (string, int)>(ReferenceEqualityComparer.Instance);
         private readonly HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
@@ -61,10 +61,11 @@ namespace Player
         /// <summary>
         /// For every live component of type <paramref name="type"/> (made in the scene or instantiated later): each time
         /// its clip (CurrentAnimation) has played <paramref name="seconds"/>, the clip's end event sets AnimationEnd = 1.
+        /// Only the named <paramref name="clips"/> carry the event, when they are named.
         /// </summary>
-        public void ClipEnds(Type type, float seconds)
+        public void ClipEnds(Type type, float seconds, params string[] clips)
         {
-            clipLoops.Add((type, (int)Math.Round(seconds * 60)));
+            clipLoops.Add((type, (int)Math.Round(seconds * 60), clips));
         }
 
         /// <summary>
@@ -120,7 +121,7 @@ namespace Player
 
         private void RunClipRules()
         {
-            foreach ((Type type, int frames) in clipLoops)
+            foreach ((Type type, int frames, string[] clips) in clipLoops)
             {
                 foreach (Component c in UnityEngine.Object.FindObjectsOfType<Component>())
                 {
@@ -136,6 +137,7 @@ namespace Player
                         if (e.type.IsInstanceOfType(c) && played == e.frames && Array.IndexOf(e.clips, now) >= 0)
                             c.SendMessage(e.method, SendMessageOptions.DontRequireReceiver);
                     if (played < frames || (int)Member(c, "AnimationEnd") != 0) continue;
+                    if (clips.Length > 0 && Array.IndexOf(clips, now) < 0) continue;
                     // The clip has come round to its end: its event fires and it plays on from the start.
                     SetMember(c, "AnimationEnd", 1);
                     clipsPlaying[c] = (now, Engine.FrameCount);

@@ -61,8 +61,11 @@ namespace Player
             Dictionary<string, GameObject> shared = SharedPrefabs();
             // Animation clips end after half a second: their end events set AnimationEnd.
             foreach (Type t in new[] { typeof(Lisa_PC), typeof(Brad_PC), typeof(Bruce_PC), typeof(Enemy_BattleObj), typeof(Enemy_Battle_Runner),
-                typeof(EnemyObjHybrid), typeof(Manju_BattleObj), typeof(Item_BattleObj) })
+                typeof(EnemyObjHybrid), typeof(Manju_BattleObj) })
                 host.ClipEnds(t, 0.5f);
+            // A broken box drops its pickup halfway through its Dead clip and goes when the clip ends.
+            host.ClipEnds(typeof(Item_BattleObj), 0.5f, "Dead");
+            host.ClipEvent(typeof(Item_BattleObj), "DropItem", 0.25f, "Dead");
             // The strike frame of an attack clip makes its hit box.
             host.ClipEvent(typeof(Enemy_BattleObj), "Hitbox", 0.25f, "Attack1", "Attack1_B", "Attack2", "Attack3", "Attack4", "Attack5", "Buff1", "Buff2",
                 "Buff3", "Counter", "GCounter", "GCounter2", "Grab", "Throw1", "Throw2", "Throw3", "WeaponAttack1", "WeaponAttack2", "WeaponAttack3");

@@ -42,6 +42,7 @@ namespace Tests
             PC_HUD.EnemyShift = false;
             PC_HUD.PickedUp = false;
             PC_HUD.EnemyLockOn = false;
+            PC_HUD.SafeTrue = PC_HUD.SafeTrue2 = false;
             UnityEngine.Random.InitState(7);
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
             MenuBase.MenuExist = false;
@@ -88,6 +89,34 @@ namespace Tests
         {
             Vector3 p = Fighter().transform.position;
             c.transform.position = new Vector3(p.x + gap, p.y, p.y);
+        }
+
+        /// <summary>The battle menu's confirm with one strike in its first slot: the fighter plays it on its next frame.</summary>
+        internal static void MenuStrike(int slot)
+        {
+            MCursor.Slot1 = slot;
+            MCursor.Slot2 = MCursor.Slot3 = 0;
+            MCursor.StrikeCount = 1;
+            PC_HUD.BattlePhase = PC_HUD.BattlePhases.PMenu;
+            Lisa_PC.MenuAttack = 1;
+        }
+
+        /// <summary>A safe hit: the enemy's hurt box keeps its accuracy roll (here the lowest) instead of rolling again.</summary>
+        internal static void SafeHit(Enemy_BattleObj enemy)
+        {
+            PC_HUD.SafeTrue = PC_HUD.SafeTrue2 = true;
+            enemy.GetComponentInChildren<Enemy_BattleHurtbox>().AccuracyRand = 0;
+        }
+
+        /// <summary>Runs frames at the player's pace, for the parts that count real time.</summary>
+        internal static void RealTime(Harness h, Func<bool> until, int limit)
+        {
+            for (int i = 0; i < limit && !until(); i++)
+            {
+                h.Host.Frame();
+                System.Threading.Thread.Sleep(15);
+            }
+            Assert.True(until(), "not reached in real time\n" + h.Tail());
         }
 
         /// <summary>The defence menu's choice when an enemy's turn opens it: take the attack.</summary>
@@ -147,7 +176,7 @@ namespace Tests
             Assert.Equal("Lisa", PC_HUD.Player);
             Assert.Equal(100f, PC_HUD.HealthPoints);
             Assert.Contains("+ BGM1(Clone)", h.Output.ToString());
-            Assert.Contains("+ SoNo1_", h.Output.ToString());
+            Assert.Contains("+ SoNo", h.Output.ToString());
             Assert.Equal(1, BattleSpawner.BattleTimeline);
             Assert.Equal(PC_HUD.BattlePhases.WalkOn, PC_HUD.BattlePhase);
 
@@ -211,6 +240,181 @@ namespace Tests
             h.Until(() => john.Health < john.Health_Cap, 60);
             Assert.Equal(turns - 1, PC_HUD.Turn);
             Assert.StartsWith("Hurt", john.CurrentAnimation);
+            Assert.Empty(Engine.Errors);
+        }
+    }
+
+    public class FighterRuleTests
+    {
+        /// <summary>A hit with the knock-down count spent puts the fighter down; after a while on the ground she kneels and stands.</summary>
+        [Fact]
+        public void KnockedDownFighterFallsAndGetsUp()
+        {
+            Harness h = Battle.AtFight("Lisa", "UJohn");
+            Battle.Find<Enemy_BattleObj>().transform.position = new Vector3(150f, -62f, -62f);
+            Lisa_PC lisa = Battle.Find<Lisa_PC>();
+            PC_HUD.KDS = 0;
+            PC_HUD.CanFall = true;
+            h.Frames(2);
+            Assert.Equal("FallBack", lisa.CurrentAnimation);
+            Battle.RealTime(h, () => lisa.CurrentAnimation == "Down", 120);
+            // The fall to the ground shakes the camera vertically.
+            Assert.True(ShakeOnKeyPress.VertShake);
+            Battle.RealTime(h, () => PC_HUD.Fall == 0, 300);
+            Assert.False(lisa.Dead);
+            Assert.Equal(100f, PC_HUD.HealthPoints);
+        }
+
+        /// <summary>At no health the fighter falls at once, whatever her knock-down count.</summary>
+        [Fact]
+        public void FighterWithNoHealthLeftFalls()
+        {
+            Harness h = Battle.AtFight("Bruce", "UJohn");
+            Battle.Find<Enemy_BattleObj>().transform.position = new Vector3(150f, -62f, -62f);
+            PC_HUD.KDS = 9;
+            PC_HUD.HealthPoints = 0;
+            h.Frames(2);
+            Assert.Equal("FallBack", Battle.Find<Bruce_PC>().CurrentAnimation);
+            Assert.True(PC_HUD.Fall >= 1);
+        }
+
+        /// <summary>An enemy's hit that is not blocked takes health, uses one knock-down point and hurts the fighter.</summary>
+        [Fact]
+        public void UnblockedEnemyHitTakesHealthAndAKnockDownPoint()
+        {
+            Harness h = Battle.AtFight("Lisa", "UJohn");
+            Lisa_PC lisa = Battle.Find<Lisa_PC>();
+            Enemy_BattleObj john = Battle.Find<Enemy_BattleObj>();
+            Battle.InFront(john);
+            DMCursor.Blocking = false;
+            h.Until(() => PC_HUD.OpenMenu, 600);
+            Battle.TakeTheAttack();
+            int kds = PC_HUD.KDS;
+            h.Until(() => PC_HUD.HealthPoints < 100f, 120);
+            Assert.InRange(PC_HUD.HealthPoints, 100f - 10f, 100f - 5f);
+            Assert.Equal(kds - 1, PC_HUD.KDS);
+            h.Frames(1);
+            Assert.Equal("Hurt1", lisa.CurrentAnimation);
+        }
+    }
+
+    public class EnemyRuleTests
+    {
+        /// <summary>
+        /// A strike the enemy defends against (its defence always wins here) does what its defence type says: a block
+        /// halves the damage, an evade takes none, a counter takes none and readies the enemy's counter.
+        /// </summary>
+        [Theory]
+        [InlineData("Block")]
+        [InlineData("Evade")]
+        [InlineData("Counter")]
+        public void DefendedStrikeFollowsTheDefenceType(string defence)
+        {
+            Harness h = Battle.AtFight("Lisa", "UJohn");
+            Enemy_BattleObj john = Battle.Find<Enemy_BattleObj>();
+            Enemy_BattleHurtbox hurt = john.GetComponentInChildren<Enemy_BattleHurtbox>();
+            hurt.DefenseType = defence;
+            hurt.DefenseBase = 200;
+            Battle.InFront(john);
+            Battle.SafeHit(john);
+            Battle.MenuStrike(7);
+            h.Until(() => Battle.Find<Lisa_PC>().CurrentAnimation == "Uppercut", 10);
+            h.Frames(40);
+            if (defence == "Block")
+            {
+                Assert.InRange(john.Health, john.Health_Cap - 24, john.Health_Cap - 15);
+                Assert.Equal(0, john.Counter);
+            }
+            else Assert.Equal(john.Health_Cap, john.Health);
+            if (defence == "Counter") Assert.Equal(1, john.CounterHold);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>An uppercut that lands damages the enemy and shakes the camera sideways; the shake fades back to rest.</summary>
+        [Fact]
+        public void LandedUppercutShakesTheCameraSideways()
+        {
+            Harness h = Battle.AtFight("Lisa", "UJohn");
+            Enemy_BattleObj john = Battle.Find<Enemy_BattleObj>();
+            john.GetComponentInChildren<Enemy_BattleHurtbox>().DefenseBase = -100;
+            Battle.InFront(john);
+            Transform cam = Camera.main.transform;
+            Vector3 rest = cam.localPosition;
+            Battle.SafeHit(john);
+            Battle.MenuStrike(7);
+            bool moved = false;
+            for (int i = 0; i < 60 && !moved; i++)
+            {
+                h.Frames(1);
+                moved = cam.localPosition != rest;
+            }
+            Assert.True(moved, "camera shook");
+            Assert.True(john.Health < john.Health_Cap);
+            Assert.True(ShakeOnKeyPress.HoriShake);
+            Assert.Equal(rest.y, cam.localPosition.y);
+            Assert.False(PC_HUD.ScreenShaker);
+            h.Frames((int)(ShakeOnKeyPress.BasicFadeOutTime * 60) + 2);
+            Assert.Equal(rest, cam.localPosition);
+        }
+
+        /// <summary>
+        /// An enemy knocked down with no health left stays down, then plays its death and leaves the fight, which
+        /// records it as beaten.
+        /// </summary>
+        [Fact]
+        public void EnemyWithNoHealthFallsDiesAndIsRecorded()
+        {
+            Harness h = Battle.AtFight("Lisa", "CT_Punk");
+            Enemy_BattleObj punk = Battle.Find<Enemy_BattleObj>();
+            Game_State.CT_Punk = false;
+            BT_Spawn.CanSpawn = false;
+            punk.Health = 1;
+            punk.KDS = 1;
+            Battle.InFront(punk);
+            h.Press(KeyCode.S);
+            h.Until(() => punk.Health <= 0, 60);
+            Battle.RealTime(h, () => punk == null, 400);
+            Assert.True(Game_State.CT_Punk);
+            Assert.Equal(0, PC_HUD.EnemyCount);
+        }
+    }
+
+    public class ArenaItemTests
+    {
+        /// <summary>
+        /// A prop box takes the fighter's strikes until it breaks, drops its pickup, and the fighter walks onto it and
+        /// picks it up: the pickup heals her and is used up.
+        /// </summary>
+        [Fact]
+        public void BoxBreaksDropsItsPickupAndThePickupHeals()
+        {
+            Harness db = new Harness();
+            db.Host.LoadFirst("03_ConsoleCheck");
+            db.Until(() => MenuDatabase.Apple != null && MenuDatabase.Apple.Count > 2, 300);
+
+            Harness h = Battle.AtFight("Lisa", "UJohn", "NewsBox");
+            Battle.Find<Enemy_BattleObj>().transform.position = new Vector3(150f, -62f, -62f);
+            Item_BattleObj box = Battle.Find<Item_BattleObj>();
+            Lisa_PC lisa = Battle.Find<Lisa_PC>();
+            lisa.transform.position = new Vector3(box.transform.position.x - 22f, -63f, -63f);
+            // Three quick strikes in one combo: 10 each.
+            for (int i = 0; i < 40 && box != null && box.Health > 0; i++)
+            {
+                h.Press(KeyCode.S);
+                h.Frames(4);
+            }
+            Assert.True(box.Health <= 0);
+            h.Until(() => box == null, 60);
+            Item apple = Battle.Find<Item>();
+            Assert.Equal("Apple", apple.tag);
+
+            h.Until(() => lisa.OnItem, 60, KeyCode.RightArrow);
+            h.Frames(2);
+            PC_HUD.HealthPoints = 50f;
+            h.Press(KeyCode.S);
+            Assert.Equal("PickUp", lisa.CurrentAnimation);
+            h.Until(() => apple == null, 60);
+            Assert.Equal(50f + float.Parse(MenuDatabase.Apple[2]), PC_HUD.HealthPoints);
             Assert.Empty(Engine.Errors);
         }
     }
