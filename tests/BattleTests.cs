@@ -13,6 +13,13 @@ namespace Tests
         /// <summary>Sets the spawner's strings as a battle node does (and the state earlier scenes leave), then loads the battle scene.</summary>
         internal static Harness Fight(string player, string enemy1, string enemy2 = "None", string enemy3 = "None", string item = "None")
         {
+            if (MenuDatabase.L7 == null || MenuDatabase.L7.Count < 5)
+            {
+                // The boot's item and attack databases, which the hits and pickups read.
+                Harness boot = new Harness();
+                boot.Host.LoadFirst("03_ConsoleCheck");
+                boot.Until(() => MenuDatabase.L7 != null && MenuDatabase.L7.Count > 4 && MenuDatabase.Apple.Count > 2, 300);
+            }
             Harness h = new Harness();
             Node(player, enemy1, enemy2, enemy3, item);
             h.Host.LoadFirst("02_Battle");
@@ -327,7 +334,7 @@ namespace Tests
             }
             else Assert.Equal(john.Health_Cap, john.Health);
             if (defence == "Counter") Assert.Equal(1, john.CounterHold);
-            Assert.Empty(Engine.Errors);
+            Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors));
         }
 
         /// <summary>An uppercut that lands damages the enemy and shakes the camera sideways; the shake fades back to rest.</summary>
@@ -388,10 +395,6 @@ namespace Tests
         [Fact]
         public void BoxBreaksDropsItsPickupAndThePickupHeals()
         {
-            Harness db = new Harness();
-            db.Host.LoadFirst("03_ConsoleCheck");
-            db.Until(() => MenuDatabase.Apple != null && MenuDatabase.Apple.Count > 2, 300);
-
             Harness h = Battle.AtFight("Lisa", "UJohn", "NewsBox");
             Battle.Find<Enemy_BattleObj>().transform.position = new Vector3(150f, -62f, -62f);
             Item_BattleObj box = Battle.Find<Item_BattleObj>();
