@@ -100,6 +100,11 @@ namespace Player
             spawnerObject.AddComponent<GUITexture>();
             BattleSpawner spawner = spawnerObject.AddComponent<BattleSpawner>();
             BattlePrefabs(spawner, shared);
+            // The tutorial's objects belong to the tutorial fights only (TutorialBase takes the fight over when it
+            // starts); the spawner tells those fights by their first enemy, as its Start does.
+            string first = BattleSpawner.Enemy1 ?? string.Empty;
+            if (first.Contains("BoxingBag") || first.Contains("TJohn") || first.Contains("SnackMachine")) BattleTutorial(host);
+            BattleHud(host);
         }
 
         /// <summary>The flash a battle node makes (its Loader): it loads 02_Battle when OV_Controller.BattleGo is set.</summary>

@@ -55,6 +55,7 @@ namespace Tests
             MenuBase.MenuExist = false;
             PC_HUD.OpenMenu = false;
             DeathMenuCursor.ContinueState = "Initial";
+            OV_Controller.Current_Area = 0;
             OV_Controller.Lisa_HP_Cap = OV_Controller.Brad_HP_Cap = OV_Controller.Bruce_HP_Cap = 100;
             OV_Controller.Lisa_HP = OV_Controller.Brad_HP = OV_Controller.Bruce_HP = 100;
         }
