@@ -380,8 +380,12 @@ namespace Player
             hurt.gameObject.tag = "Enemy";
             Box(hurt.gameObject, 30, 60, 30);
             Wire(hurt, shared);
-            GameObject hit = HitBox(name + "Hit", "WJoggerHit");
-            SetField(runner, "HitBox1", hit);
+            // The runner's hit box runs along with it (it is parented to the runner), so it stays.
+            GameObject hit = Engine.Prefab(name + "Hit");
+            hit.tag = "WJoggerHit";
+            Box(hit, 30, 30, 20);
+            runner.RunnerHitBox1 = hit;
+            runner.FoodDrop = "Apple";
             if (type != "Runner_1")
             {
                 // Riders and bikers carry their vehicle: a prop that leaves them when they are knocked off.

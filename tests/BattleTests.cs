@@ -273,6 +273,36 @@ namespace Tests
             Assert.Equal(100f, PC_HUD.HealthPoints);
         }
 
+        /// <summary>Slowed, the fighter walks at half her pace; hastened, at her fast pace; both at once cancel out.</summary>
+        [Fact]
+        public void SlowAndHasteSetTheFightersPace()
+        {
+            Harness h = Battle.AtFight("Lisa", "UJohn");
+            Battle.Find<Enemy_BattleObj>().transform.position = new Vector3(150f, -62f, -62f);
+            Lisa_PC lisa = Battle.Find<Lisa_PC>();
+            Func<float> walk = () =>
+            {
+                h.Frames(2, KeyCode.RightArrow);
+                float x = lisa.transform.position.x;
+                h.Frames(30, KeyCode.RightArrow);
+                float d = lisa.transform.position.x - x;
+                h.Frames(3);
+                lisa.transform.position = new Vector3(-90f, -63f, -63f);
+                return d;
+            };
+            float normal = walk();
+            Assert.True(normal > 0);
+            lisa.Slow = 1;
+            Assert.Equal(normal / 2, walk(), 1);
+            lisa.Slow = 0;
+            lisa.Speed = 1;
+            Assert.Equal(normal * General_Values.PHFast / General_Values.PHMedium, walk(), 1);
+            lisa.Slow = 1;
+            walk();
+            Assert.Equal(0, lisa.Slow);
+            Assert.Equal(0, lisa.Speed);
+        }
+
         /// <summary>At no health the fighter falls at once, whatever her knock-down count.</summary>
         [Fact]
         public void FighterWithNoHealthLeftFalls()
@@ -419,6 +449,30 @@ namespace Tests
             Assert.Equal("PickUp", lisa.CurrentAnimation);
             h.Until(() => apple == null, 60);
             Assert.Equal(50f + float.Parse(MenuDatabase.Apple[2]), PC_HUD.HealthPoints);
+            Assert.Empty(Engine.Errors);
+        }
+    }
+
+    public class RunnerTests
+    {
+        /// <summary>
+        /// A runner, a rider and a biker cross the arena and come back in on a lane from the edge, now with their hit
+        /// box out; run into, it hurts the fighter.
+        /// </summary>
+        [Theory]
+        [InlineData("WJogger")]
+        [InlineData("Cyclist1")]
+        [InlineData("Biker1")]
+        public void RunnerCrossesTheArenaAndItsRunHurtsTheFighter(string name)
+        {
+            Harness h = Battle.AtFight("Lisa", name);
+            Enemy_Battle_Runner runner = Battle.Find<Enemy_Battle_Runner>();
+            Lisa_PC lisa = Battle.Find<Lisa_PC>();
+            lisa.transform.position = new Vector3(-90f, runner.transform.position.y, runner.transform.position.y);
+            h.Until(() => Array.Exists(runner.GetComponentsInChildren<Transform>(), t => t.tag == "WJoggerHit"), 1500);
+            lisa.transform.position = runner.transform.position;
+            h.Until(() => PC_HUD.HealthPoints < 100f, 30);
+            Assert.Equal(1, lisa.hurt);
             Assert.Empty(Engine.Errors);
         }
     }
