@@ -100,6 +100,18 @@ namespace Player
             spawnerObject.AddComponent<GUITexture>();
             BattleSpawner spawner = spawnerObject.AddComponent<BattleSpawner>();
             BattlePrefabs(spawner, shared);
+
+            // The second-wave spawner: it brings on the enemies a node holds back (BT_Spawn.Enemy4 and on) and ends the
+            // fight. It carries the same fighters and enemies as the first.
+            BT_Spawn waves = Put<BT_Spawn>("BT_Spawn");
+            foreach (FieldInfo f in typeof(BT_Spawn).GetFields(BindingFlags.Instance | BindingFlags.Public))
+            {
+                FieldInfo same = typeof(BattleSpawner).GetField(f.Name, BindingFlags.Instance | BindingFlags.Public);
+                if (f.FieldType == typeof(GameObject) && same != null && same.FieldType == typeof(GameObject) && !IsShared(f.Name))
+                    f.SetValue(waves, same.GetValue(spawner));
+            }
+            waves.Ronnie = Enemy("Ronnie", shared);
+            Wire(waves, shared);
             // The tutorial's objects belong to the tutorial fights only (TutorialBase takes the fight over when it
             // starts); the spawner tells those fights by their first enemy, as its Start does.
             string first = BattleSpawner.Enemy1 ?? string.Empty;
