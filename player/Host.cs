@@ -21,7 +21,6 @@ namespace Player
         private readonly List<(Type type, int frames, string[] clips)> clipLoops = new List<(Type, int, string[])>();
         private readonly List<(Type type, string method, int frames, string[] clips)> clipEvents = new List<(Type, string, int, string[])>();
         private readonly Dictionary<Component, (string clip, int start)> clipsPlaying = new Dictionary<Component, (string, int)>(ReferenceEqualityComparer.Instance);
-        private readonly HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
 
         public Host(TextWriter output)
         {
@@ -65,7 +64,7 @@ namespace Player
         /// </summary>
         public void ClipEnds(Type type, float seconds, params string[] clips)
         {
-            clipLoops.Add((type, (int)Math.Round(seconds * 60), clips));
+            if (!clipLoops.Exists(r => r.type == type)) clipLoops.Add((type, (int)Math.Round(seconds * 60), clips));
         }
 
         /// <summary>
@@ -74,7 +73,7 @@ namespace Player
         /// </summary>
         public void ClipEvent(Type type, string method, float seconds, params string[] clips)
         {
-            clipEvents.Add((type, method, (int)Math.Round(seconds * 60), clips));
+            if (!clipEvents.Exists(e => e.type == type && e.method == method)) clipEvents.Add((type, method, (int)Math.Round(seconds * 60), clips));
         }
 
         public void Frame(params KeyCode[] keys)
@@ -85,7 +84,6 @@ namespace Player
                     if (rule.type.IsInstanceOfType(c) && clipSeen.Add((c, rule.member))) ClipEnd(c, rule.member, rule.value, rule.seconds);
             RunClipEnds();
             RunClipRules();
-            Contacts();
             Engine.Frame();
             Flush();
         }
@@ -143,54 +141,6 @@ namespace Player
                     clipsPlaying[c] = (now, Engine.FrameCount);
                 }
             }
-        }
-
-        /// <summary>
-        /// The physics step: bodies move by their velocity; two live colliders whose boxes overlap, one of them on a
-        /// body, each get OnCollisionEnter2D with the other object, then OnCollisionStay2D while they touch and
-        /// OnCollisionExit2D when they part.
-        /// </summary>
-        private void Contacts()
-        {
-            // Bodies move by their velocity over the physics step (no gravity or forces here).
-            foreach (Rigidbody2D body in UnityEngine.Object.FindObjectsOfType<Rigidbody2D>())
-                if (body.simulated && !body.isKinematic && body.velocity != Vector2.zero)
-                    body.transform.position += (Vector3)(body.velocity * Time.fixedDeltaTime);
-            Collider2D[] all = UnityEngine.Object.FindObjectsOfType<Collider2D>();
-            HashSet<(Collider2D, Collider2D)> now = new HashSet<(Collider2D, Collider2D)>();
-            for (int i = 0; i < all.Length; i++)
-                for (int j = i + 1; j < all.Length; j++)
-                {
-                    Collider2D a = all[i], b = all[j];
-                    if (!a.enabled || !b.enabled || a.gameObject == b.gameObject || !Overlap(a, b)) continue;
-                    if (a.GetComponentInParent<Rigidbody2D>() == null && b.GetComponentInParent<Rigidbody2D>() == null) continue;
-                    now.Add((a, b));
-                    string message = touching.Contains((a, b)) ? "OnCollisionStay2D" : "OnCollisionEnter2D";
-                    a.gameObject.SendMessage(message, new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
-                    b.gameObject.SendMessage(message, new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
-                }
-            foreach ((Collider2D a, Collider2D b) in touching)
-            {
-                if (now.Contains((a, b)) || a == null || b == null) continue;
-                a.gameObject.SendMessage("OnCollisionExit2D", new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
-                b.gameObject.SendMessage("OnCollisionExit2D", new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
-            }
-            touching.Clear();
-            touching.UnionWith(now);
-        }
-
-        private static bool Overlap(Collider2D a, Collider2D b)
-        {
-            Rect ra = Box(a), rb = Box(b);
-            return ra.x < rb.x + rb.width && rb.x < ra.x + ra.width && ra.y < rb.y + rb.height && rb.y < ra.y + ra.height;
-        }
-
-        private static Rect Box(Collider2D c)
-        {
-            Vector3 p = c.transform.position;
-            Vector2 size = c is BoxCollider2D box ? box.size : Vector2.one;
-            Vector2 offset = c is BoxCollider2D box2 ? box2.offset : Vector2.zero;
-            return new Rect(p.x + offset.x - size.x / 2, p.y + offset.y - size.y / 2, size.x, size.y);
         }
 
         private void Flush()

@@ -83,6 +83,7 @@ namespace Player
                 "PunchL", "PunchR", "SpinTripKick", "SuaveSweep", "TallyKick"));
 
             Put<PC_Ctrl>("PC_Ctrl");
+            Put<BattlePhysics>("Physics2D");
 
             // The camera sits under its rig: BattleCameraController moves the rig, the shake moves the camera in it.
             GameObject rig = new GameObject("CameraRig");
@@ -407,6 +408,59 @@ namespace Player
                 bike.AddComponent<Enemy_Battle_Bike>();
             }
             return go;
+        }
+    }
+
+    /// <summary>
+    /// The 2D physics engine's part in the battle: each fixed step, bodies move by their velocity, and two live
+    /// colliders whose boxes overlap, one of them on a body, each get OnCollisionEnter2D with the other object, then
+    /// OnCollisionStay2D while they touch and OnCollisionExit2D when they part, as Unity does.
+    /// </summary>
+    public sealed class BattlePhysics : MonoBehaviour
+    {
+        private readonly HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
+
+        void FixedUpdate()
+        {
+            // Bodies move by their velocity over the physics step (no gravity or forces here).
+            foreach (Rigidbody2D body in FindObjectsOfType<Rigidbody2D>())
+                if (body.simulated && !body.isKinematic && body.velocity != Vector2.zero)
+                    body.transform.position += (Vector3)(body.velocity * Time.fixedDeltaTime);
+            Collider2D[] all = FindObjectsOfType<Collider2D>();
+            HashSet<(Collider2D, Collider2D)> now = new HashSet<(Collider2D, Collider2D)>();
+            for (int i = 0; i < all.Length; i++)
+                for (int j = i + 1; j < all.Length; j++)
+                {
+                    Collider2D a = all[i], b = all[j];
+                    if (!a.enabled || !b.enabled || a.gameObject == b.gameObject || !Overlap(a, b)) continue;
+                    if (a.GetComponentInParent<Rigidbody2D>() == null && b.GetComponentInParent<Rigidbody2D>() == null) continue;
+                    now.Add((a, b));
+                    string message = touching.Contains((a, b)) ? "OnCollisionStay2D" : "OnCollisionEnter2D";
+                    a.gameObject.SendMessage(message, new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
+                    b.gameObject.SendMessage(message, new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
+                }
+            foreach ((Collider2D a, Collider2D b) in touching)
+            {
+                if (now.Contains((a, b)) || a == null || b == null) continue;
+                a.gameObject.SendMessage("OnCollisionExit2D", new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
+                b.gameObject.SendMessage("OnCollisionExit2D", new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
+            }
+            touching.Clear();
+            touching.UnionWith(now);
+        }
+
+        private static bool Overlap(Collider2D a, Collider2D b)
+        {
+            Rect ra = Box(a), rb = Box(b);
+            return ra.x < rb.x + rb.width && rb.x < ra.x + ra.width && ra.y < rb.y + rb.height && rb.y < ra.y + ra.height;
+        }
+
+        private static Rect Box(Collider2D c)
+        {
+            Vector3 p = c.transform.position;
+            Vector2 size = c is BoxCollider2D box ? box.size : Vector2.one;
+            Vector2 offset = c is BoxCollider2D box2 ? box2.offset : Vector2.zero;
+            return new Rect(p.x + offset.x - size.x / 2, p.y + offset.y - size.y / 2, size.x, size.y);
         }
     }
 }
