@@ -19,6 +19,7 @@ namespace Player
         private readonly List<(Type type, string member, object value, float seconds)> clipRules = new List<(Type, string, object, float)>();
         private readonly HashSet<(Component, string)> clipSeen = new HashSet<(Component, string)>();
         private readonly List<(Type type, int frames, string[] clips)> clipLoops = new List<(Type, int, string[])>();
+        private readonly HashSet<string> loopingClips = new HashSet<string>();
         private readonly List<(Type type, string method, int frames, string[] clips)> clipEvents = new List<(Type, string, int, string[])>();
         private readonly Dictionary<Component, (string clip, int start)> clipsPlaying = new Dictionary<Component, (string, int)>(ReferenceEqualityComparer.Instance);
 
@@ -71,6 +72,12 @@ namespace Player
         /// An event inside a clip: when one of <paramref name="clips"/> has played <paramref name="seconds"/> on a live
         /// component of type <paramref name="type"/>, the clip calls <paramref name="method"/> on its object.
         /// </summary>
+        /// <summary>Clips that play on in a loop and carry no end event (a stance, a walk).</summary>
+        public void LoopingClips(params string[] clips)
+        {
+            loopingClips.UnionWith(clips);
+        }
+
         public void ClipEvent(Type type, string method, float seconds, params string[] clips)
         {
             if (!clipEvents.Exists(e => e.type == type && e.method == method)) clipEvents.Add((type, method, (int)Math.Round(seconds * 60), clips));
@@ -135,7 +142,7 @@ namespace Player
                         if (e.type.IsInstanceOfType(c) && played == e.frames && Array.IndexOf(e.clips, now) >= 0)
                             c.SendMessage(e.method, SendMessageOptions.DontRequireReceiver);
                     if (played < frames || (int)Member(c, "AnimationEnd") != 0) continue;
-                    if (clips.Length > 0 && Array.IndexOf(clips, now) < 0) continue;
+                    if (clips.Length > 0 && Array.IndexOf(clips, now) < 0 || now != null && loopingClips.Contains(now)) continue;
                     // The clip has come round to its end: its event fires and it plays on from the start.
                     SetMember(c, "AnimationEnd", 1);
                     clipsPlaying[c] = (now, Engine.FrameCount);

@@ -63,6 +63,8 @@ namespace Player
             foreach (Type t in new[] { typeof(Lisa_PC), typeof(Brad_PC), typeof(Bruce_PC), typeof(Enemy_BattleObj), typeof(Enemy_Battle_Runner),
                 typeof(EnemyObjHybrid), typeof(Manju_BattleObj) })
                 host.ClipEnds(t, 0.5f);
+
+            host.LoopingClips("Idle", "Walking");
             // A broken box drops its pickup halfway through its Dead clip and goes when the clip ends.
             host.ClipEnds(typeof(Item_BattleObj), 0.5f, "Dead");
             host.ClipEvent(typeof(Item_BattleObj), "DropItem", 0.25f, "Dead");

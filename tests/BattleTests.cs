@@ -50,6 +50,15 @@ namespace Tests
             PC_HUD.PickedUp = false;
             PC_HUD.EnemyLockOn = false;
             PC_HUD.SafeTrue = PC_HUD.SafeTrue2 = false;
+            // An ordinary fight: no tutorial holds the menus or the fighter (what a tutorial fight leaves set).
+            MCursor.ArrowFrozen = MCursor.CancelFrozen = MCursor.ChoiceFrozen = MCursor.ConfirmFrozen = MCursor.FPFrozen = false;
+            MCursor.GreyText = MCursor.MFreeze = MCursor.MenuFrozen = MCursor.QTFrozen = MCursor.TextFrozen = false;
+            MCursor.TurnFrozen = MCursor.TurnGenFrozen = MCursor.OP_Menu_Frozen = false;
+            PC_HUD.ActivePlayer = false;
+            PC_HUD.SceneId = string.Empty;
+            PC_HUD.SceneState = 0;
+            CutsceneIABase.IAB = false;
+            TutorialBase.PauseOff = false;
             UnityEngine.Random.InitState(7);
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
             MenuBase.MenuExist = false;
@@ -97,6 +106,16 @@ namespace Tests
         {
             Vector3 p = Fighter().transform.position;
             c.transform.position = new Vector3(p.x + gap, p.y, p.y);
+        }
+
+        /// <summary>
+        /// Stands the enemy in front of the fighter once her strike is under way, before its hit box comes out: an enemy
+        /// standing there from the start would take its own turn first.
+        /// </summary>
+        internal static void StepIn(Harness h, Component enemy)
+        {
+            h.Frames(8);
+            InFront(enemy);
         }
 
         /// <summary>The battle menu's confirm with one strike in its first slot: the fighter plays it on its next frame.</summary>
@@ -241,10 +260,10 @@ namespace Tests
             h.Frames(5);
 
             Enemy_BattleObj john = Battle.Find<Enemy_BattleObj>();
-            Battle.InFront(john);
             int turns = PC_HUD.Turn;
             h.Press(KeyCode.S);
             Assert.Equal("QT1", Battle.Clip(fighter));
+            Battle.StepIn(h, john);
             h.Until(() => john.Health < john.Health_Cap, 60);
             Assert.Equal(turns - 1, PC_HUD.Turn);
             Assert.StartsWith("Hurt", john.CurrentAnimation);
@@ -353,10 +372,10 @@ namespace Tests
             Enemy_BattleHurtbox hurt = john.GetComponentInChildren<Enemy_BattleHurtbox>();
             hurt.DefenseType = defence;
             hurt.DefenseBase = 200;
-            Battle.InFront(john);
             Battle.SafeHit(john);
             Battle.MenuStrike(7);
-            h.Until(() => Battle.Find<Lisa_PC>().CurrentAnimation == "Uppercut", 10);
+            Battle.StepIn(h, john);
+            Assert.Equal("Uppercut", Battle.Find<Lisa_PC>().CurrentAnimation);
             h.Frames(40);
             if (defence == "Block")
             {
@@ -375,11 +394,11 @@ namespace Tests
             Harness h = Battle.AtFight("Lisa", "UJohn");
             Enemy_BattleObj john = Battle.Find<Enemy_BattleObj>();
             john.GetComponentInChildren<Enemy_BattleHurtbox>().DefenseBase = -100;
-            Battle.InFront(john);
             Transform cam = Camera.main.transform;
             Vector3 rest = cam.localPosition;
             Battle.SafeHit(john);
             Battle.MenuStrike(7);
+            Battle.StepIn(h, john);
             bool moved = false;
             for (int i = 0; i < 60 && !moved; i++)
             {
@@ -408,8 +427,8 @@ namespace Tests
             BT_Spawn.CanSpawn = false;
             punk.Health = 1;
             punk.KDS = 1;
-            Battle.InFront(punk);
             h.Press(KeyCode.S);
+            Battle.StepIn(h, punk);
             h.Until(() => punk.Health <= 0, 60);
             Battle.RealTime(h, () => punk == null, 400);
             Assert.True(Game_State.CT_Punk);
@@ -485,8 +504,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// Every enemy behaviour through one path: in front of the fighter it takes her quick strike (damage and a hurt
-        /// clip), then takes its turn (the defence menu opens) and attacks once the attack is taken.
+        /// Every enemy behaviour through one path: in front of the fighter it takes her menu strike (a left jab: damage,
+        /// or its counter when it stands ready to counter), then takes its turn (the defence menu opens) and attacks once the attack is taken.
         /// </summary>
         [Theory]
         [MemberData(nameof(Enemies))]
@@ -495,9 +514,11 @@ namespace Tests
             Harness h = Battle.AtFight("Lisa", name == "John" ? "UJohn" : name);
             Enemy_BattleObj enemy = Array.Find(UnityEngine.Object.FindObjectsOfType<Enemy_BattleObj>(), e => e.MyName == name);
             Assert.NotNull(enemy.GetComponent(name + "_Battle"));
-            Battle.InFront(enemy);
-            h.Press(KeyCode.S);
-            h.Until(() => enemy.Health < enemy.Health_Cap, 60);
+            Battle.SafeHit(enemy);
+            Battle.MenuStrike(1);
+            Battle.StepIn(h, enemy);
+            // The jab lands, or an enemy that chose a counter stance for its turn counters it.
+            h.Until(() => enemy.Health < enemy.Health_Cap || enemy.CounterHold > 0 || enemy.Counter > 0, 60);
             h.Until(() => PC_HUD.OpenMenu, 600);
             Assert.Equal(PC_HUD.BattlePhases.EMenu, PC_HUD.BattlePhase);
             Assert.Equal(name, PC_HUD.Attacker);
