@@ -13,6 +13,8 @@ namespace Tests
         /// <summary>Sets the spawner's strings as a battle node does (and the state earlier scenes leave), then loads the battle scene.</summary>
         internal static Harness Fight(string player, string enemy1, string enemy2 = "None", string enemy3 = "None", string item = "None")
         {
+            // A fight starts from the statics a fresh start of the program has, not those earlier tests left.
+            Harness.FreshStart();
             if (MenuDatabase.L7 == null || MenuDatabase.L7.Count < 5)
             {
                 // The boot's item and attack databases, which the hits and pickups read.

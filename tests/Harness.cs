@@ -1,6 +1,8 @@
 // Shared test helpers: a player host that records its output, and frame stepping.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -23,6 +25,28 @@ namespace Tests
 
         public readonly StringWriter Output = new StringWriter();
         public readonly Host Host;
+
+        /// <summary>The scripts' static state as a fresh start of the program has it.</summary>
+        private static readonly List<(object member, object value)> fresh = FreshStatics();
+
+        private static List<(object, object)> FreshStatics()
+        {
+            List<(object, object)> values = new List<(object, object)>();
+            const BindingFlags flags = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            foreach (Type t in typeof(PC_HUD).Assembly.GetTypes())
+            {
+                if (t.ContainsGenericParameters) continue;
+                foreach (FieldInfo f in t.GetFields(flags))
+                    if (!f.IsInitOnly && !f.IsLiteral) values.Add((f, f.GetValue(null)));
+            }
+            return values;
+        }
+
+        /// <summary>Puts the scripts' statics back as a fresh start of the program has them.</summary>
+        public static void FreshStart()
+        {
+            foreach ((object member, object value) in fresh) ((FieldInfo)member).SetValue(null, value);
+        }
 
         public Harness()
         {
