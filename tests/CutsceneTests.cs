@@ -24,6 +24,7 @@ namespace Tests
         /// <summary>OS_SuperCutscene with nothing to start: a scene with the player's controls.</summary>
         private static Harness QuietScene()
         {
+            Harness.FreshStart();
             Harness h = new Harness();
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
             SuperCutsceneManager.SuperCutsceneID = "None";
