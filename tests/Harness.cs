@@ -48,6 +48,13 @@ namespace Tests
             foreach ((object member, object value) in fresh) ((FieldInfo)member).SetValue(null, value);
         }
 
+        /// <summary>A harness on the statics of a fresh start.</summary>
+        public static Harness Fresh()
+        {
+            FreshStart();
+            return new Harness();
+        }
+
         public Harness()
         {
             Host = new Host(Output);

@@ -311,7 +311,7 @@ namespace Tests
         /// <summary>The death menu as a defeat of <paramref name="player"/> leaves it: that fighter flagged, holds kept.</summary>
         private static Harness Defeated(string player)
         {
-            Harness h = new Harness();
+            Harness h = Harness.Fresh();
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
             PC_HUD.Player = player;
             PC_HUD.CurrentSetting = "OverWorld";
