@@ -37,7 +37,14 @@ namespace Tests
             {
                 if (t.ContainsGenericParameters) continue;
                 foreach (FieldInfo f in t.GetFields(flags))
-                    if (!f.IsInitOnly && !f.IsLiteral) values.Add((f, f.GetValue(null)));
+                {
+                    if (f.IsLiteral) continue;
+                    object value = f.GetValue(null);
+                    // Lists keep what a fresh start has in them (the databases read from the data files stay filled).
+                    if (value is System.Collections.IList list && !(value is Array) && t != typeof(MenuDatabase))
+                        values.Add((f, new System.Collections.ArrayList(list)));
+                    else if (!f.IsInitOnly) values.Add((f, value));
+                }
             }
             return values;
         }
@@ -45,7 +52,17 @@ namespace Tests
         /// <summary>Puts the scripts' statics back as a fresh start of the program has them.</summary>
         public static void FreshStart()
         {
-            foreach ((object member, object value) in fresh) ((FieldInfo)member).SetValue(null, value);
+            foreach ((object member, object value) in fresh)
+            {
+                FieldInfo f = (FieldInfo)member;
+                if (value is System.Collections.ArrayList items)
+                {
+                    System.Collections.IList list = (System.Collections.IList)f.GetValue(null);
+                    list.Clear();
+                    foreach (object item in items) list.Add(item);
+                }
+                else f.SetValue(null, value);
+            }
         }
 
         /// <summary>A harness on the statics of a fresh start.</summary>

@@ -346,7 +346,8 @@ namespace Tests
             Assert.Equal("QUIT", Label("ContinueLine"));
             Assert.Equal("CONTINUE", Label("QuitLine"));
             Assert.StartsWith("Restart the fight", Label("DeathMenuDesc"));
-            h.Press(KeyCode.S);
+            // Checked on the frame the battle loads, before the fight runs on.
+            h.Host.Frame(KeyCode.S);
             h.Until(() => Harness.Scene == "02_Battle", 5);
             Assert.Equal(80f, OV_Controller.Lisa_HP);
             Assert.Equal(3, PC_HUD.MApple);
