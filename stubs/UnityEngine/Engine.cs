@@ -68,6 +68,7 @@ namespace UnityEngine
             FrameCount = 0;
             building = 0;
             Time.Reset();
+            Screen.Reset();
             Input.Reset();
             GUI.Reset();
             AudioSource.Played.Clear();

@@ -74,6 +74,12 @@ namespace UnityEngine
             }
         }
 
+        internal static void Reset()
+        {
+            SetResolution(1920, 1080, false);
+            currentResolution = new Resolution { width = 1920, height = 1080, refreshRate = 60 };
+        }
+
         public static void SetResolution(int w, int h, bool full)
         {
             width = w;
