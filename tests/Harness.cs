@@ -74,6 +74,8 @@ namespace Tests
 
         public Harness()
         {
+            // The scripts roll UnityEngine.Random: every test rolls the same numbers.
+            UnityEngine.Random.InitState(1);
             Host = new Host(Output);
         }
 
