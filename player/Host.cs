@@ -68,16 +68,16 @@ namespace Player
             if (!clipLoops.Exists(r => r.type == type)) clipLoops.Add((type, (int)Math.Round(seconds * 60), clips));
         }
 
-        /// <summary>
-        /// An event inside a clip: when one of <paramref name="clips"/> has played <paramref name="seconds"/> on a live
-        /// component of type <paramref name="type"/>, the clip calls <paramref name="method"/> on its object.
-        /// </summary>
         /// <summary>Clips that play on in a loop and carry no end event (a stance, a walk).</summary>
         public void LoopingClips(params string[] clips)
         {
             loopingClips.UnionWith(clips);
         }
 
+        /// <summary>
+        /// An event inside a clip: when one of <paramref name="clips"/> has played <paramref name="seconds"/> on a live
+        /// component of type <paramref name="type"/>, the clip calls <paramref name="method"/> on its object.
+        /// </summary>
         public void ClipEvent(Type type, string method, float seconds, params string[] clips)
         {
             if (!clipEvents.Exists(e => e.type == type && e.method == method)) clipEvents.Add((type, method, (int)Math.Round(seconds * 60), clips));
@@ -86,11 +86,12 @@ namespace Player
         public void Frame(params KeyCode[] keys)
         {
             Input.SetKeys(keys);
+            Component[] live = UnityEngine.Object.FindObjectsOfType<Component>();
             foreach (var rule in clipRules)
-                foreach (Component c in UnityEngine.Object.FindObjectsOfType<Component>())
+                foreach (Component c in live)
                     if (rule.type.IsInstanceOfType(c) && clipSeen.Add((c, rule.member))) ClipEnd(c, rule.member, rule.value, rule.seconds);
             RunClipEnds();
-            RunClipRules();
+            RunClipRules(live);
             Engine.Frame();
             Flush();
         }
@@ -102,10 +103,7 @@ namespace Player
                 if (clip.target == null) { clipEnds.Remove(clip); continue; }
                 if (Engine.FrameCount < clip.frame) continue;
                 clipEnds.Remove(clip);
-                const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-                PropertyInfo p = clip.target.GetType().GetProperty(clip.member, flags);
-                if (p != null) p.SetValue(clip.target, clip.value);
-                else clip.target.GetType().GetField(clip.member, flags).SetValue(clip.target, clip.value);
+                SetMember(clip.target, clip.member, clip.value);
             }
         }
 
@@ -124,13 +122,13 @@ namespace Player
             else c.GetType().GetField(name, MemberFlags).SetValue(c, value);
         }
 
-        private void RunClipRules()
+        private void RunClipRules(Component[] live)
         {
             foreach ((Type type, int frames, string[] clips) in clipLoops)
             {
-                foreach (Component c in UnityEngine.Object.FindObjectsOfType<Component>())
+                foreach (Component c in live)
                 {
-                    if (!type.IsInstanceOfType(c)) continue;
+                    if (!type.IsInstanceOfType(c) || c == null) continue;
                     string now = (string)Member(c, "CurrentAnimation");
                     if (!clipsPlaying.TryGetValue(c, out var playing) || playing.clip != now)
                     {
