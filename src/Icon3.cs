@@ -1,30 +1,6 @@
-using UnityEngine;
-
 /// <summary>
-/// Status icon slot 3 over a fighter. StatSlot is the status id the fighter put in its slot 3
-/// (0 is empty); the icon's clip is chosen by it and the icon shows while Visible and the slot is
-/// filled. The fighter sets Flipper to 1 after it turns: the icon then turns back if the turn left
-/// it mirrored, so it always reads the right way.
+/// Status icon slot 3 over a fighter: the fighter's StatSlot3.
 /// </summary>
-[RequireComponent (typeof (SpriteRenderer))]
-[RequireComponent (typeof (Animator))]
-public class Icon3 : MonoBehaviour
+public class Icon3 : IconBase
 {
-	public int Flipper;
-	public int StatSlot;
-	public bool Visible = true;
-
-	void Update () {
-		if (Flipper == 1) {
-			if (transform.lossyScale.x < 0) {
-				Vector3 Scale = transform.localScale;
-				Scale.x *= -1;
-				transform.localScale = Scale;
-			}
-			Flipper = 0;
-		}
-
-		GetComponent<Animator> ().SetInteger ("Status", StatSlot);
-		GetComponent<Renderer> ().enabled = Visible && StatSlot > 0;
-	}
 }
