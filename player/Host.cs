@@ -27,6 +27,8 @@ namespace Player
         {
             this.output = output;
             Engine.Reset();
+            // A new start makes its prefabs anew.
+            Scenes.shared = null;
             Engine.Output = line => lines.Add(line);
             Engine.ObjectCreated = go => lines.Add("+ " + go.name);
             Engine.ObjectDestroyed = go => lines.Add("- " + go.name);

@@ -45,10 +45,12 @@ namespace Player
         /// <summary>
         /// Prefabs that one part of the game makes and another part's objects carry, by the name of
         /// the Inspector field that holds them (e.g. "MenuCursorObj", "Status"). Each part adds its
-        /// own in its file of this class.
+        /// own in its file of this class. They are made once a frame: the parts of one scene carry
+        /// the same prefabs.
         /// </summary>
         public static Dictionary<string, GameObject> SharedPrefabs()
         {
+            if (sharedFrame == Engine.FrameCount && shared != null) return shared;
             Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
             BattleMenuPrefabs(prefabs);
             StatusPrefabs(prefabs);
@@ -56,8 +58,13 @@ namespace Player
             ControlsPrefabs(prefabs);
             SavePrefabs(prefabs);
             CutscenePrefabs(prefabs);
+            shared = prefabs;
+            sharedFrame = Engine.FrameCount;
             return prefabs;
         }
+
+        internal static Dictionary<string, GameObject> shared;
+        private static int sharedFrame = -1;
 
         static partial void BattleMenuPrefabs(Dictionary<string, GameObject> prefabs);
         static partial void StatusPrefabs(Dictionary<string, GameObject> prefabs);
