@@ -68,6 +68,8 @@ namespace Player
             // A broken box drops its pickup halfway through its Dead clip and goes when the clip ends.
             host.ClipEnds(typeof(Item_BattleObj), 0.5f, "Dead");
             host.ClipEvent(typeof(Item_BattleObj), "DropItem", 0.25f, "Dead");
+            // A training bag's Dead clip ends by dropping its pickup.
+            host.ClipEnds(typeof(BoxingBagObj), 0.5f, "Dead");
             // The strike frame of an attack clip makes its hit box.
             host.ClipEvent(typeof(Enemy_BattleObj), "Hitbox", 0.25f, "Attack1", "Attack1_B", "Attack2", "Attack3", "Attack4", "Attack5", "Buff1", "Buff2",
                 "Buff3", "Counter", "GCounter", "GCounter2", "Grab", "Throw1", "Throw2", "Throw3", "WeaponAttack1", "WeaponAttack2", "WeaponAttack3");
@@ -97,8 +99,6 @@ namespace Player
             cam.AddComponent<BattleCameraController>();
             cam.AddComponent<ShakeOnKeyPress>();
 
-            Put<PreLoad>("PreLoad");
-
             GameObject spawnerObject = new GameObject("BattleSpawner");
             spawnerObject.AddComponent<GUITexture>();
             BattleSpawner spawner = spawnerObject.AddComponent<BattleSpawner>();
@@ -115,18 +115,25 @@ namespace Player
             }
             waves.Ronnie = Enemy("Ronnie", shared);
             Wire(waves, shared);
-            // The tutorial's objects belong to the tutorial fights only (TutorialBase takes the fight over when it
-            // starts); the spawner tells those fights by their first enemy, as its Start does.
+            // PreLoad lets the spawner build the fight (PC_HUD.SpawnBattle) from its first Update on; it runs after
+            // the spawner's, so a tutorial fight, which its spawner builds in Start and then goes, is built once.
+            Put<PreLoad>("PreLoad");
+            // The story beats' objects come with the tutorial fights only (the Fight banner puts TutorialBase up
+            // itself); the spawner tells those fights by their first enemy, as its Start does.
             string first = BattleSpawner.Enemy1 ?? string.Empty;
             if (first.Contains("BoxingBag") || first.Contains("TJohn") || first.Contains("SnackMachine")) BattleTutorial(host);
             BattleHud(host);
         }
 
-        /// <summary>The flash a battle node makes (its Loader): it loads 02_Battle when OV_Controller.BattleGo is set.</summary>
+        /// <summary>
+        /// The flash a battle node makes (its Loader): it loads 02_Battle when OV_Controller.BattleGo is set, else
+        /// puts up the node's start cutscene.
+        /// </summary>
         public static GameObject BattleTransitionPrefab()
         {
             BattleTransition transition = Prefab<BattleTransition>("BattleTransition");
             transition.Images = Art("BattleTransition", 2);
+            Wire(transition, SharedPrefabs());
             return transition.gameObject;
         }
 

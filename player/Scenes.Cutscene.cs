@@ -21,6 +21,7 @@ namespace Player
             prefabs["GenericInfo_JP"] = InfoPrefab("GenericInfo_JP");
             MapTextBoxes(prefabs);
             TutorialArena(prefabs);
+            prefabs["FightBegin.Tutorial"] = BattleTutorialPrefab(prefabs);
         }
 
         /// <summary>
@@ -56,6 +57,8 @@ namespace Player
                 bag.FallSound = Sound("BagFall");
                 BoxingBagHurtBox bagHurt = Engine.Prefab("BagHurtBox", bag.transform).AddComponent<BoxingBagHurtBox>();
                 bagHurt.RegHit = Sound("RegHit");
+                Box(bagHurt.gameObject, 30, 60, 30);
+                bag.FPColaSm = Pickup("FPColaSm", false, prefabs);
                 GameObject fx = Engine.Prefab("BagBreakFX", bag.transform);
                 fx.AddComponent<BoxingBagBreakFX>();
                 fx.AddComponent<Animator>();
@@ -182,17 +185,25 @@ namespace Player
         }
 
         /// <summary>
-        /// The battle scene's tutorial (TutorialBase: its dialogue boxes, cutscenes and the Yang
-        /// helpers) and story beats (RTCS_Manager: its cutscene and scripted fighters). Both act only
-        /// when PC_HUD names their scene or beat.
+        /// The battle tutorial (TutorialBase: its dialogue boxes, cutscenes and the Yang helpers),
+        /// which the Fight banner puts up when a tutorial fight begins.
+        /// </summary>
+        private static GameObject BattleTutorialPrefab(Dictionary<string, GameObject> prefabs)
+        {
+            TutorialBase tutorial = Prefab<TutorialBase>("TutorialBase");
+            tutorial.Yang = Fighter<TutorialYang>("TutorialYang");
+            tutorial.Yang2 = tutorial.Yang;
+            Wire(tutorial, prefabs);
+            return tutorial.gameObject;
+        }
+
+        /// <summary>
+        /// The battle scene's story beats (RTCS_Manager: its cutscene and scripted fighters). It
+        /// acts only when PC_HUD names its beat.
         /// </summary>
         static partial void BattleTutorial(Host host)
         {
             Dictionary<string, GameObject> prefabs = SharedPrefabs();
-            TutorialBase tutorial = Put<TutorialBase>("TutorialBase");
-            tutorial.Yang = Fighter<TutorialYang>("TutorialYang");
-            tutorial.Yang2 = tutorial.Yang;
-            Wire(tutorial, prefabs);
             RTCS_Manager beats = Put<RTCS_Manager>("RTCS_Manager");
             beats.CS_PartyGroup = Fighter<CutscenePlayers>("CS_PartyGroup");
             beats.CS_Moneybags = Fighter<CutsceneMayor>("CS_Moneybags");

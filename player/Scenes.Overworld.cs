@@ -46,7 +46,56 @@ namespace Player
             };
         }
 
-        private static void Scene_03A_OverworldTut(Host host) { Map(host, Route(152f, -158f)); }
+        private static void Scene_03A_OverworldTut(Host host)
+        {
+            List<MapNode> route = Route(152f, -158f);
+            // The fights branch down from the first stop.
+            route[0].Down = true;
+            route.AddRange(Fights(200f, -168f));
+            Map(host, route);
+        }
+
+        /// <summary>
+        /// The first map's fights, below its first stop (a node at x, y): a column of stops 71 to 73
+        /// going down, each with a fight to its left and one to its right, so each fight is two to
+        /// four moves from the row and none waits on another. Battle IDs 11 to 16.
+        /// 81 the tutorial (the boxing bags); 82 a fight with a cutscene on the map before it and
+        /// one after the win (MP_StartScene hands on MapToBattle, MP_EndScene BattleToMap);
+        /// 83 a grabbing enemy; 84 a runner; 85 an enemy with a knife; 86 an arena box that drops an apple.
+        /// </summary>
+        private static List<MapNode> Fights(float x, float y)
+        {
+            List<MapNode> nodes = new List<MapNode>();
+            Action<Holder>[] fights =
+            {
+                h => { h.OV_Enemy = Holder.Enemies.BoxingBag; h.SS_Enemy1 = Holder.Enemies.BoxingBag; },
+                h => { h.OV_Enemy = h.SS_Enemy1 = Holder.Enemies.Rhonda; h.BT_Cutscene = Holder.BT_Cutscenes.StartAndEnd;
+                    h.MP_Cutscene = Holder.MP_Cutscenes.StartAndEnd; h.MP_StartScene = "REZ_02"; h.MP_EndScene = "REZ_05"; },
+                h => { h.OV_Enemy = h.SS_Enemy1 = Holder.Enemies.Pratt; },
+                h => { h.OV_Enemy = h.SS_Enemy1 = Holder.Enemies.WJogger; },
+                h => { h.OV_Enemy = Holder.Enemies.CT_Punk; h.SS_Enemy1 = Holder.Enemies.CT_PunkW_P_Knife; },
+                h => { h.OV_Enemy = h.SS_Enemy1 = Holder.Enemies.UJohn; h.SS_ItemBox = Holder.ItemBoxes.NewsBox;
+                    h.SS_Item = Holder.Item.Apple; h.SS_ItemPos = Holder.ItemPlace.Left; },
+            };
+            for (int row = 0; row < 3; row++)
+            {
+                float ny = y - 48 * (row + 1);
+                nodes.Add(new MapNode(Holder.NodeTypes.Empty, (71 + row).ToString(), x, ny, true, true, true, row < 2));
+                for (int side = 0; side < 2; side++)
+                {
+                    int i = row * 2 + side;
+                    Action<Holder> set = fights[i];
+                    nodes.Add(new MapNode(Holder.NodeTypes.Battle, (81 + i).ToString(), x + (side == 0 ? -48 : 48), ny + 2, side == 1, side == 0, false, false, h =>
+                    {
+                        h.BattleID = (11 + i).ToString();
+                        h.BT_Type = Holder.BattleTypes.Single;
+                        h.Facing = side == 0 ? Holder.Orientation.Right : Holder.Orientation.Left;
+                        set(h);
+                    }));
+                }
+            }
+            return nodes;
+        }
         private static void Scene_03B_OverworldDemo(Host host) { Map(host, Route(296f, -704f)); }
         private static void Scene_04_OverWorld(Host host) { Map(host, Route(312f, -384f), Barricade(string.Empty, "10", "4")); }
         private static void Scene_05_OverWorld2(Host host)
@@ -198,9 +247,7 @@ namespace Player
             Node_BELNELIX_BattleBase b = Prefab<Node_BELNELIX_BattleBase>("Node_BELNELIX_BattleBase");
             b.gameObject.AddComponent<Animator>();
             Node_BELNELIX_BattleSpawner bs = Collider<Node_BELNELIX_BattleSpawner>(b.transform);
-            BattleTransition transition = Prefab<BattleTransition>("BattleTransition");
-            transition.Images = Art("BattleTransition", 2);
-            bs.Loader = transition.gameObject;
+            bs.Loader = BattleTransitionPrefab();
             bs.FightStart = Sound("FightStart");
             battle = b.gameObject;
         }

@@ -76,7 +76,7 @@ namespace Player
         /// <summary>The battle HUD's own objects, put up at the end of the battle scene.</summary>
         static partial void BattleHud(Host host);
 
-        /// <summary>The battle scene's tutorial and story-beat objects (TutorialBase, RTCS_Manager), put up with the battle scene.</summary>
+        /// <summary>The battle scene's story-beat objects (RTCS_Manager), put up with the tutorial fights.</summary>
         static partial void BattleTutorial(Host host);
 
         /// <summary>

@@ -242,7 +242,7 @@ namespace Tests
             PC_HUD.SceneState = 0;
             PC_HUD.PlayerMoving = false;
             PC_HUD.PlayerPosition = new Vector2(-200f, -62f);
-            BattleTutorialObjects(h);
+            Object.Instantiate(Scenes.SharedPrefabs()["FightBegin.Tutorial"], Vector3.zero, Quaternion.identity);
             h.Frames(3);
             Assert.Equal(-5, PC_HUD.SceneState);
             ConfirmUntil<TELRIVAN_Tutorial_BELNELIX_GenericCore>(h, "U_100, line 2.");
