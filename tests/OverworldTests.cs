@@ -6,7 +6,7 @@ namespace Tests
     public class OverworldTests
     {
         /// <summary>The state the map loader leaves for the first map (area -1, fresh entry).</summary>
-        private static Harness OnFirstMap()
+        internal static Harness OnFirstMap()
         {
             OV_Controller.Current_Area = -1;
             OV_Controller.Current_Point = "0";

@@ -1,0 +1,145 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The first map's fights below its first stop, each reached by walking the map to its node.</summary>
+    public class RouteBattleTests
+    {
+        /// <summary>
+        /// From the first map's entry, the player walks to the first stop and on by the given moves; the last reaches a
+        /// battle node, whose fight loads (after its cutscene, if it has one: confirm moves it on).
+        /// </summary>
+        private static Harness ToFight(params KeyCode[] moves)
+        {
+            Harness.FreshStart();
+            if (MenuDatabase.L7 == null || MenuDatabase.L7.Count < 5)
+            {
+                // The boot's item and attack databases, which the hits and pickups read.
+                Harness boot = new Harness();
+                boot.Host.LoadFirst("03_ConsoleCheck");
+                boot.Until(() => MenuDatabase.L7 != null && MenuDatabase.L7.Count > 4, 300);
+            }
+            Harness h = OverworldTests.OnFirstMap();
+            h.Until(() => OV_Controller.Current_Point == "61", 400);
+            foreach (KeyCode move in moves)
+            {
+                string at = OV_Controller.Current_Point;
+                h.Until(() => OV_Controller.Current_Point != at, 400, move);
+                h.Frames(5);
+            }
+            for (int i = 0; i < 60 && Harness.Scene != "02_Battle"; i++)
+            {
+                h.Press(KeyCode.S);
+                h.Frames(10);
+            }
+            Assert.Equal("02_Battle", Harness.Scene);
+            return h;
+        }
+
+        /// <summary>The fight past its Ready and Fight banners, which count real time.</summary>
+        private static Harness AtFight(params KeyCode[] moves)
+        {
+            Harness h = ToFight(moves);
+            Battle.RealTime(h, () => BattleSpawner.BattleTimeline == 3, 600);
+            return h;
+        }
+
+        /// <summary>Frames with a confirm press now and then (the defence menu's choice when an enemy's turn opens it).</summary>
+        private static void FightOn(Harness h, Func<bool> until, int limit)
+        {
+            for (int i = 0; i < limit && !until(); i++) h.Host.Frame(i % 20 == 0 ? new[] { KeyCode.S } : new KeyCode[0]);
+            Assert.True(until(), h.Tail());
+        }
+
+        /// <summary>
+        /// Node 81: the tutorial fight with the boxing bags. The Fight banner puts the tutorial up and its first box
+        /// comes; walked to the mark, the next boxes follow; the bag, struck, breaks, drops its cola and the tutorial
+        /// moves on to its next box.
+        /// </summary>
+        [Fact]
+        public void TutorialFightShowsItsBoxesAndTheBagBreaks()
+        {
+            Harness h = AtFight(KeyCode.DownArrow, KeyCode.LeftArrow);
+            Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<BoxingBagObj>().Length);
+            h.Until(() => h.Output.ToString().Contains("U_100, line 1."), 120);
+            for (int i = 0; i < 8 && PC_HUD.SceneState == -5; i++) { h.Press(KeyCode.S); h.Frames(20); }
+            h.Until(() => PC_HUD.SceneState == 3, 300, KeyCode.RightArrow);
+            h.Until(() => PC_HUD.SceneState == 6, 300, KeyCode.RightArrow);
+            h.Until(() => h.Output.ToString().Contains("U_102, line 1."), 120);
+            for (int i = 0; i < 12 && PC_HUD.SceneState == 6; i++) { h.Press(KeyCode.S); h.Frames(20); }
+            h.Until(() => PC_HUD.SceneState >= 12, 120);
+            Assert.Single(UnityEngine.Object.FindObjectsOfType<BoxingBagObj>());
+            Assert.Contains("+ FPColaSm(Clone)", h.Output.ToString());
+            Assert.Equal("U_103", PC_HUD.TutorialID);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>Node 82: its start cutscene plays on the map, then hands on to the fight, which holds the end cutscene.</summary>
+        [Fact]
+        public void BattleWithCutscenesPlaysTheStartOneThenTheFight()
+        {
+            Harness h = ToFight(KeyCode.DownArrow, KeyCode.RightArrow);
+            Assert.Contains("label CS_Generic(Clone): REZ_02, line 2.", h.Output.ToString());
+            h.Until(() => Harness.Live<Enemy_BattleObj>(), 120);
+            Assert.Equal("Rhonda", Battle.Find<Enemy_BattleObj>().MyName);
+            Assert.True(CutSceneBase.EndCS);
+            Assert.Equal("REZ_05", CutSceneBase.ID_Hold);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>Node 83: a grabbing enemy (Pratt) grabs the fighter on its turn.</summary>
+        [Fact]
+        public void GrabbingEnemyGrabsOnItsTurn()
+        {
+            Harness h = AtFight(KeyCode.DownArrow, KeyCode.DownArrow, KeyCode.LeftArrow);
+            Enemy_BattleObj pratt = Battle.Find<Enemy_BattleObj>();
+            Assert.Equal("Pratt", pratt.MyName);
+            FightOn(h, () => pratt.CurrentAnimation == "Grab", 1500);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>Node 84: a runner crosses the arena, and its run hurts the fighter in its way.</summary>
+        [Fact]
+        public void RunnerRunsIntoTheFighter()
+        {
+            Harness h = AtFight(KeyCode.DownArrow, KeyCode.DownArrow, KeyCode.RightArrow);
+            Assert.Equal("WJogger", Battle.Find<Enemy_Battle_Runner>().MyName);
+            float hp = PC_HUD.HealthPoints;
+            FightOn(h, () => PC_HUD.HealthPoints < hp, 1500);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>Node 85: the punk comes with a knife and attacks with it on his turn.</summary>
+        [Fact]
+        public void EnemyWithAKnifeAttacksWithIt()
+        {
+            Harness h = AtFight(KeyCode.DownArrow, KeyCode.DownArrow, KeyCode.DownArrow, KeyCode.LeftArrow);
+            Enemy_BattleObj punk = Battle.Find<Enemy_BattleObj>();
+            Assert.Equal(1, punk.MyWeapon);
+            float hp = PC_HUD.HealthPoints;
+            FightOn(h, () => punk.CurrentAnimation.StartsWith("WeaponAttack") && PC_HUD.HealthPoints < hp, 1500);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>Node 86: the arena's box breaks under the fighter's strikes and drops a pickup, which she picks up.</summary>
+        [Fact]
+        public void ArenaBoxBreaksAndItsPickupIsTaken()
+        {
+            Harness h = AtFight(KeyCode.DownArrow, KeyCode.DownArrow, KeyCode.DownArrow, KeyCode.RightArrow);
+            Item_BattleObj box = Battle.Find<Item_BattleObj>();
+            Assert.Equal("NewsBox", box.MyName);
+            Lisa_PC lisa = Battle.Find<Lisa_PC>();
+            h.Until(() => lisa.transform.position.x >= box.transform.position.x - 22f, 400, KeyCode.RightArrow);
+            for (int i = 0; i < 40 && box != null; i++) { h.Press(KeyCode.S); h.Frames(8); }
+            Assert.True(box == null);
+            Item pickup = Battle.Find<Item>();
+            h.Until(() => lisa.OnItem, 120, KeyCode.RightArrow);
+            h.Press(KeyCode.S);
+            h.Until(() => pickup == null, 120);
+            Assert.Equal("PickUp", lisa.CurrentAnimation);
+            Assert.Empty(Engine.Errors);
+        }
+    }
+}
