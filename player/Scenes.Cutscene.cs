@@ -14,9 +14,8 @@ namespace Player
             prefabs["CutsceneSP"] = cutscene;
             prefabs["OV_CutScene"] = cutscene;
             prefabs["RegularCutscene"] = cutscene;
-            GameObject tutorial = TutorialPrefab();
-            prefabs["TUGeneric"] = tutorial;
-            prefabs["GenericTutorial"] = tutorial;
+            prefabs["TUGeneric"] = TutorialPrefab();
+            prefabs["GenericTutorial"] = DialoguePrefab();
             prefabs["GenericInfo"] = InfoPrefab("GenericInfo");
             prefabs["GenericInfo_JP"] = InfoPrefab("GenericInfo_JP");
             MapTextBoxes(prefabs);
@@ -160,6 +159,21 @@ namespace Player
             thumbs.GoSound = Sound("Go");
             holder.ThumbGoEnd = thumbs.gameObject;
             return holder.gameObject;
+        }
+
+        /// <summary>
+        /// The battle's own tutorial box (PC_HUD's first-blind and first-item boxes, FightBegin's and
+        /// YouWin's unlock boxes): a tutorial box with the DialogueBase that plays its flags and steps,
+        /// and, for the first-item box, the menu prompt it leaves up (a DialogueBase of its own, closed
+        /// when the battle menu clears it).
+        /// </summary>
+        private static GameObject DialoguePrefab()
+        {
+            GameObject box = TutorialPrefab();
+            DialogueBase prompt = Prefab<DialogueBase>("Item_TutEX");
+            prompt.gameObject.AddComponent<UI2DSprite>().sprite2D = new Sprite("Item_TutEX");
+            box.AddComponent<DialogueBase>().Item_TutEX = prompt.gameObject;
+            return box;
         }
 
         /// <summary>An information box: IN_TextHolder reading Info.xml for OVPC_HUD.InfoID.</summary>

@@ -46,7 +46,25 @@ namespace Player
             };
         }
 
-        private static void Scene_03A_OverworldTut(Host host) { Map(host, Route(152f, -158f)); }
+        /// <summary>
+        /// The first map: the route, and a branch up from its first stop (61): a node whose cutscene
+        /// hands on MapToMap (Generic2), one whose cutscene names no next step (GRP_02), and the
+        /// dumpster, the FirstChicken item (item counter 1) whose node opens the guide's tutorial box
+        /// (OV_CS_Tutorial1). The item tutorial that follows ends with the guide above the dumpster
+        /// (info 1, Special) stepping aside, which it does while the player stands at point 3.
+        /// </summary>
+        private static void Scene_03A_OverworldTut(Host host)
+        {
+            List<MapNode> route = Route(152f, -158f);
+            route[0].Up = true;
+            route.Add(new MapNode(Holder.NodeTypes.Empty, "66", 200, -120, false, false, true, true, h => { h.ET_CutScene = "Generic2"; }));
+            route.Add(new MapNode(Holder.NodeTypes.Empty, "67", 200, -72, false, false, true, true, h => { h.ET_CutScene = "GRP_02"; }));
+            route.Add(new MapNode(Holder.NodeTypes.Item, "3", 200, -24, false, false, false, true, h =>
+                { h.ItemID = "1"; h.OV_IT_Type = Holder.Item.FirstChicken; h.IT_CutScene = "OV_CS_Tutorial1"; h.valForC = 1; h.Placement = Holder.Orientation.Up; }));
+            route.Add(new MapNode(Holder.NodeTypes.Info, "69", 200, 0, false, false, false, true, h =>
+                { h.InfoID = "1"; h.Speaker = Holder.Speakers.Special; h.InfoPlacement = Holder.Orientation.Down; }));
+            Map(host, route);
+        }
         private static void Scene_03B_OverworldDemo(Host host) { Map(host, Route(296f, -704f)); }
         private static void Scene_04_OverWorld(Host host) { Map(host, Route(312f, -384f), Barricade(string.Empty, "10", "4")); }
         private static void Scene_05_OverWorld2(Host host)

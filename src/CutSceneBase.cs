@@ -55,8 +55,9 @@ public class CutSceneBase : MonoBehaviour
 
 	/// <summary>
 	/// The last section has ended (the holder closes the scene): MapToMap gives the map back its
-	/// control, MapToBattle loads the battle, BattleToMap lets BT_Spawn go back to the map, and a
-	/// super cutscene goes on to the current area's map.
+	/// control, as does a map's own cutscene that names no next step (the trucks', GRP_02,
+	/// OV_Controller's), MapToBattle loads the battle, BattleToMap lets BT_Spawn go back to the map,
+	/// and a super cutscene goes on to the current area's map.
 	/// </summary>
 	private void HandOn()
 	{
@@ -66,7 +67,7 @@ public class CutSceneBase : MonoBehaviour
 		CutSceneBase.Skip = 0;
 		PC_Ctrl.Next_Text = false;
 		PC_Ctrl.GlobalTextAnimating = false;
-		if (CutSceneBase.NextStep == "MapToMap")
+		if (CutSceneBase.NextStep == "MapToMap" || (string.IsNullOrEmpty(CutSceneBase.NextStep) && UnityEngine.Object.FindObjectOfType<OV_Controller>() != null))
 		{
 			OV_Controller.Controller = true;
 		}

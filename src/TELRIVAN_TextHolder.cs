@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// Loads the lines for PC_HUD.TutorialID and spawns a top or bottom box carrying them. Break or
-/// ClearDialog destroys it and returns control.
+/// ClearDialog destroys it and returns control; Break also confirms the box's DialogueBase.
 /// </summary>
 public class TELRIVAN_TextHolder : MonoBehaviour
 {
@@ -50,6 +50,13 @@ public class TELRIVAN_TextHolder : MonoBehaviour
             PC_HUD.GlobalController = true;
 
             PC_HUD.TutOut = false;
+
+            // A box with dialogue rules (DialogueBase) is confirmed with its text: they close it
+            // in their Update, which follows this step.
+            DialogueBase dialogue = GetComponent<DialogueBase>();
+            if (dialogue != null) {
+                dialogue.Break = true;
+            }
 
         } else if (PC_HUD.ClearDialog) { //If diaglog is clear from Elsewhere
             

@@ -98,6 +98,86 @@ namespace Tests
             Assert.Equal(string.Empty, CutSceneBase.NextStep);
         }
 
+        /// <summary>The first map as a new game's loader leaves it (area -1, fresh entry, Lisa alone).</summary>
+        private static Harness NewGameMap()
+        {
+            Harness.FreshStart();
+            OV_Controller.Current_Area = -1;
+            PC_HUD.Player = "Lisa";
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            Harness h = new Harness();
+            h.Host.LoadFirst("03A_OverworldTut");
+            h.Until(() => OV_Controller.Current_Point == "61", 400);
+            h.Frames(5);
+            return h;
+        }
+
+        /// <summary>Walks up to the map point; a cutscene that starts on the way is skipped once its text is up.</summary>
+        private static void UpTo(Harness h, string point)
+        {
+            h.Until(() => OV_Controller.Current_Point == point, 400, KeyCode.UpArrow);
+            h.Frames(5);
+        }
+
+        private static void SkipCutscene(Harness h)
+        {
+            h.Until(() => Core != null, 10);
+            h.Press(KeyCode.LeftShift);
+            h.Frames(3);
+        }
+
+        /// <summary>
+        /// The first map's branch up from its first stop: a node's cutscene that hands on MapToMap,
+        /// then GRP_02, which names no next step; after each the map has its control back and the
+        /// player walks on.
+        /// </summary>
+        [Fact]
+        public void FirstMapCutscenesGiveTheMapItsControlBack()
+        {
+            Harness h = NewGameMap();
+            UpTo(h, "66");
+            Assert.Equal("Generic2", CutSceneBase.CutSceneID);
+            Assert.Equal("MapToMap", CutSceneBase.NextStep);
+            Assert.False(OV_Controller.Controller);
+            SkipCutscene(h);
+            Assert.True(OV_Controller.Controller);
+            UpTo(h, "67");
+            Assert.Equal("GRP_02", CutSceneBase.CutSceneID);
+            Assert.Equal(string.Empty, CutSceneBase.NextStep);
+            Assert.False(OV_Controller.Controller);
+            SkipCutscene(h);
+            Assert.False(CutSceneBase.CutSceneActive);
+            Assert.True(OV_Controller.Controller);
+            UpTo(h, "3");
+        }
+
+        /// <summary>
+        /// The first map's dumpster (OV_CS_Tutorial1): arriving opens the guide's tutorial box, confirm
+        /// moves it line by line to the prompt, and confirm there opens the FirstChicken item, which
+        /// closes the box.
+        /// </summary>
+        [Fact]
+        public void FirstMapDumpsterOpensTheTutorialBoxThenTheItem()
+        {
+            Harness h = NewGameMap();
+            UpTo(h, "66");
+            SkipCutscene(h);
+            UpTo(h, "67");
+            SkipCutscene(h);
+            UpTo(h, "3");
+            TMPro.TextMeshProUGUI text = Object.FindObjectOfType<TELRIVAN_IN_Tut>().GetComponent<TMPro.TextMeshProUGUI>();
+            Assert.Equal("Hey!", text.text);
+            Assert.False(OV_Controller.Controller);
+            for (int i = 0; i < 7; i++) h.Press(KeyCode.S);
+            Assert.Equal("To open the\ndumpster press <sprite=47>", text.text);
+            Assert.True(OV_Controller.Controller);
+            h.Press(KeyCode.S);
+            h.Frames(2);
+            Assert.False(Harness.Live<TELRIVAN_OV_Tut_Base>());
+            Assert.True(Harness.Live<OV_ItemText>());
+            Assert.Equal(5, PC_HUD.MChickenSm);
+        }
+
         /// <summary>A new game's super cutscene: the cola step, the news step, then SUP_00 with its faces, background and music cues, then the first map.</summary>
         [Fact]
         public void NewGameSuperCutsceneRunsItsStepsAndTheSceneWithFaces()
@@ -134,28 +214,40 @@ namespace Tests
             Assert.Equal("03A_OverworldTut", Harness.Scene);
         }
 
-        /// <summary>A battle tutorial box (PC_HUD's GenericTutorial) closed with no enemy left: control comes back with the prompt to go on.</summary>
+        /// <summary>
+        /// PC_HUD's first-item box (its GenericTutorial, with DialogueBase): with a small chicken in
+        /// stock, the fighter hurt once and the fight under way, the HUD opens it; its text ends on
+        /// confirm, and DialogueBase closes it, moves the item tutorial on (FirstItem 3, which the
+        /// battle menu waits for) and leaves the menu prompt up.
+        /// </summary>
         [Fact]
-        public void TutorialBoxShowsItsLinesAndGivesControlBack()
+        public void FirstItemBoxRunsItsDialogueAndLeavesTheMenuPrompt()
         {
-            Harness h = QuietScene();
-            PC_HUD.TutorialID = "U_ET_Blind";
-            PC_HUD.EnemyCount = 0;
-            PC_HUD.SceneId = string.Empty;
-            PC_HUD.SceneState = 4;
-            Object.Instantiate(Scenes.SharedPrefabs()["GenericTutorial"], Vector3.zero, Quaternion.identity);
+            Harness.FreshStart();
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            Fight fight = new Fight();
+            Harness h = fight.H;
+            Engine.Build(() => Scenes.Put<PC_Ctrl>("PC_Ctrl"));
+            // The dumpster's chickens, and what the fighter's first recovery from a hit leaves.
+            PC_HUD.MChickenSm = 5;
+            Game_State.FirstItem = 1;
+            PC_HUD.CurrentStartGet = string.Empty;
+            PC_HUD.BattlePhase = PC_HUD.BattlePhases.Movement;
             h.Frames(3);
-            Assert.True(PC_HUD.TutOut);
-            Assert.Equal("TutorialTop(Clone)", Object.FindObjectOfType<TELRIVAN_Tutorial_BELNELIX_GenericCore>().name);
-            ConfirmUntil<TELRIVAN_Tutorial_BELNELIX_GenericCore>(h, "U_ET_Blind, line 1.");
-            ConfirmUntil<TELRIVAN_Tutorial_BELNELIX_GenericCore>(h, "U_ET_Blind, line 2.");
+            Assert.Equal(2, Game_State.FirstItem);
+            Assert.True(Harness.Live<DialogueBase>());
+            Assert.True(PC_HUD.TextOut);
+            Assert.False(PC_HUD.CanClear);
+            ConfirmUntil<TELRIVAN_Tutorial_BELNELIX_GenericCore>(h, "U_ET_Items, line 2.");
             h.Press(KeyCode.S);
             h.Frames(2);
             Assert.False(Harness.Live<TELRIVAN_TextHolder>());
-            Assert.False(PC_HUD.TutOut);
+            Assert.Equal(3, Game_State.FirstItem);
+            Assert.Equal("Item_TutEX(Clone)", Object.FindObjectOfType<DialogueBase>().name);
+            Assert.True(PC_HUD.TextOut);
             Assert.True(PC_HUD.Controller);
-            Assert.Equal(5, PC_HUD.SceneState);
-            Assert.True(Harness.Live<EndThumbGo>());
+            Assert.True(MCursor.ArrowFrozen);
+            Assert.False(MCursor.OP_Menu_Frozen);
         }
 
         /// <summary>A map guide's information box: confirm by the guide opens it with the lines of its ID, confirm moves them on, the map gets its control back.</summary>
@@ -265,7 +357,7 @@ namespace Tests
             Assert.Equal("U_102, line 1.", Label<TELRIVAN_Tutorial_BELNELIX_GenericCore>());
         }
 
-        /// <summary>RTCS beats: the bikers' end starts DD_01 with the party walking in once the player passes x 300, and DD_02 at point 9.</summary>
+        /// <summary>RTCS beats: the bikers' end starts DD_01 with the party walking in once the player passes x 300, and DD_02 at point 9; the map's control stays off.</summary>
         [Fact]
         public void RtcsBeatsStartTheirCutscenesOnce()
         {
@@ -287,6 +379,9 @@ namespace Tests
             h.Press(KeyCode.LeftShift);
             h.Frames(3);
             Assert.False(Harness.Live<CS_TextHolder>());
+            // A battle's cutscene names no next step and is no map's: the map's control stays off
+            // (the battle's text boxes read their confirm only while it is).
+            Assert.False(OV_Controller.Controller);
             PC_HUD.RTCS_Point = 9;
             h.Frames(3);
             Assert.Equal(10, PC_HUD.RTCS_Point);
