@@ -94,6 +94,8 @@ namespace Player
             // screens, ...), by field name.
             Dictionary<string, GameObject> shared = SharedPrefabs();
             Wire(controller, shared);
+            // The item tutorial's prompt opens this map's pause menu.
+            shared["TutorialBox"].GetComponent<TELRIVAN_OV_Tut>().PCOV_Menu = controller.PCOV_Menu;
             foreach (GameObject prefab in new[] { battle, empty, item, info, truck })
                 foreach (MonoBehaviour part in prefab.GetComponentsInChildren<MonoBehaviour>(true)) Wire(part, shared);
             GameObject[] kinds = { battle, empty, item, info, truck };
