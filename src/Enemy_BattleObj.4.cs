@@ -53,7 +53,8 @@ public partial class Enemy_BattleObj : MonoBehaviour {
 		}
 
 
-		else if (MyWeapon == 0 && PC_HUD.Object1_Type != PrefWeapon1 && PC_HUD.Object1_Type != PrefWeapon2 && PC_HUD.Object1_Type != PrefWeapon3 && PC_HUD.Object2_Type != PrefWeapon1 && PC_HUD.Object2_Type != PrefWeapon2 && PC_HUD.Object2_Type != PrefWeapon3 && PC_HUD.Object3_Type != PrefWeapon1 && PC_HUD.Object3_Type != PrefWeapon2 && PC_HUD.Object3_Type != PrefWeapon3) {
+		// An empty floor slot ("None") matches no preference, not even a slot turned off with "None".
+		else if (MyWeapon == 0 && (PC_HUD.Object1_Type == "None" || PC_HUD.Object1_Type != PrefWeapon1 && PC_HUD.Object1_Type != PrefWeapon2 && PC_HUD.Object1_Type != PrefWeapon3) && (PC_HUD.Object2_Type == "None" || PC_HUD.Object2_Type != PrefWeapon1 && PC_HUD.Object2_Type != PrefWeapon2 && PC_HUD.Object2_Type != PrefWeapon3) && (PC_HUD.Object3_Type == "None" || PC_HUD.Object3_Type != PrefWeapon1 && PC_HUD.Object3_Type != PrefWeapon2 && PC_HUD.Object3_Type != PrefWeapon3)) {
 			CurrentType = BaseType ;
 
 		}
