@@ -366,7 +366,9 @@ namespace Player
             enemy.RegHit = Sound("RegHit");
             foreach (FieldInfo f in typeof(Enemy_BattleObj).GetFields(BindingFlags.Instance | BindingFlags.Public))
             {
-                if (f.FieldType == typeof(GameObject) && f.Name.Contains("HitBox")) f.SetValue(enemy, HitBox(name + f.Name, "WJoggerHit"));
+                if (f.FieldType == typeof(GameObject) && f.Name.Contains("HitBox")) f.SetValue(enemy, HitBox(name + f.Name, f.Name == "GrabHitBox" ? "GrabHitBox" : "WJoggerHit"));
+                // A throw's box is made at the world origin (Hitbox): it spans the arena, to reach the fighter held anywhere.
+                if (f.Name.Contains("ThrowHitBox")) ((GameObject)f.GetValue(enemy)).GetComponent<BoxCollider2D>().size = new Vector2(2000, 2000);
                 if (f.FieldType == typeof(Vector2) && f.Name.EndsWith("_Position")) f.SetValue(enemy, new Vector2(25, 26));
             }
             foreach (string w in new[] { "Weapon1", "Weapon2", "Weapon3" }) SetField(enemy, w, Pickup(name + w, true, shared));

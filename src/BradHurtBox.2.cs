@@ -4,6 +4,14 @@ public partial class BradHurtBox : MonoBehaviour
 {
     private void OnCollisionStay2D(Collision2D col)
     {
+		// An enemy's grab holds Brad: its grab end throws him while Holding, and GlobalGrapple keeps the hold.
+		if (col.gameObject.tag == "GrabHitBox")
+		{
+			transform.parent.GetComponent<Brad_PC> ().Held = true;
+			PC_HUD.Held = true;
+			PC_HUD.Holding = true;
+			PC_HUD.GlobalGrapple = true;
+		}
 		// The hit only counts while hurt is 0, so a contact that stays over several frames lands
 		// once until the hurt state clears.
 		if (col.gameObject.tag == "WJoggerHit" && !PC_HUD.ArmorFrames && !PC_HUD.SuperActive && transform.parent.GetComponent<Brad_PC> ().hurt != 0)

@@ -9,6 +9,14 @@ public partial class BruceHurtBox : MonoBehaviour
     /// </summary>
     void OnCollisionStay2D(Collision2D col)
     {
+        // An enemy's grab holds Bruce: its grab end throws him while Holding, and GlobalGrapple keeps the hold.
+        if (col.gameObject.tag == "GrabHitBox")
+        {
+            transform.parent.GetComponent<Bruce_PC>().Held = true;
+            PC_HUD.Held = true;
+            PC_HUD.Holding = true;
+            PC_HUD.GlobalGrapple = true;
+        }
 
         if (col.gameObject.tag == "WJoggerHit" && !PC_HUD.ArmorFrames && !PC_HUD.SuperActive && transform.parent.GetComponent<Bruce_PC>().hurt != 0)
         {

@@ -4,6 +4,13 @@ public partial class LisaHurtBox : MonoBehaviour {
 
 	//HURT DETECTION
 	void OnCollisionStay2D (Collision2D col) {
+		//LISA GRABBED: the enemy's grab end throws her while Holding, and GlobalGrapple keeps the hold
+		if (col.gameObject.tag == "GrabHitBox") {
+			transform.parent.GetComponent<Lisa_PC> ().Held = true;
+			PC_HUD.Held = true;
+			PC_HUD.Holding = true;
+			PC_HUD.GlobalGrapple = true;
+		}
 		//LISA HURT EXCEPTION
 		if (col.gameObject.tag == "WJoggerHit" && PC_HUD.ArmorFrames == false && PC_HUD.SuperActive == false && transform.parent.GetComponent<Lisa_PC> ().hurt != 0) {
 			//ARMOR PERIOD, NO DAMAGE
