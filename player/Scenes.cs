@@ -109,6 +109,7 @@ namespace Player
             ConsoleCheck check = Put<ConsoleCheck>("ConsoleCheck");
             check.ItemsAsset = Data("Items.xml");
             check.AttacksAsset = Data("Attacks.xml");
+            check.TotalDebug = host.DebugBuild;
         }
 
         private static void Scene_04_Intro(Host host)
@@ -142,6 +143,11 @@ namespace Player
             options.MapLoaderObject = loader.gameObject;
             EpisodeLabels(episodes);
             OptionsMenu(options.transform, loader.gameObject);
+            // The title's labels, each on its own child with the GUIText it writes (the switch
+            // descriptions write none).
+            foreach (Type t in new[] { typeof(SS_NewGame), typeof(SS_Option1), typeof(SS_Option2), typeof(SS_BattleMode), typeof(SS_Load), typeof(SS_KillResume) })
+                Engine.Prefab(t.Name, title.transform).AddComponent<GUIText>().gameObject.AddComponent(t);
+            Engine.Prefab("SS_Option_Switch_Descriptions", title.transform).AddComponent<SS_Option_Switch_Descriptions>();
         }
     }
 }
