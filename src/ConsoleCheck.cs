@@ -197,7 +197,7 @@ public class ConsoleCheck : MonoBehaviour
 
 
 	/// <summary>
-	/// Runs every frame after Start; NextGo currently has an empty body.
+	/// Runs every frame after Start; NextGo loads 04_Intro.
 	/// </summary>
 	void Update () {
 
