@@ -37,6 +37,17 @@ namespace Player
             UnityEngine.SceneManagement.SceneManager.BuildScenes.AddRange(Scenes.Order);
         }
 
+        /// <summary>A debug build: 03_ConsoleCheck is put up with TotalDebug set.</summary>
+        public bool DebugBuild { get; private set; }
+
+        /// <summary>The command line: "--debug" makes the run a debug build.</summary>
+        public void Options(params string[] args)
+        {
+            foreach (string arg in args)
+                if (arg == "--debug") DebugBuild = true;
+                else throw new ArgumentException("unknown option " + arg + "; the player takes --debug");
+        }
+
         /// <summary>Puts up the first scene of the build.</summary>
         public void Boot() { LoadFirst(Scenes.Order[0]); }
 
@@ -226,6 +237,7 @@ namespace Player
         public static void Main(string[] args)
         {
             Host host = new Host(Console.Out);
+            host.Options(args);
             host.Boot();
             host.Run(Console.In, true);
         }
