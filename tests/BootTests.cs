@@ -20,6 +20,54 @@ namespace Tests
             h.Until(() => Harness.Live<Start_Screen>(), 200, KeyCode.S);
             Assert.False(Harness.Live<IntroBase>());
         }
+
+        /// <summary>The title prints its row labels; the cursor's arrow moves to the row picked.</summary>
+        [Fact]
+        public void TitleShowsItsRowLabels()
+        {
+            Harness h = Harness.Fresh();
+            h.Host.Boot();
+            h.Until(() => Harness.Scene == "04_Intro", 400);
+            h.Until(() => Harness.Live<Start_Screen>(), 200, KeyCode.S);
+            h.Frames(6);
+            foreach (string label in new[] { "SS_NewGame: New Game", "SS_Option1: Start", "SS_Option2: Options", "SS_Load: Load Game" })
+                Assert.Contains("label " + label, h.Output.ToString());
+            h.Press(KeyCode.DownArrow);
+            Assert.Contains("draw Title_0 (x:225, y:282,", h.Tail());
+        }
+
+        /// <summary>
+        /// The debug option: --debug puts ConsoleCheck up with TotalDebug set. A new game, then the
+        /// debug reset (Tab) back to the intro; on the title Z unlocks the episodes, and continue
+        /// (its label follows the nested choice) opens the episode select.
+        /// </summary>
+        [Fact]
+        public void DebugOptionOpensEpisodeSelectByTheGamesUnlock()
+        {
+            Harness h = Harness.Fresh();
+            h.Host.Options("--debug");
+            h.Host.Boot();
+            h.Until(() => Harness.Scene == "04_Intro", 400);
+            Assert.True(PC_HUD.DebugOn);
+            h.Until(() => Harness.Live<Start_Screen>(), 200, KeyCode.S);
+            h.Frames(6);
+            h.Press(KeyCode.S);
+            h.Until(() => Harness.Live<MapLoaderObj>(), 5);
+            h.Press(KeyCode.Tab);
+            h.Until(() => Harness.Live<IntroBase>(), 5);
+            h.Until(() => Harness.Live<Start_Screen>(), 200, KeyCode.S);
+            h.Frames(6);
+            h.Press(KeyCode.Z);
+            h.Press(KeyCode.S);
+            Assert.Contains("label SS_BattleMode: Continue", h.Tail());
+            h.Press(KeyCode.RightArrow);
+            Assert.Contains("label SS_BattleMode: New Game", h.Tail());
+            h.Press(KeyCode.LeftArrow);
+            h.Press(KeyCode.S);
+            Assert.True(Harness.Live<EP_Select_Base>());
+            Assert.Contains("label EP_CurrentText: Episode 0: Working it Out-<color=red>CLEAR!</color>", h.Tail());
+            Assert.Empty(Engine.Errors);
+        }
     }
 
     public class TitleTests

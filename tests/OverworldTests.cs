@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -280,6 +281,72 @@ namespace Tests
             Assert.Empty(Engine.Errors);
         }
     
+        /// <summary>
+        /// The player with --debug, from the start: a new game's opening to the first map, then
+        /// the game's debug warp (5) to the later episode's last map, where the player walks on to
+        /// its first node and then on to the item node, and takes the apples.
+        /// </summary>
+        private static Harness DebugOnFifthMapWithApples()
+        {
+            Harness h = Harness.Fresh();
+            h.Host.Options("--debug");
+            h.Host.Boot();
+            h.Host.Run(new StringReader("wait 250\nS\nwait 10\nS\nwait 520\nS\nwait 40\nS\nwait 120\n"), false);
+            Assert.Equal("03A_OverworldTut", Harness.Scene);
+            h.Press(KeyCode.Alpha5);
+            h.Until(() => Harness.Scene == "08_OverWorld5", 200);
+            h.Until(() => OV_Controller.Current_Point == "61" && !OV_Controller.Moving, 200);
+            h.Press(KeyCode.RightArrow);
+            h.Until(() => OV_Controller.Current_Point == "62" && !OV_Controller.Moving, 200);
+            h.Press(KeyCode.S);
+            h.Press(KeyCode.S);
+            Assert.Contains("label ItemBox(Clone): You got \\nApple X2!", h.Output.ToString());
+            return h;
+        }
+
+        /// <summary>On a later map (debug option), the pause menu uses an apple on Lisa, halved by the debug key P.</summary>
+        [Fact]
+        public void LaterMapPauseMenuUsesAnItem()
+        {
+            Harness h = DebugOnFifthMapWithApples();
+            h.Press(KeyCode.P);
+            h.Press(KeyCode.A);
+            Assert.True(Harness.Live<OV_MenuController>());
+            h.Press(KeyCode.E);
+            h.Press(KeyCode.S);
+            h.Press(KeyCode.S);
+            h.Frames(3);
+            Assert.Contains("label LisaCurrentHP: 105/", h.Output.ToString());
+            Assert.Contains("label HealText: +25", h.Output.ToString());
+            h.Frames(40);
+            Assert.Contains("label I_Item1: Apple       x1", h.Tail());
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>A later episode's fight (TabState 2 from the map's load): the battle menu's third tab lists the items.</summary>
+        [Fact]
+        public void LaterEpisodeFightShowsTheItemTab()
+        {
+            Harness h = DebugOnFifthMapWithApples();
+            // On past the talker and the save truck (its box closes on confirm) to the battle.
+            h.Press(KeyCode.RightArrow);
+            h.Until(() => OV_Controller.Current_Point == "63" && !OV_Controller.Moving, 200);
+            h.Press(KeyCode.RightArrow);
+            h.Until(() => Harness.Live<SaveBox>(), 300);
+            h.Press(KeyCode.S);
+            h.Press(KeyCode.RightArrow);
+            h.Until(() => Harness.Scene == "02_Battle", 400);
+            // The Ready and Fight banners count real time (3.2 s and 1.2 s); then the turn is the player's.
+            for (int i = 0; i < 400 && BattleSpawner.BattleTimeline != 3; i++) { h.Host.Frame(); System.Threading.Thread.Sleep(15); }
+            h.Press(KeyCode.A);
+            Assert.True(MenuBase.MenuExist);
+            h.Press(KeyCode.E);
+            h.Press(KeyCode.E);
+            Assert.Equal(2, MCursor.MTab);
+            Assert.Equal("Apple", GameObject.Find("Line1").GetComponent<UILabel>().text);
+            Assert.Empty(Engine.Errors);
+        }
+
         /// <summary>At a node a direction moves the player only where the node's locks open it; walking back stops at the node left.</summary>
         [Fact]
         public void DirectionsMoveOnlyAlongOpenRoutes()
