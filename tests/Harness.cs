@@ -21,6 +21,8 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(home, "Documents"));
             Environment.SetEnvironmentVariable("HOME", home);
             Environment.SetEnvironmentVariable("NN_SAVE_DIR", Path.Combine(home, "nn"));
+            // The fresh start's statics are read now, before any test has changed them.
+            _ = fresh.Count;
         }
 
         public readonly StringWriter Output = new StringWriter();
