@@ -353,15 +353,14 @@ namespace Tests
         {
             Harness h = OnFirstMap();
             h.Until(() => OV_Controller.Current_Point == "61", 400);
+            h.Until(() => OV_Controller.Current_Point == "62", 400, KeyCode.RightArrow);
             h.Frames(5);
+            Assert.Equal("61", OV_Controller.Last_Point);
             h.Frames(20, KeyCode.UpArrow);
             h.Frames(20, KeyCode.DownArrow);
             Assert.False(OV_Controller.Up_Go || OV_Controller.Down_Go);
             Assert.Equal(-158f, OverworldPlayer_Obj.PosY, 1);
-            Assert.Equal(200f, OverworldPlayer_Obj.PosX, 1);
-            h.Until(() => OV_Controller.Current_Point == "62", 400, KeyCode.RightArrow);
-            h.Frames(5);
-            Assert.Equal("61", OV_Controller.Last_Point);
+            Assert.Equal(248f, OverworldPlayer_Obj.PosX, 1);
             h.Until(() => OV_Controller.Current_Point == "61", 400, KeyCode.LeftArrow);
             h.Frames(5);
             Assert.False(OV_Controller.Left_Go);
