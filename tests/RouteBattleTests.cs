@@ -89,14 +89,18 @@ namespace Tests
             Assert.Empty(Engine.Errors);
         }
 
-        /// <summary>Node 83: a grabbing enemy (Pratt) grabs the fighter on its turn.</summary>
+        /// <summary>Node 83: a grabbing enemy (Pratt) grabs the fighter on its turn and throws her; then her turn comes.</summary>
         [Fact]
-        public void GrabbingEnemyGrabsOnItsTurn()
+        public void GrabbingEnemyGrabsAndThrows()
         {
             Harness h = AtFight(KeyCode.DownArrow, KeyCode.DownArrow, KeyCode.LeftArrow);
             Enemy_BattleObj pratt = Battle.Find<Enemy_BattleObj>();
             Assert.Equal("Pratt", pratt.MyName);
-            FightOn(h, () => pratt.CurrentAnimation == "Grab", 1500);
+            FightOn(h, () => pratt.CurrentAnimation == "Grab", 3000);
+            float hp = PC_HUD.HealthPoints;
+            h.Until(() => pratt.CurrentAnimation.StartsWith("Throw"), 120);
+            h.Until(() => PC_HUD.BattlePhase == PC_HUD.BattlePhases.Movement, 200);
+            Assert.True(PC_HUD.HealthPoints < hp);
             Assert.Empty(Engine.Errors);
         }
 
