@@ -64,15 +64,20 @@ namespace Player
                 typeof(EnemyObjHybrid), typeof(Manju_BattleObj) })
                 host.ClipEnds(t, 0.5f);
 
-            host.LoopingClips("Idle", "Walking");
+            // The battle menu's previews (Preview) play on under the cursor until it moves: they loop with no end event.
+            host.LoopingClips("Idle", "Walking", "JabLPV", "JabRPV", "ChinShotPV", "LegKickPV", "MidKickPV", "DashingStraightPV", "UppercutPV",
+                "BodyBlowsPV", "GrabPV", "DustyElbowPV", "GutSmashPV", "HeelPunchLPV", "HeelPunchRPV", "ToeKickPV", "CotoveladaPV", "HighPricedKickPV",
+                "LowKickPV", "PlexPunchPV", "PunchLPV", "PunchRPV", "SpinTripKickPV", "SuaveSweepPV", "TallyKickPV", "Weapon_ThrowPV", "Weapon_SwingPV",
+                "SuperPV", "BlockPV");
             // A broken box drops its pickup halfway through its Dead clip and goes when the clip ends.
             host.ClipEnds(typeof(Item_BattleObj), 0.5f, "Dead");
             host.ClipEvent(typeof(Item_BattleObj), "DropItem", 0.25f, "Dead");
             // The strike frame of an attack clip makes its hit box.
             host.ClipEvent(typeof(Enemy_BattleObj), "Hitbox", 0.25f, "Attack1", "Attack1_B", "Attack2", "Attack3", "Attack4", "Attack5", "Buff1", "Buff2",
                 "Buff3", "Counter", "GCounter", "GCounter2", "Grab", "Throw1", "Throw2", "Throw3", "WeaponAttack1", "WeaponAttack2", "WeaponAttack3");
-            // A defeated enemy's Death clip ends by taking it out of the fight.
-            host.ClipEvent(typeof(Enemy_BattleObj), "Death", 0.5f, "Death");
+            // A defeated enemy's or fighter's Death clip ends by taking it out of the fight.
+            foreach (Type t in new[] { typeof(Enemy_BattleObj), typeof(Lisa_PC), typeof(Brad_PC), typeof(Bruce_PC) })
+                host.ClipEvent(t, "Death", 0.5f, "Death");
             string[] strikes = { "Accusense", "AntidoteX", "Apple", "BBQRibs", "ChickenLg", "ChickenLgx", "ChickenMd", "ChickenMdx", "ChickenSm",
                 "Chocolatebar", "Clobber", "Defenderade", "EyeDrops", "FPColaLg", "FPColaMd", "FPColaSm", "FirstAidLg", "FirstAidSm", "Grab", "HotDog",
                 "MixedGreens", "Orange", "PickUp", "QT1", "QT2", "QT3", "RKOEnergy", "Ragingsky", "Speeddemon", "Stab", "StickyBandage", "Thrash", "Tofudog",
@@ -114,6 +119,8 @@ namespace Player
                     f.SetValue(waves, same.GetValue(spawner));
             }
             waves.Ronnie = Enemy("Ronnie", shared);
+            // Going back to the map, it puts up the map's load screen while the map loads.
+            waves.Loader = LoadScreenPrefab().gameObject;
             Wire(waves, shared);
             // The tutorial's objects belong to the tutorial fights only (TutorialBase takes the fight over when it
             // starts); the spawner tells those fights by their first enemy, as its Start does.
@@ -130,7 +137,7 @@ namespace Player
             return transition.gameObject;
         }
 
-        /// <summary>Fills the spawner's Inspector fields: fighters, enemies, props, stage pieces, music, the Ready banner.</summary>
+        /// <summary>Fills the spawner's Inspector fields: fighters, enemies, props, stage pieces, the Ready banner; the music is shared.</summary>
         public static void BattlePrefabs(BattleSpawner spawner, Dictionary<string, GameObject> shared)
         {
             spawner.Images = Art("BattleSpawner", 2);
@@ -156,13 +163,6 @@ namespace Player
             Wire(fight, shared);
             ready.Fight = fight.gameObject;
             spawner.Ready = ready.gameObject;
-            string[] music = { "EnergeticFist", "MidBoss", "Boss", "PhoneCall" };
-            for (int i = 0; i < 4; i++)
-            {
-                AudioSource bgm = Prefab<AudioSource>("BGM" + (i + 1));
-                bgm.clip = Sound(music[i]);
-                SetField(spawner, "BGM" + (i + 1), bgm.gameObject);
-            }
             Wire(spawner, shared);
             if (spawner.Hud1 == null)
             {
@@ -212,6 +212,13 @@ namespace Player
             return Engine.Prefab(name, parent.transform).AddComponent<T>();
         }
 
+        /// <summary>Named blank clips for the sound fields left empty.</summary>
+        private static void Sounds(Component c)
+        {
+            foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                if (f.FieldType == typeof(AudioClip) && f.GetValue(c) == null) f.SetValue(c, Sound(f.Name));
+        }
+
         private static BoxCollider2D Box(GameObject go, float w, float h, float oy)
         {
             BoxCollider2D box = go.AddComponent<BoxCollider2D>();
@@ -248,6 +255,7 @@ namespace Player
             go.AddComponent<SpriteRenderer>();
             go.AddComponent<Rigidbody2D>().gravityScale = 0;
             TPC pc = go.AddComponent<TPC>();
+            Sounds(pc);
             Icons(go);
             Child<PrototypeGrapple>(go, "GP_Prototype").gameObject.AddComponent<SpriteRenderer>();
             GameObject grapple = Child<Grapple>(go, "Grapple").gameObject;
@@ -256,6 +264,7 @@ namespace Player
             hurt.gameObject.tag = "Player";
             Box(hurt.gameObject, 30, 60, 30);
             SetField(hurt, "HeightClass", "Standard");
+            Sounds(hurt);
             Wire(hurt, shared);
             TFoot foot = Child<TFoot>(go, name + "FootBox");
             Box(foot.gameObject, 30, 10, 0);
@@ -265,7 +274,6 @@ namespace Player
             SetField(weapon, "WeaponFrames", new Sprite[40]);
             foreach (FieldInfo f in typeof(TPC).GetFields(BindingFlags.Instance | BindingFlags.Public))
             {
-                if (f.FieldType == typeof(AudioClip)) f.SetValue(pc, Sound(f.Name));
                 if (f.FieldType != typeof(GameObject) || !(f.Name.EndsWith("Box") || f.Name.Contains("HitBox"))) continue;
                 string tag = f.Name.StartsWith("PV") ? (f.Name.Contains("Grab") ? "GrapPreview" : "Previews")
                     : HitTags.TryGetValue(f.Name, out string t) ? t : f.Name.Substring(0, f.Name.Length - 3);
@@ -329,6 +337,7 @@ namespace Player
             Item_BattleHurtBox hurt = Child<Item_BattleHurtBox>(go, name + "HurtBox");
             hurt.gameObject.tag = "Item";
             Box(hurt.gameObject, 40, 40, 20);
+            Sounds(hurt);
             Wire(hurt, shared);
             Break_FX fx = Child<Break_FX>(go, name + "Break");
             fx.gameObject.AddComponent<Animator>();
@@ -372,13 +381,14 @@ namespace Player
             foreach (string w in new[] { "Weapon1", "Weapon2", "Weapon3" }) SetField(enemy, w, Pickup(name + w, true, shared));
             SetField(enemy, "PickUpBox", PickUpBox(shared));
             Wire(enemy, shared);
-            go.AddComponent(Type.GetType(name + "_Battle, Game"));
+            Sounds(go.AddComponent(Type.GetType(name + "_Battle, Game")));
             Child<Grapple>(go, "Grapple").gameObject.AddComponent<SpriteRenderer>();
             Enemy_BattleHurtbox hurt = Child<Enemy_BattleHurtbox>(go, name + "HurtBox");
             hurt.gameObject.tag = "Enemy";
             Box(hurt.gameObject, 30, 60, 30);
             hurt.HeightClass = "Standard";
             hurt.DefenseType = "Normal";
+            Sounds(hurt);
             Wire(hurt, shared);
             return go;
         }
@@ -390,10 +400,12 @@ namespace Player
             runner.MyName = name;
             runner.BaseType = type;
             runner.Health = 40;
+            Sounds(runner);
             Wire(runner, shared);
             Enemy_RunnerBattleHurtbox hurt = Child<Enemy_RunnerBattleHurtbox>(go, name + "HurtBox");
             hurt.gameObject.tag = "Enemy";
             Box(hurt.gameObject, 30, 60, 30);
+            Sounds(hurt);
             Wire(hurt, shared);
             // The runner's hit box runs along with it (it is parented to the runner), so it stays.
             GameObject hit = Engine.Prefab(name + "Hit");

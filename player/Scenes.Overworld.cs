@@ -122,11 +122,18 @@ namespace Player
             };
         }
 
+        /// <summary>The map's load screen: it covers the map for a second while it comes up.</summary>
+        private static LoadScreen LoadScreenPrefab()
+        {
+            LoadScreen load = Prefab<LoadScreen>("LoadScreen");
+            load.Images = Art("LoadScreen", 1);
+            return load;
+        }
+
         private static void MapPrefabs(OV_Controller c)
         {
             OV_Spawner spawner = Prefab<OV_Spawner>("OV_Spawner");
-            LoadScreen load = Prefab<LoadScreen>("LoadScreen");
-            load.Images = Art("LoadScreen", 1);
+            LoadScreen load = LoadScreenPrefab();
             spawner.Loader = load.gameObject;
             c.Spawner = spawner.gameObject;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Reflection;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -66,30 +65,15 @@ namespace Tests
             return h;
         }
 
-        /// <summary>Lisa as the battle puts her up: her body, status icons, hurt box and the shared prefabs.</summary>
+        /// <summary>Lisa as the battle puts her up: the spawner's fighter prefab from the scene table.</summary>
         private static Lisa_PC Lisa(Harness h)
         {
-            Dictionary<string, GameObject> prefabs = Scenes.SharedPrefabs();
             Lisa_PC lisa = null;
             Engine.Build(() =>
             {
-                Lisa_PC body = Scenes.Prefab<Lisa_PC>("Lisa");
-                body.gameObject.AddComponent<Animator>();
-                body.gameObject.AddComponent<Rigidbody2D>();
-                body.gameObject.AddComponent<SpriteRenderer>();
-                Engine.Prefab("Icon1", body.transform).AddComponent<Icon1>();
-                Engine.Prefab("Icon2", body.transform).AddComponent<Icon2>();
-                Engine.Prefab("Icon3", body.transform).AddComponent<Icon3>();
-                Engine.Prefab("Icon4", body.transform).AddComponent<Icon4>();
-                GameObject grapple = Engine.Prefab("Grapple", body.transform);
-                grapple.AddComponent<SpriteRenderer>();
-                grapple.AddComponent<PrototypeGrapple>();
-                Scenes.Wire(Engine.Prefab("LisaHurtBox", body.transform).AddComponent<LisaHurtBox>(), prefabs);
-                Scenes.Wire(body, prefabs);
-                // The fighter's own boxes and effects (another part's prefabs) as blank templates.
-                foreach (FieldInfo f in typeof(Lisa_PC).GetFields(BindingFlags.Instance | BindingFlags.Public))
-                    if (f.FieldType == typeof(GameObject) && f.GetValue(body) == null) f.SetValue(body, Engine.Prefab(f.Name));
-                lisa = Object.Instantiate(body.gameObject, new Vector2(-120, -62), Quaternion.identity).GetComponent<Lisa_PC>();
+                BattleSpawner spawner = Scenes.Prefab<BattleSpawner>("BattleSpawner");
+                Scenes.BattlePrefabs(spawner, Scenes.SharedPrefabs());
+                lisa = Object.Instantiate(spawner.Lisa, new Vector2(-120, -62), Quaternion.identity).GetComponent<Lisa_PC>();
             });
             h.Frames(2);
             return lisa;

@@ -25,7 +25,6 @@ namespace Tests
             Harness h = new Harness();
             Node(player, enemy1, enemy2, enemy3, item);
             h.Host.LoadFirst("02_Battle");
-            Placeholders(UnityEngine.Object.FindObjectOfType<BattleSpawner>(), 2);
             return h;
         }
 
@@ -155,29 +154,6 @@ namespace Tests
             MenuBase.MenuExist = false;
             PC_HUD.OpenMenu = false;
         }
-
-        /// <summary>
-        /// Blank prefabs for the fields that other parts' prefabs fill (menus, popups, HUD) where none is there yet,
-        /// down through the prefabs these components carry; a popup carries the number its maker sets.
-        /// </summary>
-        internal static void Placeholders(Component owner, int depth)
-        {
-            foreach (Component c in owner.GetComponentsInChildren<Component>(true))
-                foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
-                {
-                    if (f.FieldType != typeof(GameObject)) continue;
-                    GameObject prefab = (GameObject)f.GetValue(c);
-                    if (prefab == null)
-                    {
-                        prefab = Engine.Prefab(f.Name);
-                        if (f.Name == "Damage") { prefab.AddComponent<DamageBase>(); prefab.AddComponent<AltDamageBase>(); }
-                        if (f.Name == "Status") prefab.AddComponent<StatusBase>();
-                        if (f.Name == "Heal") prefab.AddComponent<HealBase>();
-                        f.SetValue(c, prefab);
-                    }
-                    else if (depth > 0 && prefab.isTemplateObject) Placeholders(prefab.transform, depth - 1);
-                }
-        }
     }
 
     public class BattleFlowTests
@@ -195,7 +171,6 @@ namespace Tests
             OV_Controller.BattleGo = true;
             UnityEngine.Object.Instantiate(Scenes.BattleTransitionPrefab());
             h.Until(() => Harness.Scene == "02_Battle", 120);
-            Battle.Placeholders(Battle.Find<BattleSpawner>(), 2);
             h.Until(() => !Harness.Live<BattleSpawner>(), 10);
 
             Assert.NotNull(Battle.Find<Lisa_PC>());

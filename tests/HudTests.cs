@@ -111,9 +111,7 @@ namespace Tests
         /// <summary>The refund box of a fight, with a status popup to show the payout.</summary>
         private static NuRefundBase Box(Fight f)
         {
-            NuRefundBase box = Object.FindObjectOfType<NuRefundBase>();
-            if (box.Status == null) box.Status = Scenes.Prefab<StatusBase>("Status").gameObject;
-            return box;
+            return Object.FindObjectOfType<NuRefundBase>();
         }
 
         /// <summary>Runs frames at 60 a second until the condition holds (the box times its messages in real time).</summary>

@@ -362,6 +362,7 @@ namespace UnityEngine
         /// <summary>Instantiate: copies a whole hierarchy with its components.</summary>
         internal static Object Clone(Object original, Vector3? position, Quaternion? rotation, Transform parent)
         {
+            if (ReferenceEquals(original, null)) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
             if (source == null)
             {
