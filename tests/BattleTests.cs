@@ -217,6 +217,53 @@ namespace Tests
         }
     }
 
+    public class BattleEndTests
+    {
+        /// <summary>
+        /// Job 18: a fight sent from the first map's battle node, won: the enemy goes down, the fighter walks off to the
+        /// left, the load screen covers the way back, the map loads again and its controls come back.
+        /// </summary>
+        [Fact]
+        public void WonFightReturnsToTheMap()
+        {
+            Harness h = Battle.AtFight("Lisa", "CT_Punk");
+            // What the first map leaves: its area, and the setting its spawner names.
+            OV_Controller.Current_Area = -1;
+            PC_HUD.CurrentSetting = "OverWorld";
+            Enemy_BattleObj punk = Battle.Find<Enemy_BattleObj>();
+            punk.Health = 1;
+            punk.KDS = 1;
+            h.Press(KeyCode.S);
+            Battle.StepIn(h, punk);
+            // The banner holds the fighter for a second of real time, then the prompt to walk on shows.
+            Battle.RealTime(h, () => Harness.Live<EndThumbGo>(), 600);
+            h.Until(() => Harness.Scene == "03A_OverworldTut", 600, KeyCode.LeftArrow);
+            Assert.Contains("+ LoadScreen(Clone)", h.Output.ToString());
+            h.Until(() => OV_Controller.Controller && !Harness.Live<LoadScreen>(), 120);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
+        /// Job 19: a fighter with no health left falls, plays her death and the death menu opens; its first row
+        /// (restart the fight) loads the battle again with her health back.
+        /// </summary>
+        [Fact]
+        public void LostFightOpensTheDeathMenuAndRetryLoadsTheBattle()
+        {
+            Harness h = Battle.AtFight("Lisa", "UJohn");
+            Battle.Find<Enemy_BattleObj>().transform.position = new Vector3(150f, -62f, -62f);
+            PC_HUD.HealthPoints = 0;
+            Battle.RealTime(h, () => Harness.Scene == "03_DeathMenu", 400);
+            h.Frames(2);
+            Assert.Equal("RESTART FIGHT", GameObject.Find("RestartLine").GetComponent<UILabel>().text);
+            h.Press(KeyCode.S);
+            h.Until(() => Harness.Scene == "02_Battle", 10);
+            h.Until(() => Harness.Live<Lisa_PC>(), 20);
+            Assert.Equal(100f, PC_HUD.HealthPoints);
+            Assert.Empty(Engine.Errors);
+        }
+    }
+
     public class FighterTests
     {
         /// <summary>
@@ -250,6 +297,24 @@ namespace Tests
 
     public class FighterRuleTests
     {
+        /// <summary>
+        /// The battle menu's preview plays on while the cursor rests on a row: moving on after a rest shows the next
+        /// row's preview and leaves the menu open and the turn unspent.
+        /// </summary>
+        [Fact]
+        public void MenuPreviewLoopsWhileTheCursorRests()
+        {
+            Harness h = Battle.AtFight("Lisa", "UJohn");
+            Battle.Find<Enemy_BattleObj>().transform.position = new Vector3(150f, -62f, -62f);
+            h.Press(KeyCode.A);
+            h.Frames(40);
+            h.Press(KeyCode.DownArrow);
+            h.Frames(40);
+            Assert.True(Harness.Live<MCursor>());
+            Assert.Equal("JabRPV", Battle.Clip(Battle.Fighter()));
+            Assert.Equal(3, PC_HUD.Turn);
+        }
+
         /// <summary>A hit with the knock-down count spent puts the fighter down; after a while on the ground she kneels and stands.</summary>
         [Fact]
         public void KnockedDownFighterFallsAndGetsUp()
