@@ -35,7 +35,11 @@ namespace Tests
             h.Press(KeyCode.DownArrow);
             Assert.Contains("draw Title_0 (x:225, y:282,", h.Tail());
         }
+    }
 
+    /// <summary>The debug build's run starts with no save on disk, as its new game needs.</summary>
+    public class DebugBuildTests : SaveFolderTest
+    {
         /// <summary>
         /// The debug option: --debug puts ConsoleCheck up with TotalDebug set. A new game, then the
         /// debug reset (Tab) back to the intro; on the title Z unlocks the episodes, and continue
