@@ -122,8 +122,8 @@ namespace Player
             // Going back to the map, it puts up the map's load screen while the map loads.
             waves.Loader = LoadScreenPrefab().gameObject;
             Wire(waves, shared);
-            // PreLoad lets the spawner build the fight (PC_HUD.SpawnBattle) from its first Update on; it runs after
-            // the spawner's, so a tutorial fight, which its spawner builds in Start and then goes, is built once.
+            // PreLoad lets the spawner build the fight (PC_HUD.SpawnBattle) from its own first Update on; it runs
+            // after the spawner's, so a tutorial fight, which its spawner builds in Start and then goes, is built once.
             Put<PreLoad>("PreLoad");
             // The story beats' objects come with the tutorial fights only (the Fight banner puts TutorialBase up
             // itself); the spawner tells those fights by their first enemy, as its Start does.

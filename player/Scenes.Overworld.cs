@@ -351,8 +351,9 @@ namespace Player
 
     /// <summary>
     /// The 2D physics engine's part on a map: each fixed step, a collider of a body (the player)
-    /// that comes to overlap another collider sends OnCollisionEnter2D to both objects, once per
-    /// contact, as Unity does.
+    /// that comes to overlap or touch another collider sends OnCollisionEnter2D to both objects, once
+    /// per contact, as Unity does (colliders are in contact within their contact offsets, 0.01 each
+    /// by default: a player put back 2 units above a battle node still meets the row's nodes).
     /// </summary>
     public sealed class MapContacts : MonoBehaviour
     {
@@ -382,7 +383,7 @@ namespace Player
         private static bool Overlap(BoxCollider2D a, BoxCollider2D b)
         {
             Vector2 pa = (Vector2)a.transform.position + a.offset, pb = (Vector2)b.transform.position + b.offset;
-            return Mathf.Abs(pa.x - pb.x) < (a.size.x + b.size.x) / 2 && Mathf.Abs(pa.y - pb.y) < (a.size.y + b.size.y) / 2;
+            return Mathf.Abs(pa.x - pb.x) < (a.size.x + b.size.x) / 2 + 0.02f && Mathf.Abs(pa.y - pb.y) < (a.size.y + b.size.y) / 2 + 0.02f;
         }
     }
 }

@@ -10,6 +10,8 @@ public class PreLoad : MonoBehaviour
         timer = 0;
         // Zoom state 1 holds only for the frame before the first Update, which sets it back to 0.
         BattleCameraController.ZoomState = 1;
+        // Likewise the spawner waits for this battle's first Update, not the last battle's.
+        PC_HUD.SpawnBattle = false;
 
         if (PC_HUD.ComboHits < 2)
         {

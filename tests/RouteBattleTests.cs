@@ -11,7 +11,10 @@ namespace Tests
         /// From the first map's entry, the player walks to the first stop and on by the given moves; the last reaches a
         /// battle node, whose fight loads (after its cutscene, if it has one: confirm moves it on).
         /// </summary>
-        private static Harness ToFight(params KeyCode[] moves)
+        private static Harness ToFight(params KeyCode[] moves) { return ToFight(null, moves); }
+
+        /// <summary>The same after <paramref name="before"/>, what earlier scenes leave.</summary>
+        private static Harness ToFight(Action before, params KeyCode[] moves)
         {
             Harness.FreshStart();
             if (MenuDatabase.L7 == null || MenuDatabase.L7.Count < 5)
@@ -21,6 +24,7 @@ namespace Tests
                 boot.Host.LoadFirst("03_ConsoleCheck");
                 boot.Until(() => MenuDatabase.L7 != null && MenuDatabase.L7.Count > 4, 300);
             }
+            before?.Invoke();
             Harness h = OverworldTests.OnFirstMap();
             h.Until(() => OV_Controller.Current_Point == "61", 400);
             foreach (KeyCode move in moves)
@@ -36,6 +40,15 @@ namespace Tests
             }
             Assert.Equal("02_Battle", Harness.Scene);
             return h;
+        }
+
+        /// <summary>A debug build's boot (TotalDebug set), which turns the game's debug keys on.</summary>
+        private static void DebugBuild()
+        {
+            Harness boot = new Harness();
+            boot.Host.Options("--debug");
+            boot.Host.LoadFirst("03_ConsoleCheck");
+            boot.Until(() => PC_HUD.DebugOn, 300);
         }
 
         /// <summary>The fight past its Ready and Fight banners, which count real time.</summary>
@@ -54,14 +67,16 @@ namespace Tests
         }
 
         /// <summary>
-        /// Node 81: the tutorial fight with the boxing bags. The Fight banner puts the tutorial up and its first box
-        /// comes; walked to the mark, the next boxes follow; the bag, struck, breaks, drops its cola and the tutorial
-        /// moves on to its next box.
+        /// Node 81: the tutorial fight with the boxing bags, after another fight. Its spawner builds it once; the Fight
+        /// banner puts the tutorial up and its first box comes; walked to the mark, the next boxes follow; the bag,
+        /// struck, breaks, drops its cola and the tutorial moves on to its next box.
         /// </summary>
         [Fact]
         public void TutorialFightShowsItsBoxesAndTheBagBreaks()
         {
-            Harness h = AtFight(KeyCode.DownArrow, KeyCode.LeftArrow);
+            Harness h = ToFight(() => PC_HUD.SpawnBattle = true, KeyCode.DownArrow, KeyCode.LeftArrow);
+            Battle.RealTime(h, () => BattleSpawner.BattleTimeline == 3, 600);
+            Assert.Single(UnityEngine.Object.FindObjectsOfType<Lisa_PC>());
             Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<BoxingBagObj>().Length);
             h.Until(() => h.Output.ToString().Contains("U_100, line 1."), 120);
             for (int i = 0; i < 8 && PC_HUD.SceneState == -5; i++) { h.Press(KeyCode.S); h.Frames(20); }
@@ -76,16 +91,26 @@ namespace Tests
             Assert.Empty(Engine.Errors);
         }
 
-        /// <summary>Node 82: its start cutscene plays on the map, then hands on to the fight, which holds the end cutscene.</summary>
+        /// <summary>
+        /// Node 82: its start cutscene plays on the map and hands on to the fight. Won (the debug build's K+1 knocks the
+        /// enemy out) and walked off, the fight plays its end cutscene, which hands back to the map; the player, put
+        /// back above the node, walks on to the next stop.
+        /// </summary>
         [Fact]
-        public void BattleWithCutscenesPlaysTheStartOneThenTheFight()
+        public void BattleWithCutscenesPlaysThemBeforeAndAfterTheFight()
         {
-            Harness h = ToFight(KeyCode.DownArrow, KeyCode.RightArrow);
+            Harness h = ToFight(DebugBuild, KeyCode.DownArrow, KeyCode.RightArrow);
             Assert.Contains("label CS_Generic(Clone): REZ_02, line 2.", h.Output.ToString());
-            h.Until(() => Harness.Live<Enemy_BattleObj>(), 120);
+            Battle.RealTime(h, () => BattleSpawner.BattleTimeline == 3, 600);
             Assert.Equal("Rhonda", Battle.Find<Enemy_BattleObj>().MyName);
-            Assert.True(CutSceneBase.EndCS);
-            Assert.Equal("REZ_05", CutSceneBase.ID_Hold);
+            h.Host.Frame(KeyCode.K, KeyCode.Alpha1);
+            Battle.RealTime(h, () => PC_HUD.BattleEnd && !Harness.Live<Enemy_BattleObj>(), 600);
+            // The win's banner counts real time before the fighter may walk off.
+            for (int i = 0; i < 900 && !Harness.Live<CS_TextHolder>(); i++) { h.Host.Frame(KeyCode.RightArrow); System.Threading.Thread.Sleep(15); }
+            for (int i = 0; i < 20 && Harness.Scene == "02_Battle"; i++) { h.Press(KeyCode.S); h.Frames(40); }
+            Assert.Contains("label CS_Generic(Clone): REZ_05, line 2.", h.Output.ToString());
+            h.Until(() => Harness.Scene == "03A_OverworldTut" && OV_Controller.Controller, 300);
+            h.Until(() => OV_Controller.Current_Point == "71", 300, KeyCode.LeftArrow);
             Assert.Empty(Engine.Errors);
         }
 
