@@ -416,10 +416,11 @@ namespace Player
             Box(hurt.gameObject, 30, 60, 30);
             Sounds(hurt);
             Wire(hurt, shared);
-            // The runner's hit box runs along with it (it is parented to the runner), so it stays.
+            // The runner's hit box (HitboxFire) runs along with it at chest height until a newer one replaces it or it meets the fighter.
             GameObject hit = Engine.Prefab(name + "Hit");
             hit.tag = "WJoggerHit";
-            Box(hit, 30, 30, 20);
+            hit.AddComponent<HitboxFire>();
+            Box(hit, 30, 30, 0);
             runner.RunnerHitBox1 = hit;
             runner.FoodDrop = "Apple";
             if (type != "Runner_1")

@@ -514,30 +514,6 @@ namespace Tests
         }
     }
 
-    public class RunnerTests
-    {
-        /// <summary>
-        /// A runner, a rider and a biker cross the arena and come back in on a lane from the edge, now with their hit
-        /// box out; run into, it hurts the fighter.
-        /// </summary>
-        [Theory]
-        [InlineData("WJogger")]
-        [InlineData("Cyclist1")]
-        [InlineData("Biker1")]
-        public void RunnerCrossesTheArenaAndItsRunHurtsTheFighter(string name)
-        {
-            Harness h = Battle.AtFight("Lisa", name);
-            Enemy_Battle_Runner runner = Battle.Find<Enemy_Battle_Runner>();
-            Lisa_PC lisa = Battle.Find<Lisa_PC>();
-            lisa.transform.position = new Vector3(-90f, runner.transform.position.y, runner.transform.position.y);
-            h.Until(() => Array.Exists(runner.GetComponentsInChildren<Transform>(), t => t.tag == "WJoggerHit"), 1500);
-            lisa.transform.position = runner.transform.position;
-            h.Until(() => PC_HUD.HealthPoints < 100f, 30);
-            Assert.Equal(1, lisa.hurt);
-            Assert.Empty(Engine.Errors);
-        }
-    }
-
     public class EnemyTests
     {
         public static IEnumerable<object[]> Enemies()

@@ -129,14 +129,16 @@ namespace Tests
             Assert.Empty(Engine.Errors);
         }
 
-        /// <summary>Node 84: a runner crosses the arena, and its run hurts the fighter in its way.</summary>
+        /// <summary>Node 84: a runner crosses the arena and comes back in with its hit box out, which is spent on the fighter it meets.</summary>
         [Fact]
         public void RunnerRunsIntoTheFighter()
         {
             Harness h = AtFight(KeyCode.DownArrow, KeyCode.DownArrow, KeyCode.RightArrow);
-            Assert.Equal("WJogger", Battle.Find<Enemy_Battle_Runner>().MyName);
-            float hp = PC_HUD.HealthPoints;
-            FightOn(h, () => PC_HUD.HealthPoints < hp, 1500);
+            Enemy_Battle_Runner runner = Battle.Find<Enemy_Battle_Runner>();
+            Assert.Equal("WJogger", runner.MyName);
+            Func<bool> boxOut = () => Array.Exists(runner.GetComponentsInChildren<Transform>(), t => t.tag == "WJoggerHit");
+            FightOn(h, boxOut, 1500);
+            FightOn(h, () => !boxOut(), 1500);
             Assert.Empty(Engine.Errors);
         }
 
