@@ -437,8 +437,10 @@ namespace Player
 
     /// <summary>
     /// The 2D physics engine's part in the battle: each fixed step, bodies move by their velocity, and two live
-    /// colliders whose boxes overlap, one of them on a body, each get OnCollisionEnter2D with the other object, then
-    /// OnCollisionStay2D while they touch and OnCollisionExit2D when they part, as Unity does.
+    /// colliders whose boxes overlap, one of them on a body, each get OnCollisionEnter2D with the other object when they
+    /// meet, OnCollisionStay2D on every step they touch, the first included, and OnCollisionExit2D when they part. The
+    /// runner's hit box (HitboxFire) counts on the first step's stay: it is spent as the touch begins, and the fighter's
+    /// hurt box, which takes hits in its stay, takes that one in the same step, from the aggressor the box records.
     /// </summary>
     public sealed class BattlePhysics : MonoBehaviour
     {
@@ -459,9 +461,13 @@ namespace Player
                     if (!a.enabled || !b.enabled || a.gameObject == b.gameObject || !Overlap(a, b)) continue;
                     if (a.GetComponentInParent<Rigidbody2D>() == null && b.GetComponentInParent<Rigidbody2D>() == null) continue;
                     now.Add((a, b));
-                    string message = touching.Contains((a, b)) ? "OnCollisionStay2D" : "OnCollisionEnter2D";
-                    a.gameObject.SendMessage(message, new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
-                    b.gameObject.SendMessage(message, new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
+                    if (!touching.Contains((a, b)))
+                    {
+                        a.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
+                        b.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
+                    }
+                    a.gameObject.SendMessage("OnCollisionStay2D", new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
+                    b.gameObject.SendMessage("OnCollisionStay2D", new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
                 }
             foreach ((Collider2D a, Collider2D b) in touching)
             {

@@ -8,8 +8,8 @@ namespace Tests
     {
         /// <summary>
         /// A runner, a rider and a biker cross the arena and come back in on a lane from the edge with their hit box out,
-        /// which runs along with them; run into, the box is spent on the fighter, so it lands once at most, not on every
-        /// frame or hurt clip that it would still touch her.
+        /// which runs along with them; run into, the box lands once and is spent on the fighter, not on every frame or
+        /// hurt clip that it would still touch her.
         /// </summary>
         [Theory]
         [InlineData("WJogger")]
@@ -27,7 +27,7 @@ namespace Tests
             h.Until(() => !boxOut(), 30);
             h.Frames(120);
             // One hit of the runner's (5 to 8, from behind and critical 12 at most).
-            Assert.True(PC_HUD.HealthPoints >= 88f, PC_HUD.HealthPoints.ToString());
+            Assert.InRange(PC_HUD.HealthPoints, 88f, 99f);
             Assert.Empty(Engine.Errors);
         }
     }
