@@ -85,7 +85,7 @@ namespace Player
                 h => { h.OV_Enemy = Holder.Enemies.BoxingBag; h.SS_Enemy1 = Holder.Enemies.BoxingBag; },
                 h => { h.OV_Enemy = h.SS_Enemy1 = Holder.Enemies.Rhonda; h.BT_Cutscene = Holder.BT_Cutscenes.StartAndEnd;
                     h.MP_Cutscene = Holder.MP_Cutscenes.StartAndEnd; h.MP_StartScene = "REZ_02"; h.MP_EndScene = "REZ_05"; },
-                h => { h.OV_Enemy = h.SS_Enemy1 = Holder.Enemies.Pratt; },
+                h => { h.OV_Enemy = h.SS_Enemy1 = Holder.Enemies.Pratt; h.BT_StartScene = "U_ET_Grappler"; h.BT_EndScene = "U_Level_1"; },
                 h => { h.OV_Enemy = h.SS_Enemy1 = Holder.Enemies.WJogger; },
                 h => { h.OV_Enemy = Holder.Enemies.CT_Punk; h.SS_Enemy1 = Holder.Enemies.CT_PunkW_P_Knife; },
                 h => { h.OV_Enemy = h.SS_Enemy1 = Holder.Enemies.UJohn; h.SS_ItemBox = Holder.ItemBoxes.NewsBox;

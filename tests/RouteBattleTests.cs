@@ -121,11 +121,37 @@ namespace Tests
             Harness h = AtFight(KeyCode.DownArrow, KeyCode.DownArrow, KeyCode.LeftArrow);
             Enemy_BattleObj pratt = Battle.Find<Enemy_BattleObj>();
             Assert.Equal("Pratt", pratt.MyName);
-            FightOn(h, () => pratt.CurrentAnimation == "Grab", 3000);
+            // His attack set is rolled afresh only as a hit on him ends, so the grab may take some of his turns.
+            FightOn(h, () => pratt.CurrentAnimation == "Grab", 12000);
             float hp = PC_HUD.HealthPoints;
             h.Until(() => pratt.CurrentAnimation.StartsWith("Throw"), 120);
             h.Until(() => PC_HUD.BattlePhase == PC_HUD.BattlePhases.Movement, 200);
             Assert.True(PC_HUD.HealthPoints < hp);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
+        /// Node 83 names a start and an end box (BT_StartScene, BT_EndScene): the Fight banner unlocks the counter and
+        /// opens the start box, whose DialogueBase holds the fight until confirm closes it; the fight goes on (Pratt's
+        /// turn, the defence menu offers the counter). Won (the debug build's K+1), the win opens the end box, which
+        /// confirm closes with the end prompt.
+        /// </summary>
+        [Fact]
+        public void GrapplerFightOpensItsStartAndEndBoxes()
+        {
+            Harness h = ToFight(DebugBuild, KeyCode.DownArrow, KeyCode.DownArrow, KeyCode.LeftArrow);
+            Battle.RealTime(h, () => Harness.Live<DialogueBase>(), 600);
+            Assert.True(Game_State.Counter && PC_HUD.TextOut && !PC_HUD.Controller);
+            for (int i = 0; i < 8 && Harness.Live<DialogueBase>(); i++) { h.Press(KeyCode.S); h.Frames(20); }
+            Assert.Contains("label TutorialTop(Clone): U_ET_Grappler, line 2.", h.Output.ToString());
+            Assert.True(PC_HUD.Controller && !PC_HUD.TextOut && PC_HUD.CurrentStartGet == string.Empty);
+            FightOn(h, () => h.Output.ToString().Contains("label DefLine3: Counter"), 1500);
+            FightOn(h, () => PC_HUD.BattlePhase == PC_HUD.BattlePhases.Movement && PC_HUD.Controller, 600);
+            h.Host.Frame(KeyCode.K, KeyCode.Alpha1);
+            Battle.RealTime(h, () => Harness.Live<DialogueBase>(), 600);
+            for (int i = 0; i < 8 && Harness.Live<DialogueBase>(); i++) { h.Press(KeyCode.S); h.Frames(20); }
+            Assert.Contains("label TutorialTop(Clone): U_Level_1, line 2.", h.Output.ToString());
+            Assert.True(Harness.Live<EndThumbGo>() && PC_HUD.Controller && PC_HUD.CurrentEndGet == string.Empty);
             Assert.Empty(Engine.Errors);
         }
 
