@@ -461,22 +461,23 @@ namespace Player
                     if (!a.enabled || !b.enabled || a.gameObject == b.gameObject || !Overlap(a, b)) continue;
                     if (a.GetComponentInParent<Rigidbody2D>() == null && b.GetComponentInParent<Rigidbody2D>() == null) continue;
                     now.Add((a, b));
-                    if (!touching.Contains((a, b)))
-                    {
-                        a.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
-                        b.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
-                    }
-                    a.gameObject.SendMessage("OnCollisionStay2D", new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
-                    b.gameObject.SendMessage("OnCollisionStay2D", new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
+                    if (!touching.Contains((a, b))) Both(a, b, "OnCollisionEnter2D");
+                    Both(a, b, "OnCollisionStay2D");
                 }
             foreach ((Collider2D a, Collider2D b) in touching)
             {
                 if (now.Contains((a, b)) || a == null || b == null) continue;
-                a.gameObject.SendMessage("OnCollisionExit2D", new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
-                b.gameObject.SendMessage("OnCollisionExit2D", new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
+                Both(a, b, "OnCollisionExit2D");
             }
             touching.Clear();
             touching.UnionWith(now);
+        }
+
+        /// <summary>Sends a contact message to both colliders' objects, each with the other object.</summary>
+        private static void Both(Collider2D a, Collider2D b, string message)
+        {
+            a.gameObject.SendMessage(message, new Collision2D(b.gameObject), SendMessageOptions.DontRequireReceiver);
+            b.gameObject.SendMessage(message, new Collision2D(a.gameObject), SendMessageOptions.DontRequireReceiver);
         }
 
         private static bool Overlap(Collider2D a, Collider2D b)
