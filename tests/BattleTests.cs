@@ -13,19 +13,26 @@ namespace Tests
         /// <summary>Sets the spawner's strings as a battle node does (and the state earlier scenes leave), then loads the battle scene.</summary>
         internal static Harness Fight(string player, string enemy1, string enemy2 = "None", string enemy3 = "None", string item = "None")
         {
-            // A fight starts from the statics a fresh start of the program has, not those earlier tests left.
-            Harness.FreshStart();
-            if (MenuDatabase.L7 == null || MenuDatabase.L7.Count < 5)
-            {
-                // The boot's item and attack databases, which the hits and pickups read.
-                Harness boot = new Harness();
-                boot.Host.LoadFirst("03_ConsoleCheck");
-                boot.Until(() => MenuDatabase.L7 != null && MenuDatabase.L7.Count > 4 && MenuDatabase.Apple.Count > 2, 300);
-            }
+            FreshWithDatabases();
             Harness h = new Harness();
             Node(player, enemy1, enemy2, enemy3, item);
             h.Host.LoadFirst("02_Battle");
             return h;
+        }
+
+        /// <summary>
+        /// The statics a fresh start of the program has (a fight starts from those, not those earlier tests left), with
+        /// the boot's item and attack databases, which the hits and pickups read.
+        /// </summary>
+        internal static void FreshWithDatabases()
+        {
+            Harness.FreshStart();
+            if (MenuDatabase.L7 == null || MenuDatabase.L7.Count < 5)
+            {
+                Harness boot = new Harness();
+                boot.Host.LoadFirst("03_ConsoleCheck");
+                boot.Until(() => MenuDatabase.L7 != null && MenuDatabase.L7.Count > 4 && MenuDatabase.Apple.Count > 2, 300);
+            }
         }
 
         internal static void Node(string player, string enemy1, string enemy2 = "None", string enemy3 = "None", string item = "None")

@@ -16,14 +16,7 @@ namespace Tests
         /// <summary>The same after <paramref name="before"/>, what earlier scenes leave.</summary>
         private static Harness ToFight(Action before, params KeyCode[] moves)
         {
-            Harness.FreshStart();
-            if (MenuDatabase.L7 == null || MenuDatabase.L7.Count < 5)
-            {
-                // The boot's item and attack databases, which the hits and pickups read.
-                Harness boot = new Harness();
-                boot.Host.LoadFirst("03_ConsoleCheck");
-                boot.Until(() => MenuDatabase.L7 != null && MenuDatabase.L7.Count > 4, 300);
-            }
+            Battle.FreshWithDatabases();
             before?.Invoke();
             Harness h = OverworldTests.OnFirstMap();
             h.Until(() => OV_Controller.Current_Point == "61", 400);
