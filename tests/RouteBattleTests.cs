@@ -52,10 +52,13 @@ namespace Tests
             return h;
         }
 
-        /// <summary>Frames with a confirm press now and then (the defence menu's choice when an enemy's turn opens it).</summary>
+        /// <summary>
+        /// Frames in which the fighter stands; when an enemy's turn opens the defence menu, confirm takes the attack. (No
+        /// strikes: the end of each hit on the enemy would roll his attack set again.)
+        /// </summary>
         private static void FightOn(Harness h, Func<bool> until, int limit)
         {
-            for (int i = 0; i < limit && !until(); i++) h.Host.Frame(i % 20 == 0 ? new[] { KeyCode.S } : new KeyCode[0]);
+            for (int i = 0; i < limit && !until(); i++) h.Host.Frame(PC_HUD.OpenMenu && i % 2 == 0 ? new[] { KeyCode.S } : new KeyCode[0]);
             Assert.True(until(), h.Tail());
         }
 
@@ -114,8 +117,15 @@ namespace Tests
             Harness h = AtFight(KeyCode.DownArrow, KeyCode.DownArrow, KeyCode.LeftArrow);
             Enemy_BattleObj pratt = Battle.Find<Enemy_BattleObj>();
             Assert.Equal("Pratt", pratt.MyName);
-            // His attack set is rolled afresh only as a hit on him ends, so the grab may take some of his turns.
-            FightOn(h, () => pratt.CurrentAnimation == "Grab", 12000);
+            // The start box holds the fight until confirm closes it. His first turn (a strike) ends; his stopwatch then
+            // counts 3.5 s of real time (stepped so, before the HUD's alarm counts its 540 frames) to his next turn, which
+            // rolls his attack set: from this seed, set 4, a grab.
+            for (int i = 0; i < 8 && Harness.Live<DialogueBase>(); i++) { h.Press(KeyCode.S); h.Frames(20); }
+            FightOn(h, () => PC_HUD.BattlePhase == PC_HUD.BattlePhases.EMenu, 1500);
+            FightOn(h, () => PC_HUD.BattlePhase == PC_HUD.BattlePhases.Movement && PC_HUD.Controller, 600);
+            UnityEngine.Random.InitState(2);
+            Battle.RealTime(h, () => pratt.AtCycle > 0, 400);
+            FightOn(h, () => pratt.CurrentAnimation == "Grab", 600);
             float hp = PC_HUD.HealthPoints;
             h.Until(() => pratt.CurrentAnimation.StartsWith("Throw"), 120);
             h.Until(() => PC_HUD.BattlePhase == PC_HUD.BattlePhases.Movement, 200);
