@@ -40,12 +40,16 @@ namespace Player
         /// <summary>A debug build: 03_ConsoleCheck is put up with TotalDebug set.</summary>
         public bool DebugBuild { get; private set; }
 
-        /// <summary>The command line: "--debug" makes the run a debug build.</summary>
+        /// <summary>A demo build: PC_HUD.DemoVerOn is set before the first scene.</summary>
+        public bool DemoBuild { get; private set; }
+
+        /// <summary>The command line: "--debug" makes the run a debug build, "--demo" a demo build.</summary>
         public void Options(params string[] args)
         {
             foreach (string arg in args)
                 if (arg == "--debug") DebugBuild = true;
-                else throw new ArgumentException("unknown option " + arg + "; the player takes --debug");
+                else if (arg == "--demo") DemoBuild = true;
+                else throw new ArgumentException("unknown option " + arg + "; the player takes --debug and --demo");
         }
 
         /// <summary>Puts up the first scene of the build.</summary>
@@ -54,6 +58,7 @@ namespace Player
         /// <summary>Puts up a scene at once, as the player does for the first scene.</summary>
         public void LoadFirst(string scene)
         {
+            PC_HUD.DemoVerOn = DemoBuild;
             UnityEngine.SceneManagement.SceneManager.LoadScene(scene);
             Engine.Frame();
             Flush();

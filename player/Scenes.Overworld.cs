@@ -110,7 +110,6 @@ namespace Player
             }
             return nodes;
         }
-        private static void Scene_03B_OverworldDemo(Host host) { Map(host, Route(296f, -704f)); }
         private static void Scene_04_OverWorld(Host host) { Map(host, Route(312f, -384f), Barricade(string.Empty, "10", "4")); }
         private static void Scene_05_OverWorld2(Host host)
         {
@@ -258,7 +257,7 @@ namespace Player
 
             Node_BELNELIX_InfoBase f = Prefab<Node_BELNELIX_InfoBase>("Node_BELNELIX_InfoBase");
             f.SavingBox = c.SavingBox;
-            Collider<Node_BELNELIX_InfoCollider>(f.transform);
+            Collider<Node_BELNELIX_InfoCollider>(f.transform).SavingBox = c.SavingBox;
             Engine.Prefab("Anim", f.transform).AddComponent<Animator>().gameObject.AddComponent<Node_BELNELIX_InfoAnim>();
             info = f.gameObject;
 
