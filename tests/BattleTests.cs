@@ -91,7 +91,9 @@ namespace Tests
             PC_HUD.BattlePhase = PC_HUD.BattlePhases.Movement;
             // Where the walk-on leaves the fighter when the banners have shown.
             Fighter().transform.position = new Vector3(-90f, -63f, -63f);
-            h.Frames(1);
+            // The enemy's first turn comes at once, but its timer counts real time: stepped at the player's pace, the turn
+            // and its roll come on the same frame on every run, before the test's own steps roll.
+            RealTime(h, () => Array.TrueForAll(UnityEngine.Object.FindObjectsOfType<Enemy_BattleObj>(), e => e.AtCycle > 0 && !e.PassSetAttack), 5);
             return h;
         }
 

@@ -114,18 +114,6 @@ namespace Tests
             return Object.FindObjectOfType<NuRefundBase>();
         }
 
-        /// <summary>Runs frames at 60 a second until the condition holds (the box times its messages in real time).</summary>
-        private static void RealTime(Fight f, System.Func<bool> condition)
-        {
-            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < 3000)
-            {
-                System.Threading.Thread.Sleep(16);
-                f.H.Host.Frame();
-            }
-            Assert.True(condition(), f.H.Tail());
-        }
-
         /// <summary>Sets what landed hits leave behind: the count, their FP costs and the bonus flags.</summary>
         private static void Hits(int hits, float rawFP)
         {
@@ -156,11 +144,12 @@ namespace Tests
             PC_HUD.TurnEnd = true;
             f.H.Frames(1);
             Assert.Equal("3 HITS\n+4FP", box.GetComponent<UILabel>().text);
-            RealTime(f, () => NuRefundBase.TimerState == 1);
+            // The box times its messages in real time.
+            Battle.RealTime(f.H, () => NuRefundBase.TimerState == 1, 200);
             f.H.Frames(1);
             Assert.StartsWith("1HIGH RISK!", box.GetComponent<UILabel>().text);
             Assert.Equal(10f, PC_HUD.FightPoints);
-            RealTime(f, () => !NuRefundBase.Zactive);
+            Battle.RealTime(f.H, () => !NuRefundBase.Zactive, 200);
             // 3 hits x 12 FP x (0.1 combo + 0.03 high risk) = 4.68, paid as 5.
             Assert.Equal(15f, PC_HUD.FightPoints);
             Assert.Equal("+5FP", Object.FindObjectOfType<StatusBase>().Status);

@@ -337,7 +337,7 @@ namespace Tests
             h.Press(KeyCode.RightArrow);
             h.Until(() => Harness.Scene == "02_Battle", 400);
             // The Ready and Fight banners count real time (3.2 s and 1.2 s); then the turn is the player's.
-            for (int i = 0; i < 400 && BattleSpawner.BattleTimeline != 3; i++) { h.Host.Frame(); System.Threading.Thread.Sleep(15); }
+            Battle.RealTime(h, () => BattleSpawner.BattleTimeline == 3, 400);
             h.Press(KeyCode.A);
             Assert.True(MenuBase.MenuExist);
             h.Press(KeyCode.E);
