@@ -34,7 +34,8 @@ namespace Player
                       h.BGPool = Holder.BGPools.CTown1; h.OV_Enemy = h.SS_Enemy1 = Holder.Enemies.CT_Punk; }),
                 new MapNode(Holder.NodeTypes.Empty, "17", x, -378, false, false, false, true),
             };
-            Map(host, route, node => Put<OV_SpecialObj>("Barricade"));
+            Map(host, route);
+            Put<OV_SpecialObj>("Barricade");
         }
     }
 }
