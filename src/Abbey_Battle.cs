@@ -45,9 +45,8 @@ public class Abbey_Battle : MonoBehaviour {
     }
 
     /// <summary>
-    /// Runs every frame. One of the two AtupTurn branches always matches, so AtSet leaves this
-    /// method as 2 or 3 whatever it was on entry. The AtSet == 1 block only sets distances, and the
-    /// later branches then overwrite them.
+    /// Runs every frame. A plain attack (AtSet 1) is kept while no boost remains; otherwise AtSet
+    /// leaves this method as 2 or 3. The AtSet == 1 block sets the plain attack's distances.
     /// </summary>
     void SpecReset()
     {
@@ -62,7 +61,7 @@ public class Abbey_Battle : MonoBehaviour {
 
         // With no attack boost left, the enemy is set up to charge. 5000 is used as an approach
         // distance on both axes.
-        if (GetComponent<Enemy_BattleObj>().AtupTurn <= 0)
+        if (GetComponent<Enemy_BattleObj>().AtupTurn <= 0 && GetComponent<Enemy_BattleObj>().AtSet != 1)
         {
             GetComponent<Enemy_BattleObj>().AtSet = 2;
             GetComponent<Enemy_BattleObj>().AppHDist = 5000;
