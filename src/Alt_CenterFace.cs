@@ -49,6 +49,8 @@ public class Alt_CenterFace : MonoBehaviour {
 	
 	void ChangeImage(string CurrentFace){
 		
+		CurrentAnimation = null;
+		
 		if (CurrentFace == "AntonioPA_1") {
 			
 			SetAnimation ("AntonioPA_1",504);
@@ -146,7 +148,7 @@ public class Alt_CenterFace : MonoBehaviour {
 			SetAnimation ("None",0);
 			CutSceneBase.BG_ID = 0;
 		}
-		else {
+		else if (CurrentAnimation == null) {
 			
 			SetAnimation ("None",0);
 			
