@@ -133,6 +133,9 @@ public class BT_Spawn : MonoBehaviour
 	public static int HoldDossier_3 {get;set;}
 	public static int HoldDossier_4 {get;set;}
 
+	// The held wave is brought on once per battle scene.
+	bool HoldSpawned;
+
 	private void Start()
 	{
 		BT_End = false;
@@ -176,6 +179,11 @@ public class BT_Spawn : MonoBehaviour
 	    if (Enemy3_2 == null)
 	    {
 	     Enemy3_2 = "None";
+	    }
+
+	    if (Enemy1_2_Hold == null)
+	    {
+	     Enemy1_2_Hold = "None";
 	    }
 	
 	    // This block and the matching one further down together recompute CanSpawn every frame. It
@@ -426,8 +434,9 @@ public class BT_Spawn : MonoBehaviour
 /****************************************************************************************************/
    //STAGE HOLD #2 SPAWNS
 /****************************************************************************************************/
-		if (BattleSpawner.BattleTimeline == 2 && CanSpawn == true && Enemy1_2_Hold != "None")
+		if (BattleSpawner.BattleTimeline == 2 && CanSpawn == true && Enemy1_2_Hold != "None" && !HoldSpawned)
 		{
+			HoldSpawned = true;
 			SpawnEnemy4();
 			// Lets the respawned enemy come back after a death menu retry. The flag belongs to
 			// DeathMenuCursor.
