@@ -338,7 +338,7 @@ public class BattleCameraController : MonoBehaviour {
 			
 			
 			PC_HUD.LimitLeft = CamPos.x - 160f;
-			PC_HUD.LimitRight = 160f;
+			PC_HUD.LimitRight = CamPos.x + 160f;
 			
 		}
 			
