@@ -32,7 +32,7 @@ public partial class BattleSpawner : MonoBehaviour {
 					Stage1_N = Random.Range(1, 13);
 					Stage1 = Stages[Stage1_N];
 				}
-				if(SpawnPool == "LEF1"){
+				if(SpawnPool == "LEF2"){
 					Stage1_N = Random.Range(1, 13);
 					Stage1 = Stages[Stage1_N];
 				}
@@ -82,7 +82,7 @@ public partial class BattleSpawner : MonoBehaviour {
 					Stage1_N = Random.Range(1, 13);
 					Stage1 = Stages[Stage1_N];
 				}
-				if(SpawnPool == "LEF1"){
+				if(SpawnPool == "LEF2"){
 					Stage1_N = Random.Range(1, 13);
 					Stage1 = Stages[Stage1_N];
 				}
@@ -479,8 +479,7 @@ public partial class BattleSpawner : MonoBehaviour {
 			}
 		}
 
-		// No draw branch above names "LEF2", so with LEF2 on entry Stage1_N keeps whatever value
-		// it already had, including 99 from the last call.
+		// LEF2 draws the same range as LEF1 above, and this table maps indices the same way.
 		if (SpawnPool == "LEF2"){
 			if (Stage1_N == 0) {
 				Instantiate(LEF2_l1, new Vector2(0, 0), transform.rotation);
