@@ -960,11 +960,11 @@ public partial class BattleSpawner : MonoBehaviour
 					{
 						Music_N--;
 					}
-					if (BattleSpawner.SpawnState == 5 && BattleSpawner.Tier == 0)
+					if (BattleSpawner.SpawnState == 5 && BattleSpawner.Tier == 0 && Item_N > 0)
 					{
 						Item_N--;
 					}
-					if (BattleSpawner.SpawnState == 6 && BattleSpawner.Tier == 0)
+					if (BattleSpawner.SpawnState == 6 && BattleSpawner.Tier == 0 && Stage1_N > 0)
 					{
 						Stage1_N--;
 					}
@@ -1002,11 +1002,11 @@ public partial class BattleSpawner : MonoBehaviour
 					{
 						Music_N++;
 					}
-					if (BattleSpawner.SpawnState == 5 && BattleSpawner.Tier == 0)
+					if (BattleSpawner.SpawnState == 5 && BattleSpawner.Tier == 0 && Item_N < Items.Count - 1)
 					{
 						Item_N++;
 					}
-					if (BattleSpawner.SpawnState == 6 && BattleSpawner.Tier == 0)
+					if (BattleSpawner.SpawnState == 6 && BattleSpawner.Tier == 0 && Stage1_N < Stages.Count - 1)
 					{
 						Stage1_N++;
 					}
