@@ -56,6 +56,7 @@ public class BattleTransition : MonoBehaviour {
       OverworldPlayer_Obj.NextPosY = OverworldPlayer_Obj.CurrentPosY;
       CutSceneBase.CutSceneActive = true;
       UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
+      OV_Controller.LoadOut = false;
       OV_Controller.Moving = false;
     }
   }
@@ -81,6 +82,7 @@ public class BattleTransition : MonoBehaviour {
         OverworldPlayer_Obj.NextPosX = OverworldPlayer_Obj.CurrentPosX;
         OverworldPlayer_Obj.NextPosY = OverworldPlayer_Obj.CurrentPosY;
         Application.LoadLevel("02_Battle");
+        OV_Controller.LoadOut = false;
       }
       else if(!OV_Controller.BattleGo) {
         OverworldPlayer_Obj.NextPosX = OverworldPlayer_Obj.CurrentPosX;
