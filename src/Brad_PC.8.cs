@@ -922,6 +922,7 @@ public partial class Brad_PC : MonoBehaviour
     void StatusDown1()
     {
         ActiveSlots--;
+        StatSlot1 = 0;
         if (StatSlot2 > 0)
         {
             StatSlot1 = StatSlot2; StatSlot2 = 0;
@@ -943,6 +944,7 @@ public partial class Brad_PC : MonoBehaviour
     void StatusDown2()
     {
         ActiveSlots--;
+        StatSlot2 = 0;
         if (StatSlot3 > 0)
         {
             StatSlot2 = StatSlot3; StatSlot3 = 0;
@@ -960,6 +962,7 @@ public partial class Brad_PC : MonoBehaviour
     void StatusDown3()
     {
         ActiveSlots--;
+        StatSlot3 = 0;
         if (StatSlot4 > 0)
         {
             StatSlot3 = StatSlot4; StatSlot4 = 0;
