@@ -288,16 +288,16 @@ public partial class Brad_PC : MonoBehaviour {
 				if (transform.position.x <= 480){
 					NextDestination();
 				}
-				else if (transform.position.x >= 480){
+				else if (transform.position.x >= 815){
                     NextDestination();
 				}
 			}
 			
 			if (PC_HUD.Scroller == 3){
-				if (transform.position.x <= 480){
+				if (transform.position.x <= 770){
 					NextDestination();
 				}
-				else if (transform.position.x >= 640){
+				else if (transform.position.x >= 1120){
                     NextDestination();
 				}
 			}
