@@ -37,10 +37,6 @@ public partial class BruceHurtBox : MonoBehaviour
 
             AccMod();
 
-            // Cleared before the block checks, so both block branches below are skipped in this
-            // method and the unblocked path always runs.
-            DMCursor.Blocking = false;
-
             damage = Random.Range(5, 9);
             DmgMod();
 
