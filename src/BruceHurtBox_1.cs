@@ -257,7 +257,7 @@ public partial class BruceHurtBox : MonoBehaviour {
             HappeningLook.Status = "10_Bleed";
             HappeningLook.StatusId = 10;
             transform.parent.GetComponent<Bruce_PC>().BleedTurn = UnityEngine.Random.Range(3, 7);
-            HappeningLook.pid = 9;
+            HappeningLook.pid = 99;
             HappeningLook.Pickle = PikPik;
         }
 
