@@ -341,7 +341,7 @@ public partial class Bruce_PC : MonoBehaviour
 
                     NextDestination();
                 }
-                else if (transform.position.x >= 480.0f)
+                else if (transform.position.x >= 815.0f)
                 {
                     NextDestination();
                 }
@@ -349,12 +349,12 @@ public partial class Bruce_PC : MonoBehaviour
 
             if (PC_HUD.Scroller == 3)
             {
-                if (transform.position.x <= 480.0f)
+                if (transform.position.x <= 770.0f)
                 {
 
                     NextDestination();
                 }
-                else if (transform.position.x >= 640.0f)
+                else if (transform.position.x >= 1120.0f)
                 {
                     NextDestination();
                 }
