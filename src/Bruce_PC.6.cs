@@ -152,7 +152,7 @@ public partial class Bruce_PC : MonoBehaviour
 				PC_HUD.Extensions = true;
 				PC_HUD.AnyCombo = true;
 				PC_HUD.TechChance = 25;
-				PC_HUD.TechType1 = 3;
+				PC_HUD.TechType1 = 4;
 			}
 			if (MCursor.Slot2 == 103)
 			{
@@ -165,7 +165,7 @@ public partial class Bruce_PC : MonoBehaviour
 					PC_HUD.Extensions = true;
 					PC_HUD.AnyCombo = true;
 				}
-				PC_HUD.TechType2 = 3;
+				PC_HUD.TechType2 = 4;
 			}
 			if (MCursor.Slot3 == 103)
 			{
@@ -182,7 +182,7 @@ public partial class Bruce_PC : MonoBehaviour
 					PC_HUD.Extensions = true;
 					PC_HUD.AnyCombo = true;
 				}
-				PC_HUD.TechType3 = 3;
+				PC_HUD.TechType3 = 4;
 			}
 		}
 	//Combo5
@@ -193,7 +193,7 @@ public partial class Bruce_PC : MonoBehaviour
 				PC_HUD.FreshKicks = true;
 				PC_HUD.AnyCombo = true;
 				PC_HUD.TechChance = 25;
-				PC_HUD.TechType1 = 3;
+				PC_HUD.TechType1 = 5;
 			}
 			if (MCursor.Slot2 == 104)
 			{
@@ -206,7 +206,7 @@ public partial class Bruce_PC : MonoBehaviour
 					PC_HUD.FreshKicks = true;
 					PC_HUD.AnyCombo = true;
 				}
-				PC_HUD.TechType2 = 3;
+				PC_HUD.TechType2 = 5;
 			}
 			if (MCursor.Slot3 == 104)
 			{
@@ -223,7 +223,7 @@ public partial class Bruce_PC : MonoBehaviour
 					PC_HUD.FreshKicks = true;
 					PC_HUD.AnyCombo = true;
 				}
-				PC_HUD.TechType3 = 3;
+				PC_HUD.TechType3 = 5;
 			}
 		}
 	//Combo6
@@ -234,7 +234,7 @@ public partial class Bruce_PC : MonoBehaviour
 				PC_HUD.BananaBoat = true;
 				PC_HUD.AnyCombo = true;
 				PC_HUD.TechChance = 25;
-				PC_HUD.TechType1 = 3;
+				PC_HUD.TechType1 = 6;
 			}
 			if (MCursor.Slot2 == 105)
 			{
@@ -247,7 +247,7 @@ public partial class Bruce_PC : MonoBehaviour
 					PC_HUD.BananaBoat = true;
 					PC_HUD.AnyCombo = true;
 				}
-				PC_HUD.TechType2 = 3;
+				PC_HUD.TechType2 = 6;
 			}
 			if (MCursor.Slot3 == 105)
 			{
@@ -264,7 +264,7 @@ public partial class Bruce_PC : MonoBehaviour
 					PC_HUD.BananaBoat = true;
 					PC_HUD.AnyCombo = true;
 				}
-				PC_HUD.TechType3 = 3;
+				PC_HUD.TechType3 = 6;
 			}
 		}
 	//Combo7
@@ -275,7 +275,7 @@ public partial class Bruce_PC : MonoBehaviour
 				PC_HUD.SurpriseElbow = true;
 				PC_HUD.AnyCombo = true;
 				PC_HUD.TechChance = 25;
-				PC_HUD.TechType1 = 3;
+				PC_HUD.TechType1 = 7;
 			}
 			if (MCursor.Slot2 == 106)
 			{
@@ -288,7 +288,7 @@ public partial class Bruce_PC : MonoBehaviour
 					PC_HUD.SurpriseElbow = true;
 					PC_HUD.AnyCombo = true;
 				}
-				PC_HUD.TechType2 = 3;
+				PC_HUD.TechType2 = 7;
 			}
 			if (MCursor.Slot3 == 106)
 			{
@@ -305,7 +305,7 @@ public partial class Bruce_PC : MonoBehaviour
 					PC_HUD.SurpriseElbow = true;
 					PC_HUD.AnyCombo = true;
 				}
-				PC_HUD.TechType3 = 3;
+				PC_HUD.TechType3 = 7;
 			}
 		}
 	//BruceBasics
