@@ -1076,6 +1076,7 @@ public partial class Bruce_PC : MonoBehaviour {
     /// </summary>
     void StatusDown1() {
         ActiveSlots -= 1;
+        StatSlot1 = 0;
         if (StatSlot2 > 0) {
             StatSlot1 = StatSlot2;
             StatSlot2 = 0;
@@ -1099,6 +1100,7 @@ public partial class Bruce_PC : MonoBehaviour {
     /// </summary>
     void StatusDown2() {
         ActiveSlots -= 1;
+        StatSlot2 = 0;
 
         if (StatSlot3 > 0) {
             StatSlot2 = StatSlot3;
@@ -1116,6 +1118,7 @@ public partial class Bruce_PC : MonoBehaviour {
     /// </summary>
     void StatusDown3() {
         ActiveSlots -= 1;
+        StatSlot3 = 0;
 
         if (StatSlot4 > 0) {
             StatSlot3 = StatSlot4;
