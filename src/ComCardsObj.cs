@@ -76,14 +76,17 @@ public class ComCardsObj : MonoBehaviour {
                 if (UnityEngine.Screen.width == 640)
                 { Game_State.HoldingResX = 640; Game_State.HoldingResY = 480; }
             }
-            // This runs after the tiered choice, so any width not a multiple of 640 always ends at
-            // 640x360.
-            if (UnityEngine.Screen.fullScreen)
-                Screen.SetResolution(640, 360, true);
-            if (!UnityEngine.Screen.fullScreen)
-                Screen.SetResolution(640, 360, false);
-            // This overwrites the held values set just above.
-            Game_State.HoldingResX = 640; Game_State.HoldingResY = 360;
+            // This runs after the tiered choice and uses 640x360 only when no tier above fits the
+            // display.
+            if (UnityEngine.Screen.currentResolution.width < 640)
+            {
+                if (UnityEngine.Screen.fullScreen)
+                    Screen.SetResolution(640, 360, true);
+                if (!UnityEngine.Screen.fullScreen)
+                    Screen.SetResolution(640, 360, false);
+                // This overwrites the held values set just above.
+                Game_State.HoldingResX = 640; Game_State.HoldingResY = 360;
+            }
         }
 
 
