@@ -86,6 +86,7 @@ public class CutsceneCMask : MonoBehaviour
 	private GUIStyle guiStyle = new GUIStyle();
 
 	private Animator MyAnimator;
+	private bool ZeroHealthHandled;
 	
 	//Bools
 	public bool Controller {get; set;}
@@ -750,8 +751,9 @@ public class CutsceneCMask : MonoBehaviour
 		}
 
 		// A fighter at zero health drops any turn state it holds and starts the fall timer.
-		if (BattleSpawner.BattleTimeline == 3 && Health <= 0)
+		if (BattleSpawner.BattleTimeline == 3 && Health <= 0 && !ZeroHealthHandled)
 		{
+			ZeroHealthHandled = true;
 			PassAnimation = string.Empty;
 			PassAttack = false;
 			AtCycle = 0;
@@ -1004,7 +1006,7 @@ public class CutsceneCMask : MonoBehaviour
 				}
 				
 				// A falling player or a pending lock reset clears this fighter's lock. Otherwise
-				// it takes the lock when its distance is greater than the one recorded.
+				// it takes the lock when none is recorded or its distance is smaller than the one recorded.
 				if (AtCycle == 1)
 				{
 					if (PC_HUD.Fall > 0)
@@ -1015,7 +1017,7 @@ public class CutsceneCMask : MonoBehaviour
 					{
 						LockedOn = false;
 					}
-					else if (PC_HUD.NearestEnemy < TotalDistanceToPlayer)
+					else if (PC_HUD.NearestEnemy == 0 || PC_HUD.NearestEnemy > TotalDistanceToPlayer)
 					{
 						LockedOn = true;
 						PC_HUD.NearestEnemy = TotalDistanceToPlayer;
@@ -2484,7 +2486,7 @@ public class CutsceneCMask : MonoBehaviour
 			
 			Control.Status = "04_Blind";
 			Control.StatusId = 4;
-			transform.parent.GetComponent<Enemy_BattleObj>().BlindTurn = Random.Range(2,4);
+			BlindTurn = Random.Range(2,4);
 			Control.pid = MyPersonalID;
 		}
 		
@@ -3389,6 +3391,7 @@ public class CutsceneCMask : MonoBehaviour
 	void StatusDown1()
 	{
 		ActiveSlots--;
+		StatSlot1 = 0;
 		
 		if (StatSlot2 > 0)
 		{
@@ -3416,6 +3419,7 @@ public class CutsceneCMask : MonoBehaviour
 	void StatusDown2()
 	{
 		ActiveSlots--;
+		StatSlot2 = 0;
 		
 		if (StatSlot3 > 0)
 		{
@@ -3436,6 +3440,7 @@ public class CutsceneCMask : MonoBehaviour
 	void StatusDown3()
 	{
 		ActiveSlots--;
+		StatSlot3 = 0;
 		
 		if (StatSlot4 > 0)
 		{
@@ -4920,8 +4925,8 @@ public class CutsceneCMask : MonoBehaviour
 		if (PC_HUD.EnemyID3 == 0)
 		{
 			PC_HUD.EnemyID3 = MyPersonalID;
-			PC_HUD.EnemyID3 = 0;
-			PC_HUD.EnemyShow3 = false;
+			PC_HUD.EnemyName3 = MyName;
+			PC_HUD.EnemyShow3 = MyState;
 			EnemyID = 3;
 		}
 	}
