@@ -209,7 +209,7 @@ public class CutsceneHayabusa : MonoBehaviour {
 			// AnimationEnd is 1.
 			if (PC_HUD.RTCS_Point >= 9 && AnimationEnd == 1) {
 
-				if (FlipState == true) {
+				if (FlipState == false) {
 					Flip ();
 				}
 
