@@ -106,7 +106,7 @@ public class DefDescriptions : MonoBehaviour
 				}
 				else if (PC_HUD.PCWeapon == "None" && PC_HUD.SuperPoints >= 20 && Game_State.SuperLock > 0)
 				{
-					// This branch leaves PV_Code unchanged.
+					MCursor.PV_Code = 222;
 					component.text = "Counters with\nREVENGE\nAttack.";
 				}
 			}
