@@ -33,7 +33,7 @@ public class EP_CurrentMapText : MonoBehaviour
 	{
 		GUIText Text = GetComponent<GUIText> ();		
 		
-		if( EP_Select_Base.EP_SelectedOption == 0 ) 
+		if( EP_Select_Base.EP_SelectedOptionLevel == 0 ) 
 		{  Text.text = string.Empty;}
 		
 		if( EP_Select_Base.EP_SelectedOptionLevel == 1 )
