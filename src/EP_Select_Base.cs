@@ -33,6 +33,7 @@ public class EP_Select_Base : MonoBehaviour {
         // allowed, otherwise on the first entry (0).
         EP_SelectedOptionLevel = 0;
         EP_SelectedOption = 0;
+        EP_SelectedOption2 = 0;
         if (!Game_State.ContinueLock) { EP_SelectedOption = 1; }
 
     }
