@@ -120,9 +120,8 @@ public class ER_Save : MonoBehaviour {
 		}
 
 		else if (SV_Process == "Saved") {
-			// Leaving "Saved" needs SV_State 0, so with the cursor on the second row the prompt
-			// stays on "Saved".
-			if (PC_Ctrl.Face_BT1 && SV_Process == "Saved" && SV_State == 0) {
+			// Leaving "Saved" needs only the confirm button, wherever the cursor was left.
+			if (PC_Ctrl.Face_BT1 && SV_Process == "Saved") {
 				SV_Process = "Text2";
 			}
 
@@ -133,14 +132,19 @@ public class ER_Save : MonoBehaviour {
 			}
 		}
 
-		// Because SV_Saver is cleared right after use, the PC save, the sound and the Episode1
-		// clear flag happen once per request, whatever EP_ID is.
+		// Because SV_Saver is cleared right after use, the PC save, the sound and the clear
+		// flag of the episode given by EP_ID happen once per request.
 		if (SV_Saver == true) {
 			ConsoleSaveStart = true;
 			PCSave ();
 			SV_Saver = false;
 			AudioSource.PlayClipAtPoint (Save, new Vector3 (0, 0, 0), Game_State.SF_Vol);
-			Game_State.Episode1_Clear = true;
+			if (EP_ID == 0) {
+				Game_State.Episode0_Clear = true;
+			}
+			if (EP_ID == 1) {
+				Game_State.Episode1_Clear = true;
+			}
 
 		}
 			
