@@ -388,8 +388,6 @@ public class EnemyObjHybrid : MonoBehaviour
         if(MyPersonalID == 30)                  {MyState = Game_State.Dylan;}
         if(MyPersonalID == 31)                  {MyState = Game_State.Rummie;}
         
-        FastWalkSpeedX = General_Values.HFast;
-        FastWalkSpeedY = General_Values.HFast;
         //Determines Enemies Starting Walk Speed Here
         CurrentWalkSpeedX = General_Values.HMedium;
         CurrentWalkSpeedY = General_Values.VMedium;
@@ -753,16 +751,16 @@ public class EnemyObjHybrid : MonoBehaviour
                     if (PC_HUD.SolidReset == true)                                  {LockedOn = true; PC_HUD.NearestEnemy = TotalDistanceToPlayer;}
                 }
                 
-                // An enemy claims the lock only when its distance is larger than the value already
-                // stored, and then raises the stored value to its own distance. So the farthest
-                // enemy wins the comparison, and an enemy that claimed earlier keeps LockedOn.
+                // An enemy claims the lock when no distance is stored (0) or its distance is smaller
+                // than the value stored, and then stores its own distance. So the nearest enemy
+                // wins the comparison, and an enemy that claimed earlier keeps LockedOn.
                 // Example: stored 0, an enemy at 40 claims it and stores 40; an enemy at 25
-                // checked later does not claim.
+                // checked later claims it and stores 25.
                 if (AtCycle == 1)                                                   //Turns Cycle State To Movement State
                 {
                     if(PC_HUD.Fall > 0)                                             {LockedOn = false;} //If Player is Falling, Finish Off The Falling Player
                     else if (PC_HUD.EnemyLockOn == true)                            {LockedOn = false;} //Reset So Line Can Reform
-                    else if (PC_HUD.NearestEnemy < TotalDistanceToPlayer)           {LockedOn = true; PC_HUD.NearestEnemy = TotalDistanceToPlayer;} //If Lower, Assign Selection And Apply New Total Reference Value
+                    else if (PC_HUD.NearestEnemy == 0 || PC_HUD.NearestEnemy > TotalDistanceToPlayer) {LockedOn = true; PC_HUD.NearestEnemy = TotalDistanceToPlayer;} //If Lower, Assign Selection And Apply New Total Reference Value
                     else if (PC_HUD.Fall > 0 && PC_HUD.EnemyLockOn == true)         {LockedOn = true;} else {} //If Player is Falling, Try Oto Intercept The Falling Player
                 }
             }
@@ -1833,9 +1831,8 @@ public class EnemyObjHybrid : MonoBehaviour
             StatusBase StatusRef = Icon4.GetComponentInChildren<StatusBase>();
             StatusRef.Status = "04_Blind";
             StatusRef.StatusId = 4;
-            // Needs an Enemy_BattleObj on the parent transform. The integer Random.Range(2, 4)
-            // gives 2 or 3 turns.
-            this.transform.parent.GetComponent<Enemy_BattleObj>().BlindTurn = UnityEngine.Random.Range(2, 4);
+            // The integer Random.Range(2, 4) gives 2 or 3 turns.
+            BlindTurn = UnityEngine.Random.Range(2, 4);
             StatusRef.pid = MyPersonalID;
         }
         
@@ -2594,6 +2591,7 @@ public class EnemyObjHybrid : MonoBehaviour
     {
         // The shift stops at the first empty slot, so codes never skip over a gap.
         ActiveSlots--;
+        StatSlot1 = 0;
 
         if (StatSlot2 > 0)
         {
@@ -2617,6 +2615,7 @@ public class EnemyObjHybrid : MonoBehaviour
     private void StatusDown2()
     {
         ActiveSlots--;
+        StatSlot2 = 0;
 
         if (StatSlot3 > 0)
         {
@@ -2634,6 +2633,7 @@ public class EnemyObjHybrid : MonoBehaviour
     private void StatusDown3()
     {
         ActiveSlots--;
+        StatSlot3 = 0;
 
         if (StatSlot4 > 0)
         {
