@@ -122,9 +122,12 @@ public partial class Enemy_BattleObj : MonoBehaviour
             PC_HUD.AttackOrder = 0;
             AttackReady = false;
             EnemyWent = true;
+            // This decrement runs only while the enemy is not yet listed.
+            if (Listed == false)
+            {
+                PC_HUD.List = PC_HUD.List - 1;
+            }
             Listed = true;
-            // This decrement repeats on each frame this block runs.
-            PC_HUD.List = PC_HUD.List - 1;
             PC_HUD.GP_Active = false;
             PassBuff = false;
             FallTimer.Start();
@@ -495,7 +498,7 @@ public partial class Enemy_BattleObj : MonoBehaviour
                     {
                         LockedOn = false;
                     }
-                    else if (PC_HUD.NearestEnemy < TotalDistanceToPlayer)
+                    else if (PC_HUD.NearestEnemy == 0 || PC_HUD.NearestEnemy > TotalDistanceToPlayer)
                     {
                         LockedOn = true;
                         PC_HUD.NearestEnemy = TotalDistanceToPlayer;
