@@ -87,7 +87,7 @@ public partial class Enemy_BattleObj : MonoBehaviour
 
 			if(CurrentAnimation == "GCounter2" && MyWeapon == 0)
 			{
-				 Instantiate(HitBox2, new Vector2(EnemyX + Hit1_Position.x, EnemyY + Hit1_Position.y), transform.rotation);
+				 Instantiate(HitBox2, new Vector2(EnemyX + Hit2_Position.x, EnemyY + Hit2_Position.y), transform.rotation);
 				 HoldForCounter = true;
                  Counter = 40;
 			}
@@ -173,7 +173,7 @@ public partial class Enemy_BattleObj : MonoBehaviour
 
 			if(CurrentAnimation == "GCounter2" && MyWeapon == 0)
 			{
-				 Instantiate(HitBox2, new Vector2(EnemyX - Hit1_Position.x, EnemyY + Hit1_Position.y), transform.rotation);
+				 Instantiate(HitBox2, new Vector2(EnemyX - Hit2_Position.x, EnemyY + Hit2_Position.y), transform.rotation);
 				 HoldForCounter = true;
                  Counter = 40;
 			}
