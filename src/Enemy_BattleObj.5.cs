@@ -117,7 +117,7 @@ public partial class Enemy_BattleObj : MonoBehaviour
                         StatSript.Status = "04_Blind";
                         StatSript.StatusId = 4;
                         // Random.Range with ints excludes the max, so this gives 2 or 3 turns.
-                        transform.parent.GetComponent<Enemy_BattleObj>().BlindTurn = Random.Range(2, 4);
+                        BlindTurn = Random.Range(2, 4);
                         // pid ties the spawned status object to this enemy.
                         StatSript.pid = MyPersonalID;
 						StatSript.Pickle = true;
@@ -1131,12 +1131,12 @@ public partial class Enemy_BattleObj : MonoBehaviour
 	/// <summary>
 	/// Removes slot 1 and shifts each filled slot above it down by one. The nested checks assume
 	/// slots fill upward with no gaps, so shifting stops at the first empty slot. If StatSlot2 is
-	/// empty, StatSlot1 keeps its code and only ActiveSlots drops. The reset at the top of the
-	/// expiry section clears what is left once ActiveSlots goes below zero.
+	/// empty, StatSlot1 is left empty.
 	/// </summary>
 	void StatusDown1()
 	{
 		ActiveSlots--;
+		StatSlot1 = 0;
 		if (StatSlot2 > 0)
 		{
 			StatSlot1 = StatSlot2;
@@ -1155,12 +1155,12 @@ public partial class Enemy_BattleObj : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same shift as StatusDown1, starting at slot 2. If slot 3 is empty, slot 2 keeps its code and
-	/// only the count drops.
+	/// Same shift as StatusDown1, starting at slot 2. If slot 3 is empty, slot 2 is left empty.
 	/// </summary>
 	void StatusDown2()
 	{
 		ActiveSlots--;
+		StatSlot2 = 0;
 		if (StatSlot3 > 0)
 		{
 			StatSlot2 = StatSlot3;
@@ -1179,6 +1179,7 @@ public partial class Enemy_BattleObj : MonoBehaviour
 	void StatusDown3()
 	{
 		ActiveSlots--;
+		StatSlot3 = 0;
 		if (StatSlot4 > 0)
 		{
 			StatSlot3 = StatSlot4;
