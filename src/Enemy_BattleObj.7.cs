@@ -906,8 +906,8 @@ public partial class Enemy_BattleObj : MonoBehaviour
         if (PC_HUD.EnemyID3 == 0)
             {
                 PC_HUD.EnemyID3 = MyPersonalID;
-                PC_HUD.EnemyID3 = 0;
-                PC_HUD.EnemyShow3 = false;
+                PC_HUD.EnemyName3 = MyName;
+                PC_HUD.EnemyShow3 = MyState;
                 EnemyID = 3;
             }
     }
