@@ -341,9 +341,6 @@ public partial class Enemy_BattleObj : MonoBehaviour
 		if (MyPersonalID == 30) MyState = Game_State.Dylan;
 		if (MyPersonalID == 31) MyState = Game_State.Rummie;
 
-		FastWalkSpeedX = General_Values.HFast;
-		FastWalkSpeedY = General_Values.HFast;
-
 		// The current walk speed always starts at Medium, whatever NormalSpeed says.
 		CurrentWalkSpeedX = General_Values.HMedium;
 		CurrentWalkSpeedY = General_Values.VMedium;
