@@ -576,24 +576,24 @@ public class Enemy_Battle_Attack : MonoBehaviour
 
     /// <summary>
     /// Each Set method steps a chain of 2 to 4 animations. When the current step ends, it passes
-    /// the next name; any other finished animation ends the turn. Only one branch is tested for a
-    /// given length, so a chain of N steps advances from index N-2 to N-1.
+    /// the next name; any other finished animation ends the turn. Each branch covers every chain
+    /// long enough to hold its next step, so a chain advances one index per finished step.
     /// </summary>
     void Set1()// Pass Specific Flavor String
     {
-        if (ATSet1.Length == 2 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet1[0] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
+        if (ATSet1.Length >= 2 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet1[0] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
         {
             // AnimationEnd is cleared before the next animation is passed, so the same finished
             // frame cannot advance the chain twice.
             GetComponent<Enemy_BattleObj>().AnimationEnd = 0;
-            //Final Attack
+            //Next Attack
             GetComponent<Enemy_BattleObj>().PassAnimation = ATSet1[1];
             if (GetComponent<Enemy_BattleObj>().BleedTurn >= 1)
             {
                 GetComponent<Enemy_BattleObj>().BleedPoint += Mathf.RoundToInt(Mathf.Ceil(GetComponent<Enemy_BattleObj>().Health_Cap * UnityEngine.Random.Range(0.03f, 0.05f)));
             }
         }
-        else if (ATSet1.Length == 3 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet1[1] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
+        else if (ATSet1.Length >= 3 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet1[1] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
         {
             GetComponent<Enemy_BattleObj>().AnimationEnd = 0;
             GetComponent<Enemy_BattleObj>().PassAnimation = ATSet1[2];
@@ -619,17 +619,17 @@ public class Enemy_Battle_Attack : MonoBehaviour
     }
     void Set2()
     {
-        if (ATSet2.Length == 2 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet2[0] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
+        if (ATSet2.Length >= 2 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet2[0] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
         {
             GetComponent<Enemy_BattleObj>().AnimationEnd = 0;
-            //Final Attack
+            //Next Attack
             GetComponent<Enemy_BattleObj>().PassAnimation = ATSet2[1];
             if (GetComponent<Enemy_BattleObj>().BleedTurn >= 1)
             {
                 GetComponent<Enemy_BattleObj>().BleedPoint += Mathf.RoundToInt(Mathf.Ceil(GetComponent<Enemy_BattleObj>().Health_Cap * UnityEngine.Random.Range(0.03f, 0.05f)));
             }
         }
-        else if (ATSet2.Length == 3 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet2[1] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
+        else if (ATSet2.Length >= 3 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet2[1] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
         {
             GetComponent<Enemy_BattleObj>().AnimationEnd = 0;
             GetComponent<Enemy_BattleObj>().PassAnimation = ATSet2[2];
@@ -654,17 +654,17 @@ public class Enemy_Battle_Attack : MonoBehaviour
     }
     void Set3()
     {
-        if (ATSet3.Length == 2 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet3[0] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
+        if (ATSet3.Length >= 2 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet3[0] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
         {
             GetComponent<Enemy_BattleObj>().AnimationEnd = 0;
-            //Final Attack
+            //Next Attack
             GetComponent<Enemy_BattleObj>().PassAnimation = ATSet3[1];
             if (GetComponent<Enemy_BattleObj>().BleedTurn >= 1)
             {
                 GetComponent<Enemy_BattleObj>().BleedPoint += Mathf.RoundToInt(Mathf.Ceil(GetComponent<Enemy_BattleObj>().Health_Cap * UnityEngine.Random.Range(0.03f, 0.05f)));
             }
         }
-        else if (ATSet3.Length == 3 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet3[1] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
+        else if (ATSet3.Length >= 3 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet3[1] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
         {
             GetComponent<Enemy_BattleObj>().AnimationEnd = 0;
             GetComponent<Enemy_BattleObj>().PassAnimation = ATSet3[2];
@@ -689,17 +689,17 @@ public class Enemy_Battle_Attack : MonoBehaviour
     }
     void Set4()
     {
-        if (ATSet4.Length == 2 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet4[0] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
+        if (ATSet4.Length >= 2 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet4[0] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
         {
             GetComponent<Enemy_BattleObj>().AnimationEnd = 0;
-            //Final Attack
+            //Next Attack
             GetComponent<Enemy_BattleObj>().PassAnimation = ATSet4[1];
             if (GetComponent<Enemy_BattleObj>().BleedTurn >= 1)
             {
                 GetComponent<Enemy_BattleObj>().BleedPoint += Mathf.RoundToInt(Mathf.Ceil(GetComponent<Enemy_BattleObj>().Health_Cap * UnityEngine.Random.Range(0.03f, 0.05f)));
             }
         }
-        else if (ATSet4.Length == 3 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet4[1] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
+        else if (ATSet4.Length >= 3 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet4[1] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
         {
             GetComponent<Enemy_BattleObj>().AnimationEnd = 0;
             GetComponent<Enemy_BattleObj>().PassAnimation = ATSet4[2];
@@ -724,17 +724,17 @@ public class Enemy_Battle_Attack : MonoBehaviour
     }
     void Set5()
     {
-        if (ATSet5.Length == 2 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet5[0] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
+        if (ATSet5.Length >= 2 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet5[0] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
         {
             GetComponent<Enemy_BattleObj>().AnimationEnd = 0;
-            //Final Attack
+            //Next Attack
             GetComponent<Enemy_BattleObj>().PassAnimation = ATSet5[1];
             if (GetComponent<Enemy_BattleObj>().BleedTurn >= 1)
             {
                 GetComponent<Enemy_BattleObj>().BleedPoint += Mathf.RoundToInt(Mathf.Ceil(GetComponent<Enemy_BattleObj>().Health_Cap * UnityEngine.Random.Range(0.03f, 0.05f)));
             }
         }
-        else if (ATSet5.Length == 3 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet5[1] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
+        else if (ATSet5.Length >= 3 && GetComponent<Enemy_BattleObj>().CurrentAnimation == ATSet5[1] && GetComponent<Enemy_BattleObj>().AnimationEnd == 1)
         {
             GetComponent<Enemy_BattleObj>().AnimationEnd = 0;
             GetComponent<Enemy_BattleObj>().PassAnimation = ATSet5[2];
