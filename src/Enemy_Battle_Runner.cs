@@ -426,8 +426,11 @@ public class Enemy_Battle_Runner : MonoBehaviour
             PC_HUD.AttackOrder   = 0;
             AttackReady   = false;
             EnemyWent     = true;
-            Listed        = true;
-            PC_HUD.List   = PC_HUD.List - 1;
+            if (!Listed)
+            {
+                Listed        = true;
+                PC_HUD.List   = PC_HUD.List - 1;
+            }
             PC_HUD.GP_Active = false;
             // Start on a running Stopwatch does nothing, so calling it each frame does not restart
             // the count.
@@ -472,7 +475,7 @@ public class Enemy_Battle_Runner : MonoBehaviour
 
             // Dactive freezes walking except during the Tutorial3 exit walk. An enemy caught
             // mid-walk is set to Idle and stopped.
-            if(Dactive && PC_HUD.SceneState != 16 && PC_HUD.SceneId != "Tutorial3")
+            if(Dactive && !(PC_HUD.SceneState == 16 && PC_HUD.SceneId == "Tutorial3"))
             {
                 WalkCycle   = false;
     
@@ -1949,6 +1952,78 @@ public class Enemy_Battle_Runner : MonoBehaviour
             }
         }
 
+        if (ScorchTurn <= 0)
+        {
+            if (StatSlot1 == 18)
+            {
+                StatusDown1();
+            }
+
+            if (StatSlot2 == 18)
+            {
+                StatusDown2();
+            }
+
+            if (StatSlot3 == 18)
+            {
+                StatusDown3();
+            }
+
+            if (StatSlot4 == 18)
+            {
+                StatSlot4        = 0;
+                ActiveSlots      = ActiveSlots - 1;
+            }
+        }
+
+        if (FrozenTurn <= 0)
+        {
+            if (StatSlot1 == 19)
+            {
+                StatusDown1();
+            }
+
+            if (StatSlot2 == 19)
+            {
+                StatusDown2();
+            }
+
+            if (StatSlot3 == 19)
+            {
+                StatusDown3();
+            }
+
+            if (StatSlot4 == 19)
+            {
+                StatSlot4        = 0;
+                ActiveSlots      = ActiveSlots - 1;
+            }
+        }
+
+        if (ShockTurn <= 0)
+        {
+            if (StatSlot1 == 20)
+            {
+                StatusDown1();
+            }
+
+            if (StatSlot2 == 20)
+            {
+                StatusDown2();
+            }
+
+            if (StatSlot3 == 20)
+            {
+                StatusDown3();
+            }
+
+            if (StatSlot4 == 20)
+            {
+                StatSlot4        = 0;
+                ActiveSlots      = ActiveSlots - 1;
+            }
+        }
+
 //POSITIONS
 
         if (ActiveSlots == 1)
@@ -2031,6 +2106,7 @@ public class Enemy_Battle_Runner : MonoBehaviour
     private void StatusDown1()
     {
         ActiveSlots     = ActiveSlots - 1;
+        StatSlot1   = 0;
 
         if (StatSlot2 > 0)
         {
@@ -2058,6 +2134,7 @@ public class Enemy_Battle_Runner : MonoBehaviour
     private void StatusDown2()
     {
         ActiveSlots     = ActiveSlots - 1;
+        StatSlot2   = 0;
 
         if (StatSlot3 > 0)
         {
@@ -2078,6 +2155,7 @@ public class Enemy_Battle_Runner : MonoBehaviour
     private void StatusDown3()
     {
         ActiveSlots     = ActiveSlots - 1;
+        StatSlot3   = 0;
 
         if (StatSlot4 > 0)
         {
@@ -2646,6 +2724,7 @@ public class Enemy_Battle_Runner : MonoBehaviour
                 SetAnimation("Idle", 0);
                 AnimationEnd = 0;
                 hurt = 0;
+                ExtHitStun = false;
             }
         }
     }
@@ -3582,8 +3661,8 @@ public class Enemy_Battle_Runner : MonoBehaviour
       if (PC_HUD.EnemyID3 == 0)
       {
          PC_HUD.EnemyID3   = MyPersonalID;
-         PC_HUD.EnemyID3   = 0;
-         PC_HUD.EnemyShow3 = false;
+         PC_HUD.EnemyName3 = MyName;
+         PC_HUD.EnemyShow3 = MyState;
          EnemyID           = 3; 
       }
    }
