@@ -213,9 +213,9 @@ public class FP_Line1 : MonoBehaviour {
 
 
 			// This runs after the fill but before the empty-page clears. A zero-cost strike hides
-			// its text and sets SuperSpot to 1 for this slot. If the page has no entry, the old
-			// label text is still checked here, so a leftover "0FP" can set the flag again.
-			if (L.text == "0FP")
+			// its text and sets SuperSpot to 1 for this slot. If the page has no entry, the check
+			// is skipped, so a leftover "0FP" cannot set the flag.
+			if (L.text == "0FP" && MenuBuilder.StrikesName.Count > MCursor.MPage * 3)
 			{
 				L.text = string.Empty;
 				PC_HUD.SuperSpot = 1;
