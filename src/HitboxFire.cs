@@ -59,9 +59,9 @@ Destroy(gameObject);
 	
 	void OnCollisionStay2D(Collision2D col)
 	{
-		// The stay check leaves out ArmorFrames, so a box that keeps touching still hits after
+		// The stay check repeats the enter conditions, so a box that keeps touching still hits after
 		// armor ends.
-		if(col.gameObject.tag == "Player" && transform.parent.GetComponent<Enemy_Battle_Runner>().Controller == true && PC_HUD.BattlePhase == PC_HUD.BattlePhases.Movement){
+		if(col.gameObject.tag == "Player" && transform.parent.GetComponent<Enemy_Battle_Runner>().Controller == true && PC_HUD.BattlePhase == PC_HUD.BattlePhases.Movement && PC_HUD.ArmorFrames == false){
             PC_HUD.AggressorFlip = transform.parent.GetComponent<Enemy_Battle_Runner>().FlipState;
         Destroy(gameObject);
         PC_HUD.AggressorPosition = transform.position;
