@@ -831,7 +831,7 @@ public class Keith_Battle : MonoBehaviour
 	void ChargeMet()
 	{
 		// This is the last-stand case when health is 5 or less. It gives short buffs (2 turns) and
-		// heavy bleed. It is the only branch that does not raise PassTurnEnd1.
+		// heavy bleed. Like every other branch, it raises PassTurnEnd1.
 		if(GetComponent<Enemy_BattleObj>().Health <= 5)
 		{
 			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
@@ -860,6 +860,8 @@ public class Keith_Battle : MonoBehaviour
 			// it.
 			GetComponent<Enemy_BattleObj>().BleedPoint = 999;
 			BleedStatusW.MyCounter = 45;
+
+			GetComponent<Enemy_BattleObj>().PassTurnEnd1 = true;
 		}
 		else if(OrochiRando <= 10)
 		{
