@@ -742,6 +742,7 @@ public partial class Lisa_PC : MonoBehaviour {
 	/// </summary>
 	void StatusDown1 () {
 		ActiveSlots--;
+		StatSlot1 = 0;
 		
 		if (StatSlot2 > 0) {
 			StatSlot1 = StatSlot2;
@@ -763,6 +764,7 @@ public partial class Lisa_PC : MonoBehaviour {
 	/// </summary>
 	void StatusDown2 () {
 		ActiveSlots--;
+		StatSlot2 = 0;
 		
 		if (StatSlot3 > 0) {
 			StatSlot2 = StatSlot3;
@@ -779,6 +781,7 @@ public partial class Lisa_PC : MonoBehaviour {
 	/// </summary>
 	void StatusDown3 () {
 		ActiveSlots--;
+		StatSlot3 = 0;
 		
 		if (StatSlot4 > 0) {
 			StatSlot3 = StatSlot4;
