@@ -207,15 +207,15 @@ public partial class Lisa_PC : MonoBehaviour {
                 if (transform.position.x <= 480f) {
                     NextDestination();
                 }
-                else if (transform.position.x >= 480f) {
+                else if (transform.position.x >= 815f) {
                     NextDestination();
                 }
             }
             if ((PC_HUD.Scroller == 3)) {
-                if (transform.position.x <= 480f) {
+                if (transform.position.x <= 770f) {
                     NextDestination();
                 }
-                else if (transform.position.x >= 640f) {
+                else if (transform.position.x >= 1120f) {
                     NextDestination();
                 }
             }
