@@ -1460,6 +1460,16 @@ public partial class MCursor : MonoBehaviour {
 				// Same row table over GrapplesName, GrapplesState, GrapplesID, GrapplesFP and
 				// GrapplesType, with index = MPage * 3 + MPosition. The other grapple lists must
 				// be at least as long as GrapplesName, because only its Count is tested.
+				if(MPosition>=0 && MPosition<=2 && MPage>=3 && MPage<=9 && MenuBuilder.GrapplesName.Count>MPage*3+MPosition && MenuBuilder.GrapplesState[MPage*3+MPosition]==true) {
+					Slot1 = MenuBuilder.GrapplesID[MPage*3+MPosition];
+					PC_HUD.FightPoints -= MenuBuilder.GrapplesFP[MPage*3+MPosition];
+					Turner(MenuBuilder.GrapplesType[MPage*3+MPosition]);
+					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
+				}else
+				if(MPosition>=0 && MPosition<=2 && MPage>=3 && MPage<=9 && MenuBuilder.GrapplesName.Count>MPage*3+MPosition && MenuBuilder.GrapplesState[MPage*3+MPosition]==false) {
+					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
+					Condition=true;
+				}else
 				if(MPosition==0 && MPage==0 && MenuBuilder.GrapplesName.Count>0 && MenuBuilder.GrapplesState[0]==true) {
                     // Grapples write into the same Slot1 to Slot4 as strikes and items, so the
                     // next free slot does not depend on the tab. For example, a strike in Slot1
@@ -1567,6 +1577,12 @@ public partial class MCursor : MonoBehaviour {
 			if(Slot2==0 && Slot1>0) { 
 				// In this slot, all accept branches come first as one else chain, and all refusal
 				// branches follow as a second chain.
+				if(MPosition>=0 && MPosition<=2 && MPage>=3 && MPage<=9 && MenuBuilder.GrapplesName.Count>MPage*3+MPosition && MenuBuilder.GrapplesState[MPage*3+MPosition]==true) {
+					Slot2 = MenuBuilder.GrapplesID[MPage*3+MPosition];
+					PC_HUD.FightPoints -= MenuBuilder.GrapplesFP[MPage*3+MPosition];
+					Turner(MenuBuilder.GrapplesType[MPage*3+MPosition]);
+					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
+				}else
 				if(MPosition==0 && MPage==0 && MenuBuilder.GrapplesName.Count>0 && MenuBuilder.GrapplesState[0]==true) {
                     // A positive grapple ID here opens Slot3 for the next confirm, in the same way
                     // as a strike would.
@@ -1627,6 +1643,10 @@ public partial class MCursor : MonoBehaviour {
 				// This refusal chain is a separate if rather than an else, so it is also evaluated
 				// after an accept above. It reads State at the same index, now wanting false, so
 				// it matches only if that entry's state did not change in between.
+				if(MPosition>=0 && MPosition<=2 && MPage>=3 && MPage<=9 && MenuBuilder.GrapplesName.Count>MPage*3+MPosition && MenuBuilder.GrapplesState[MPage*3+MPosition]==false) {
+					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
+					Condition=true;
+				}else
 				if(MPosition==0 && MPage==0 && MenuBuilder.GrapplesName.Count>0 && MenuBuilder.GrapplesState[0]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
@@ -1691,6 +1711,16 @@ public partial class MCursor : MonoBehaviour {
 				// The page 1 and page 2 branches hang off this chain's else, so they are only
 				// reached when no page 0 refusal matched. They test other pages, so that order
 				// does not keep them from matching.
+				if(MPosition>=0 && MPosition<=2 && MPage>=3 && MPage<=9 && MenuBuilder.GrapplesName.Count>MPage*3+MPosition && MenuBuilder.GrapplesState[MPage*3+MPosition]==true) {
+					Slot3 = MenuBuilder.GrapplesID[MPage*3+MPosition];
+					PC_HUD.FightPoints -= MenuBuilder.GrapplesFP[MPage*3+MPosition];
+					Turner(MenuBuilder.GrapplesType[MPage*3+MPosition]);
+					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
+				}else
+				if(MPosition>=0 && MPosition<=2 && MPage>=3 && MPage<=9 && MenuBuilder.GrapplesName.Count>MPage*3+MPosition && MenuBuilder.GrapplesState[MPage*3+MPosition]==false) {
+					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
+					Condition=true;
+				}else
 				if(MPosition==0 && MPage==0 && MenuBuilder.GrapplesName.Count>0 && MenuBuilder.GrapplesState[0]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
@@ -2375,55 +2405,55 @@ public partial class MCursor : MonoBehaviour {
                     Turner(MenuBuilder.ItemsType[8]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				} else
-				if(MPosition==0 && MPage==3 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[9]==true) {
+				if(MPosition==0 && MPage==3 && MenuBuilder.ItemsName.Count>9 && MenuBuilder.ItemsState[9]==true) {
                     Slot2 = MenuBuilder.ItemsID[9];
                     ItemUsed(MenuBuilder.ItemsName[9]);
                     Turner(MenuBuilder.ItemsType[9]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==1 && MPage==3 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[10]==true) {
+				if(MPosition==1 && MPage==3 && MenuBuilder.ItemsName.Count>10 && MenuBuilder.ItemsState[10]==true) {
                     Slot2 = MenuBuilder.ItemsID[10];
                     ItemUsed(MenuBuilder.ItemsName[10]);
                     Turner(MenuBuilder.ItemsType[10]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==2 && MPage==3 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[11]==true) {
+				if(MPosition==2 && MPage==3 && MenuBuilder.ItemsName.Count>11 && MenuBuilder.ItemsState[11]==true) {
                     Slot2 = MenuBuilder.ItemsID[11];
                     ItemUsed(MenuBuilder.ItemsName[11]);
                     Turner(MenuBuilder.ItemsType[11]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				} else
-				if(MPosition==0 && MPage==4 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[12]==true) {
+				if(MPosition==0 && MPage==4 && MenuBuilder.ItemsName.Count>12 && MenuBuilder.ItemsState[12]==true) {
                     Slot2 = MenuBuilder.ItemsID[12];
                     ItemUsed(MenuBuilder.ItemsName[12]);
                     Turner(MenuBuilder.ItemsType[12]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==1 && MPage==4 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[13]==true) {
+				if(MPosition==1 && MPage==4 && MenuBuilder.ItemsName.Count>13 && MenuBuilder.ItemsState[13]==true) {
                     Slot2 = MenuBuilder.ItemsID[13];
                     ItemUsed(MenuBuilder.ItemsName[13]);
                     Turner(MenuBuilder.ItemsType[13]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==2 && MPage==4 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[14]==true) {
+				if(MPosition==2 && MPage==4 && MenuBuilder.ItemsName.Count>14 && MenuBuilder.ItemsState[14]==true) {
                     Slot2 = MenuBuilder.ItemsID[14];
                     ItemUsed(MenuBuilder.ItemsName[14]);
                     Turner(MenuBuilder.ItemsType[14]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				} else
-				if(MPosition==0 && MPage==5 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[15]==true) {
+				if(MPosition==0 && MPage==5 && MenuBuilder.ItemsName.Count>15 && MenuBuilder.ItemsState[15]==true) {
                     Slot2 = MenuBuilder.ItemsID[15];
                     ItemUsed(MenuBuilder.ItemsName[15]);
                     Turner(MenuBuilder.ItemsType[15]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==1 && MPage==5 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[16]==true) {
+				if(MPosition==1 && MPage==5 && MenuBuilder.ItemsName.Count>16 && MenuBuilder.ItemsState[16]==true) {
                     Slot2 = MenuBuilder.ItemsID[16];
                     ItemUsed(MenuBuilder.ItemsName[16]);
                     Turner(MenuBuilder.ItemsType[16]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==2 && MPage==5 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[17]==true) {
+				if(MPosition==2 && MPage==5 && MenuBuilder.ItemsName.Count>17 && MenuBuilder.ItemsState[17]==true) {
                     Slot2 = MenuBuilder.ItemsID[17];
                     ItemUsed(MenuBuilder.ItemsName[17]);
                     Turner(MenuBuilder.ItemsType[17]);
@@ -2467,39 +2497,39 @@ public partial class MCursor : MonoBehaviour {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==0 && MPage==3 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[9]==false) {
+				if(MPosition==0 && MPage==3 && MenuBuilder.ItemsName.Count>9 && MenuBuilder.ItemsState[9]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==1 && MPage==3 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[10]==false) {
+				if(MPosition==1 && MPage==3 && MenuBuilder.ItemsName.Count>10 && MenuBuilder.ItemsState[10]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==2 && MPage==3 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[11]==false) {
+				if(MPosition==2 && MPage==3 && MenuBuilder.ItemsName.Count>11 && MenuBuilder.ItemsState[11]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==0 && MPage==4 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[12]==false) {
+				if(MPosition==0 && MPage==4 && MenuBuilder.ItemsName.Count>12 && MenuBuilder.ItemsState[12]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==1 && MPage==4 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[13]==false) {
+				if(MPosition==1 && MPage==4 && MenuBuilder.ItemsName.Count>13 && MenuBuilder.ItemsState[13]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==2 && MPage==4 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[14]==false) {
+				if(MPosition==2 && MPage==4 && MenuBuilder.ItemsName.Count>14 && MenuBuilder.ItemsState[14]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==0 && MPage==5 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[15]==false) {
+				if(MPosition==0 && MPage==5 && MenuBuilder.ItemsName.Count>15 && MenuBuilder.ItemsState[15]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==1 && MPage==5 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[16]==false) {
+				if(MPosition==1 && MPage==5 && MenuBuilder.ItemsName.Count>16 && MenuBuilder.ItemsState[16]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==2 && MPage==5 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[17]==false) {
+				if(MPosition==2 && MPage==5 && MenuBuilder.ItemsName.Count>17 && MenuBuilder.ItemsState[17]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}
@@ -2563,55 +2593,55 @@ public partial class MCursor : MonoBehaviour {
                     Turner(MenuBuilder.ItemsType[8]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				} else
-				if(MPosition==0 && MPage==3 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[9]==true) {
+				if(MPosition==0 && MPage==3 && MenuBuilder.ItemsName.Count>9 && MenuBuilder.ItemsState[9]==true) {
                     Slot3 = MenuBuilder.ItemsID[9];
                     ItemUsed(MenuBuilder.ItemsName[9]);
                     Turner(MenuBuilder.ItemsType[9]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==1 && MPage==3 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[10]==true) {
+				if(MPosition==1 && MPage==3 && MenuBuilder.ItemsName.Count>10 && MenuBuilder.ItemsState[10]==true) {
                     Slot3 = MenuBuilder.ItemsID[10];
                     ItemUsed(MenuBuilder.ItemsName[10]);
                     Turner(MenuBuilder.ItemsType[10]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==2 && MPage==3 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[11]==true) {
+				if(MPosition==2 && MPage==3 && MenuBuilder.ItemsName.Count>11 && MenuBuilder.ItemsState[11]==true) {
                     Slot3 = MenuBuilder.ItemsID[11];
                     ItemUsed(MenuBuilder.ItemsName[11]);
                     Turner(MenuBuilder.ItemsType[11]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				} else
-				if(MPosition==0 && MPage==4 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[12]==true) {
+				if(MPosition==0 && MPage==4 && MenuBuilder.ItemsName.Count>12 && MenuBuilder.ItemsState[12]==true) {
                     Slot3 = MenuBuilder.ItemsID[12];
                     ItemUsed(MenuBuilder.ItemsName[12]);
                     Turner(MenuBuilder.ItemsType[12]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==1 && MPage==4 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[13]==true) {
+				if(MPosition==1 && MPage==4 && MenuBuilder.ItemsName.Count>13 && MenuBuilder.ItemsState[13]==true) {
                     Slot3 = MenuBuilder.ItemsID[13];
                     ItemUsed(MenuBuilder.ItemsName[13]);
                     Turner(MenuBuilder.ItemsType[13]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==2 && MPage==4 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[14]==true) {
+				if(MPosition==2 && MPage==4 && MenuBuilder.ItemsName.Count>14 && MenuBuilder.ItemsState[14]==true) {
                     Slot3 = MenuBuilder.ItemsID[14];
                     ItemUsed(MenuBuilder.ItemsName[14]);
                     Turner(MenuBuilder.ItemsType[14]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				} else
-				if(MPosition==0 && MPage==5 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[15]==true) {
+				if(MPosition==0 && MPage==5 && MenuBuilder.ItemsName.Count>15 && MenuBuilder.ItemsState[15]==true) {
                     Slot3 = MenuBuilder.ItemsID[15];
                     ItemUsed(MenuBuilder.ItemsName[15]);
                     Turner(MenuBuilder.ItemsType[15]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==1 && MPage==5 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[16]==true) {
+				if(MPosition==1 && MPage==5 && MenuBuilder.ItemsName.Count>16 && MenuBuilder.ItemsState[16]==true) {
                     Slot3 = MenuBuilder.ItemsID[16];
                     ItemUsed(MenuBuilder.ItemsName[16]);
                     Turner(MenuBuilder.ItemsType[16]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
 				}else
-				if(MPosition==2 && MPage==5 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[17]==true) {
+				if(MPosition==2 && MPage==5 && MenuBuilder.ItemsName.Count>17 && MenuBuilder.ItemsState[17]==true) {
                     Slot3 = MenuBuilder.ItemsID[17];
                     ItemUsed(MenuBuilder.ItemsName[17]);
                     Turner(MenuBuilder.ItemsType[17]);
@@ -2656,39 +2686,39 @@ public partial class MCursor : MonoBehaviour {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==0 && MPage==3 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[9]==false) {
+				if(MPosition==0 && MPage==3 && MenuBuilder.ItemsName.Count>9 && MenuBuilder.ItemsState[9]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==1 && MPage==3 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[10]==false) {
+				if(MPosition==1 && MPage==3 && MenuBuilder.ItemsName.Count>10 && MenuBuilder.ItemsState[10]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==2 && MPage==3 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[11]==false) {
+				if(MPosition==2 && MPage==3 && MenuBuilder.ItemsName.Count>11 && MenuBuilder.ItemsState[11]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==0 && MPage==4 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[12]==false) {
+				if(MPosition==0 && MPage==4 && MenuBuilder.ItemsName.Count>12 && MenuBuilder.ItemsState[12]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==1 && MPage==4 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[13]==false) {
+				if(MPosition==1 && MPage==4 && MenuBuilder.ItemsName.Count>13 && MenuBuilder.ItemsState[13]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==2 && MPage==4 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[14]==false) {
+				if(MPosition==2 && MPage==4 && MenuBuilder.ItemsName.Count>14 && MenuBuilder.ItemsState[14]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==0 && MPage==5 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[15]==false) {
+				if(MPosition==0 && MPage==5 && MenuBuilder.ItemsName.Count>15 && MenuBuilder.ItemsState[15]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==1 && MPage==5 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[16]==false) {
+				if(MPosition==1 && MPage==5 && MenuBuilder.ItemsName.Count>16 && MenuBuilder.ItemsState[16]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}else
-				if(MPosition==2 && MPage==5 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[17]==false) {
+				if(MPosition==2 && MPage==5 && MenuBuilder.ItemsName.Count>17 && MenuBuilder.ItemsState[17]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
 					Condition=true;
 				}
