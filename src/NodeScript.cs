@@ -16,8 +16,8 @@ public class NodeScript : MonoBehaviour
 	void Update ()
     {
 	    // Requires a parent with ColliderKillBox; after detaching, the parent is null and this
-	    // line throws on the next frame.
-	    if (transform.parent.GetComponent<ColliderKillBox>().Active == true)
+	    // check is skipped on later frames.
+	    if (transform.parent != null && transform.parent.GetComponent<ColliderKillBox>().Active == true)
         {
             transform.parent = null;
         }
