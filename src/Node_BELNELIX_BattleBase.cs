@@ -1150,20 +1150,20 @@ public class Node_BELNELIX_BattleBase : MonoBehaviour
 	{
 		if(Facing == "Left")
 		{
-			SetAnimation("Biker1_L", 3801);
+			SetAnimation("Biker1_L", 3901);
 			Flip();
 		}
 		if(Facing == "Right")
 		{
-			SetAnimation("Biker1_R", 3801);
+			SetAnimation("Biker1_R", 3901);
 		}
 		if(Facing == "Up")
 		{
-			SetAnimation("Biker1_U", 3803);
+			SetAnimation("Biker1_U", 3903);
 		}
 		if(Facing == "Down")
 		{
-			SetAnimation("Biker1_D", 3804);
+			SetAnimation("Biker1_D", 3904);
 		}		
 	}
 	
@@ -1171,20 +1171,20 @@ public class Node_BELNELIX_BattleBase : MonoBehaviour
 	{
 		if(Facing == "Left")
 		{
-			SetAnimation("Biker2_L", 3801);
+			SetAnimation("Biker2_L", 4001);
 			Flip();
 		}
 		if(Facing == "Right")
 		{
-			SetAnimation("Biker2_R", 3801);
+			SetAnimation("Biker2_R", 4001);
 		}
 		if(Facing == "Up")
 		{
-			SetAnimation("Biker2_U", 3803);
+			SetAnimation("Biker2_U", 4003);
 		}
 		if(Facing == "Down")
 		{
-			SetAnimation("Biker2_D", 3804);
+			SetAnimation("Biker2_D", 4004);
 		}		
 	}
 	
@@ -1192,20 +1192,20 @@ public class Node_BELNELIX_BattleBase : MonoBehaviour
 	{
 		if(Facing == "Left")
 		{
-			SetAnimation("Cyclist3_L", 3801);
+			SetAnimation("Cyclist3_L", 4101);
 			Flip();
 		}
 		if(Facing == "Right")
 		{
-			SetAnimation("Cyclist3_R", 3801);
+			SetAnimation("Cyclist3_R", 4101);
 		}
 		if(Facing == "Up")
 		{
-			SetAnimation("Cyclist3_U", 3803);
+			SetAnimation("Cyclist3_U", 4103);
 		}
 		if(Facing == "Down")
 		{
-			SetAnimation("Cyclist3_D", 3804);
+			SetAnimation("Cyclist3_D", 4104);
 		}		
 	}
 	
