@@ -626,11 +626,11 @@ public class Node_BELNELIX_BattleSpawner : MonoBehaviour {
 		BattleSpawner.Item1_Drop = SS_Item;
 		BattleSpawner.Item1_Placement = SS_ItemPos;
 		DeathMenuCursor.ContinueState = "Initial";
-		// All three first-phase HUD names take SS_Enemy1, while slots 4 to 6 take the WO enemies
-		// one by one.
+		// The first-phase HUD names take the SS enemies one by one, while slots 4 to 6 take the
+		// WO enemies one by one.
 		PC_HUD.EnemyHold_Phase1_Name1 = SS_Enemy1;
-		PC_HUD.EnemyHold_Phase1_Name2 = SS_Enemy1;
-		PC_HUD.EnemyHold_Phase1_Name3 = SS_Enemy1;
+		PC_HUD.EnemyHold_Phase1_Name2 = SS_Enemy2;
+		PC_HUD.EnemyHold_Phase1_Name3 = SS_Enemy3;
 		PC_HUD.EnemyHold_Phase1_Name4 = WO_Enemy1;
 		PC_HUD.EnemyHold_Phase1_Name5 = WO_Enemy2;
 		PC_HUD.EnemyHold_Phase1_Name6 = WO_Enemy3;
@@ -661,7 +661,7 @@ public class Node_BELNELIX_BattleSpawner : MonoBehaviour {
 	/// <summary>
 	/// Same steps as SingleScreen but for a two-screen battle: phase-one enemies go to
 	/// BattleSpawner and phase-two enemies to BT_Spawn with held copies. The player is not healed
-	/// here, and the item data comes from the SS_ fields.
+	/// here, and the item data comes from the first-screen DS_ fields.
 	/// </summary>
 	void TwoScreen()
 	{
@@ -790,9 +790,9 @@ public class Node_BELNELIX_BattleSpawner : MonoBehaviour {
 		BT_Spawn.Enemy1_2_Hold = BT_Spawn.Enemy1_2;
 		BT_Spawn.Enemy2_2_Hold = BT_Spawn.Enemy2_2;
 		BT_Spawn.Enemy3_2_Hold = BT_Spawn.Enemy3_2;
-		BattleSpawner.Item1 = SS_ItemBox;
-		BattleSpawner.Item1_Drop = SS_Item;
-		BattleSpawner.Item1_Placement = SS_ItemPos;
+		BattleSpawner.Item1 = DS_ItemBox1;
+		BattleSpawner.Item1_Drop = DS_Item1;
+		BattleSpawner.Item1_Placement = DS_ItemPos1;
 		BattleSpawner.SpecialCase = SpecialCase;
 		Debug.Log("YELL BELNELIX Spawner Special Case: " + SpecialCase);
 		BattleSpawner.SpawnPool = BG_Pool;
