@@ -181,7 +181,7 @@ public class Node_BELNELIX_EmptyCollider : MonoBehaviour
             }
 
             // Node-type handling runs after the cutscene checks, not instead of them. A cutscene
-            // node of type Empty or Battle writes the same point state twice.
+            // node of type Empty or Battle keeps the SavedPoint and Last_Point its branch wrote.
             if (NodeType == "Empty")
             {
                 OverworldPlayer_Obj.AllStoper = true;
@@ -190,8 +190,11 @@ public class Node_BELNELIX_EmptyCollider : MonoBehaviour
                 OverworldPlayer_Obj.NextPosX = this.transform.position.x;
                 OverworldPlayer_Obj.NextPosY = transform.parent.GetComponent<Node_BELNELIX_EmptyBase>().transform.position.y + 10;
 
-                OV_Controller.SavedPoint = int.Parse(OV_Controller.Current_Point);
-                OV_Controller.Last_Point = OV_Controller.Current_Point;
+                if (OV_Controller.Current_Point != MyPoint)
+                {
+                    OV_Controller.SavedPoint = int.Parse(OV_Controller.Current_Point);
+                    OV_Controller.Last_Point = OV_Controller.Current_Point;
+                }
 
                 OV_Controller.Current_Point = MyPoint;
                 OV_Controller.Last_Left_True = LeftLock;
@@ -216,8 +219,11 @@ public class Node_BELNELIX_EmptyCollider : MonoBehaviour
                 OverworldPlayer_Obj.NextPosX = this.transform.position.x;
                 OverworldPlayer_Obj.NextPosY = transform.parent.GetComponent<Node_BELNELIX_EmptyBase>().transform.position.y + 10;
 
-                OV_Controller.SavedPoint = int.Parse(OV_Controller.Current_Point);
-                OV_Controller.Last_Point = OV_Controller.Current_Point;
+                if (OV_Controller.Current_Point != MyPoint)
+                {
+                    OV_Controller.SavedPoint = int.Parse(OV_Controller.Current_Point);
+                    OV_Controller.Last_Point = OV_Controller.Current_Point;
+                }
 
                 OV_Controller.Current_Point = MyPoint;
                 OV_Controller.Last_Left_True = LeftLock;
