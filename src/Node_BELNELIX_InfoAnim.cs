@@ -264,8 +264,7 @@ public class Node_BELNELIX_InfoAnim : MonoBehaviour {
 
         // The animation is chosen only while none has been set, so each Angel method, and its
         // Flip, runs once. Running it again would undo the Flip every frame. Special is the
-        // exception, because its walking branch never leaves CurrentAnimation empty after the
-        // first call.
+        // exception: while walking, it clears CurrentAnimation so it is called again next frame.
         if (CurrentAnimation == string.Empty)
         {
             if (AngelType == "Angel1")
@@ -565,7 +564,7 @@ public class Node_BELNELIX_InfoAnim : MonoBehaviour {
 
     /// <summary>
     /// Drives the ID 1 and ID 8 special guides from their state. In state 1 they idle. In state 3
-    /// they creep leftward until y reaches -416, then snap there and finish at state 4. At 3 or
+    /// they creep upward until y reaches -416, then snap there and finish at state 4. At 3 or
     /// above they take a resting facing.
     /// </summary>
     void Special()
@@ -584,13 +583,15 @@ public class Node_BELNELIX_InfoAnim : MonoBehaviour {
 
                 if (MyInfostate == 3)
                 {
-                    // The motion is along x, while the exit test is on y. The loop ends only once
-                    // y is already at or above -416.
+                    // The guide walks up until y reaches -416, and is called again each frame
+                    // until it arrives.
                     if (transform.position.y < -416)
                     {
                         SetAnimation("Angel1_U", 1);
 
-                        transform.Translate(-Vector2.right * 1f * Time.deltaTime);
+                        transform.Translate(Vector2.up * 1f * Time.deltaTime);
+                        CurrentAnimation = string.Empty;
+                        return;
                     }
                 }
 
@@ -636,7 +637,9 @@ public class Node_BELNELIX_InfoAnim : MonoBehaviour {
                     {
                         SetAnimation("Angel1_U", 1);
 
-                        transform.Translate(-Vector2.right * 1f * Time.deltaTime);
+                        transform.Translate(Vector2.up * 1f * Time.deltaTime);
+                        CurrentAnimation = string.Empty;
+                        return;
                     }
                 }
 
