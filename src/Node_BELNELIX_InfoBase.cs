@@ -185,13 +185,13 @@ public class Node_BELNELIX_InfoBase : MonoBehaviour
                 Tx_Spawner("Angel", 1, "G_102_B"); //Text script used
                 OV_Controller.Angel2 = 3;
             }
-            else if (MyInfoID == "2" && MyInfostate <= 1 && PC_HUD.HealthPoints > 100 && PC_HUD.MChickenSm > 0)
+            else if (MyInfoID == "2" && MyInfostate <= 1 && PC_HUD.HealthPoints >= 100 && PC_HUD.MChickenSm > 0)
             {
                 OverworldPlayer_Obj.Facing = AltFacing;
                 Tx_Spawner("Angel", 1, "G_102_C"); //Text script used
                 OV_Controller.Angel2 = 4;
             }
-            else if (MyInfoID == "2" && MyInfostate <= 1 && PC_HUD.HealthPoints > 100 && PC_HUD.MChickenSm <= 0)
+            else if (MyInfoID == "2" && MyInfostate <= 1 && PC_HUD.HealthPoints >= 100 && PC_HUD.MChickenSm <= 0)
             {
                 OverworldPlayer_Obj.Facing = AltFacing;
                 Tx_Spawner("Angel", 1, "G_102_C"); //Text script used
@@ -202,13 +202,13 @@ public class Node_BELNELIX_InfoBase : MonoBehaviour
                 OverworldPlayer_Obj.Facing = AltFacing;
                 Tx_Spawner("Angel", 1, "G_102_2A"); //Text script used
             }
-            else if (MyInfoID == "2" && MyInfostate == 2 && PC_HUD.HealthPoints > 100 && PC_HUD.MChickenSm >= 0)
+            else if (MyInfoID == "2" && MyInfostate == 2 && PC_HUD.HealthPoints >= 100 && PC_HUD.MChickenSm >= 0)
             {
                 OverworldPlayer_Obj.Facing = AltFacing;
                 Tx_Spawner("Angel", 1, "G_102_2B"); //Text script used
                 OV_Controller.Angel2 = 4;
             }
-            else if (MyInfoID == "2" && MyInfostate == 2 && PC_HUD.HealthPoints > 100 && PC_HUD.MChickenSm <= 0)
+            else if (MyInfoID == "2" && MyInfostate == 2 && PC_HUD.HealthPoints >= 100 && PC_HUD.MChickenSm <= 0)
             {
                 OverworldPlayer_Obj.Facing = AltFacing;
                 Tx_Spawner("Angel", 1, "G_102_2B"); //Text script used
