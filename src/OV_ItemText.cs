@@ -333,8 +333,8 @@ public class OV_ItemText : MonoBehaviour
 
         if (OV_Controller.TextSubject == "FirstChicken" && OV_TutorialBase.GenericTextState == 1)
         {
-            // This text is not the same as the one Start sets for this state.
-            UIL.text = "And found 3\nChickenSm!";
+            // This text is the same as the one Start sets for this state.
+            UIL.text = "And found \nChickenSm!";
         }
     }
 }
