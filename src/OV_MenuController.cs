@@ -177,17 +177,19 @@ public class OV_MenuController : MonoBehaviour
             if (test != Mathf.Round(test))
             {
                 RezX.RemoveAt(i);
+                RezY.RemoveAt(i);
                 i--;
             }
         }
 
-        // Heights are filtered on their own against multiples of 360. RezX and RezY can therefore
-        // end up with different lengths and with entries that are no longer paired.
+        // Heights are filtered against multiples of 360. Each removal also drops the matching
+        // width, so RezX and RezY stay paired.
         for (int i = 0; i < RezY.Count; i++)
         {
             var test = RezY[i] / 360;
             if (test != Mathf.Round(test))
             {
+                RezX.RemoveAt(i);
                 RezY.RemoveAt(i);
                 i--;
             }
@@ -200,6 +202,7 @@ public class OV_MenuController : MonoBehaviour
             if (x > Game_State.BaseX)
             {
                 RezX.RemoveAt(i);
+                RezY.RemoveAt(i);
                 i--;
             }
         }
@@ -209,8 +212,23 @@ public class OV_MenuController : MonoBehaviour
             var y = RezY[i];
             if (y > Game_State.BaseY)
             {
+                RezX.RemoveAt(i);
                 RezY.RemoveAt(i);
                 i--;
+            }
+        }
+
+        // Remove repeated width/height pairs so each size is offered once.
+        for (int i = RezX.Count - 1; i > 0; i--)
+        {
+            for (int j = 0; j < i; j++)
+            {
+                if (RezX[j] == RezX[i] && RezY[j] == RezY[i])
+                {
+                    RezX.RemoveAt(i);
+                    RezY.RemoveAt(i);
+                    break;
+                }
             }
         }
 
@@ -789,37 +807,37 @@ public class OV_MenuController : MonoBehaviour
                             }
                         }
 
-                        if (MPage == 1)
+                        else if (MPage == 1)
                         {
                             PositionState = 9;
                             MPage = 0;
                         }
 
-                        if (MPage == 2)
+                        else if (MPage == 2)
                         {
                             PositionState = 9;
                             MPage = 1;
                         }
 
-                        if (MPage == 3)
+                        else if (MPage == 3)
                         {
                             PositionState = 9;
                             MPage = 2;
                         }
 
-                        if (MPage == 4)
+                        else if (MPage == 4)
                         {
                             PositionState = 9;
                             MPage = 3;
                         }
 
-                        if (MPage == 5)
+                        else if (MPage == 5)
                         {
                             PositionState = 9;
                             MPage = 4;
                         }
 
-                        if (MPage == 6)
+                        else if (MPage == 6)
                         {
                             PositionState = 9;
                             MPage = 5;
@@ -923,7 +941,7 @@ public class OV_MenuController : MonoBehaviour
                         }
                     }
 
-                    if (S_PositionState > Game_State.ResolutionCap)
+                    if (S_PositionState >= Game_State.ResolutionCap)
                     {
                         S_PositionState = 0;
                     }
