@@ -9,22 +9,22 @@ public class O_MVol_Med : MonoBehaviour
 	{
 		UILabel MySprite = GetComponent<UILabel>();
 		
-		// While row 2 is active, cursor value 1 decides the colour. In any other row the stored
+		// While row 4 is active, cursor value 1 decides the colour. In any other row the stored
 		// volume decides it, so one colour is always written.
-		if (OV_MenuController.S_PositionState==1 && OV_MenuController.PositionState==2)
+		if (OV_MenuController.S_PositionState==1 && OV_MenuController.PositionState==4)
 		{
 			MySprite.color = Color.white;
 		}
 		// Exact float match: only an MS_Vol of exactly .5f lights this label.
-		if (Game_State.MS_Vol==.5f && OV_MenuController.PositionState != 2)
+		if (Game_State.MS_Vol==.5f && OV_MenuController.PositionState != 4)
 		{
 			MySprite.color = Color.white;
 		}
-		if (OV_MenuController.S_PositionState!=1 && OV_MenuController.PositionState==2)
+		if (OV_MenuController.S_PositionState!=1 && OV_MenuController.PositionState==4)
 		{
 			MySprite.color = Color.grey;
 		}
-		if (Game_State.MS_Vol!=.5f && OV_MenuController.PositionState != 2)
+		if (Game_State.MS_Vol!=.5f && OV_MenuController.PositionState != 4)
 		{
 			MySprite.color = Color.grey;
 		}
@@ -46,19 +46,19 @@ public class O_MVol_Med : MonoBehaviour
 	{
 		UILabel MySprite = GetComponent<UILabel>();
 		
-		if (OV_MenuController.S_PositionState==1 && OV_MenuController.PositionState==2)
+		if (OV_MenuController.S_PositionState==1 && OV_MenuController.PositionState==4)
 		{
 			MySprite.color = Color.white;
 		}
-		if (Game_State.MS_Vol==.5f && OV_MenuController.PositionState != 2)
+		if (Game_State.MS_Vol==.5f && OV_MenuController.PositionState != 4)
 		{
 			MySprite.color = Color.white;
 		}
-		if (OV_MenuController.S_PositionState!=1 && OV_MenuController.PositionState==2)
+		if (OV_MenuController.S_PositionState!=1 && OV_MenuController.PositionState==4)
 		{
 			MySprite.color = Color.grey;
 		}
-		if (Game_State.MS_Vol!=.5f && OV_MenuController.PositionState != 2)
+		if (Game_State.MS_Vol!=.5f && OV_MenuController.PositionState != 4)
 		{
 			MySprite.color = Color.grey;
 		}
