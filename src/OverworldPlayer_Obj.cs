@@ -201,9 +201,9 @@ public class OverworldPlayer_Obj : MonoBehaviour {
             if (PC_HUD.Player == "Bruce")
                 SetAnimation("Bruce_L", 9);
 
-            // Speed is 32 units per second scaled by the fixed step, not the frame time, so
-            // distance per frame does not follow the frame rate.
-            transform.Translate(32 * Vector3.left * Time.fixedDeltaTime);
+            // Speed is 32 units per second scaled by the frame time, so distance per second
+            // does not depend on the frame rate.
+            transform.Translate(32 * Vector3.left * Time.deltaTime);
 
             OV_Controller.Moving = true;
         }
@@ -221,7 +221,7 @@ public class OverworldPlayer_Obj : MonoBehaviour {
             if (PC_HUD.Player == "Bruce")
                 SetAnimation("Bruce_R", 9);
 
-            transform.Translate(32 * Vector3.right * Time.fixedDeltaTime);
+            transform.Translate(32 * Vector3.right * Time.deltaTime);
 
             OV_Controller.Moving = true;
         }
@@ -236,7 +236,7 @@ public class OverworldPlayer_Obj : MonoBehaviour {
             if (PC_HUD.Player == "Bruce")
                 SetAnimation("Bruce_U", 7);
 
-            transform.Translate(32 * Vector3.up * Time.fixedDeltaTime);
+            transform.Translate(32 * Vector3.up * Time.deltaTime);
 
             OV_Controller.Moving = true;
         }
@@ -251,7 +251,7 @@ public class OverworldPlayer_Obj : MonoBehaviour {
             if (PC_HUD.Player == "Bruce")
                 SetAnimation("Bruce_D", 8);
 
-            transform.Translate(32 * Vector3.down * Time.fixedDeltaTime);
+            transform.Translate(32 * Vector3.down * Time.deltaTime);
 
             OV_Controller.Moving = true;
         }
