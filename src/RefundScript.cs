@@ -106,9 +106,9 @@ public class RefundScript : MonoBehaviour {
 
 
 
-			// Without GlobalController everything is settled in one frame. Pity overwrites
-			// RefundMod instead of adding to it, so it cancels the earlier bonuses. Example:
-			// RegCombo plus Pity gives a modifier of 0.05, not 0.15.
+			// Without GlobalController everything is settled in one frame. Pity adds to
+			// RefundMod like the other bonuses. Example:
+			// RegCombo plus Pity gives a modifier of 0.15.
 			if (!PC_HUD.GlobalController) {
 
 				if (PC_HUD.RegCombo) {
@@ -131,25 +131,25 @@ public class RefundScript : MonoBehaviour {
 
 				if (PC_HUD.Pity) {
 					
-					PC_HUD.RefundMod = 0.05f;
+					PC_HUD.RefundMod += 0.05f;
 				}
 
 
 
 
 				
-				// The grapple multipliers scale RefundPool, but the assignment after them replaces
-				// RefundPool. They leave no trace on the points awarded.
+				// The grapple multipliers scale RefundMod, so they carry into the RefundPool
+				// assignment after them and the points awarded.
 				if (PC_HUD.NovGrapple) {
 
-					PC_HUD.RefundPool = Mathf.RoundToInt(PC_HUD.RefundPool * 1.2f);
+					PC_HUD.RefundMod *= 1.2f;
 					
 				}
 
 				
 				if (PC_HUD.ProGrapple) {
 					
-					PC_HUD.RefundPool = Mathf.RoundToInt(PC_HUD.RefundPool * 1.2f);
+					PC_HUD.RefundMod *= 1.2f;
 					
 				}
 
