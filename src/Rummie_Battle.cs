@@ -259,7 +259,7 @@ public class Rummie_Battle : MonoBehaviour {
                             GetComponent<Enemy_BattleObj>().PassAnimation = "Attack1";
                             transform.position = new Vector2(transform.position.x,PC_HUD.PlayerY);
                         }
-                        if(GetComponent<Enemy_BattleObj>().AtSet ==1){
+                        else if(GetComponent<Enemy_BattleObj>().AtSet ==1){
                             GetComponent<Enemy_BattleObj>().PassAnimation = "Attack3";
                             transform.position = new Vector2(transform.position.x,PC_HUD.PlayerY);
                         }
@@ -289,7 +289,7 @@ public class Rummie_Battle : MonoBehaviour {
                         GetComponent<Enemy_BattleObj>().PassAnimation = "Attack1";
                         transform.position = new Vector2(transform.position.x,PC_HUD.PlayerY);
                     }
-                    if(GetComponent<Enemy_BattleObj>().AtSet ==1){
+                    else if(GetComponent<Enemy_BattleObj>().AtSet ==1){
                         GetComponent<Enemy_BattleObj>().PassAnimation = "Attack3";
                         transform.position = new Vector2(transform.position.x,PC_HUD.PlayerY);
                     }
