@@ -2,11 +2,14 @@ using UnityEngine;
 
 public class TextReplace : MonoBehaviour
 {
+    private string lastText;
+
     // Start is called before the first frame update
     void Start()
     {
         // Every occurrence of "Player" is replaced, including inside longer words.
         GetComponent<TextMesh>().text = GetComponent<TextMesh>().text.Replace("Player", PC_HUD.Player);
+        lastText = GetComponent<TextMesh>().text;
 
     }
 
@@ -14,6 +17,8 @@ public class TextReplace : MonoBehaviour
     void Update()
     {
         // Repeated each frame so text set after Start is also substituted.
+        if (GetComponent<TextMesh>().text == lastText) return;
         GetComponent<TextMesh>().text = GetComponent<TextMesh>().text.Replace("Player", PC_HUD.Player);
+        lastText = GetComponent<TextMesh>().text;
     }
 }
