@@ -32,26 +32,32 @@ public class ThumbGo : MonoBehaviour
 
     void Update()
     {
-        // The image is visible while Vis is 0, so this hides it from 500 ms onward.
-        if (Timer.ElapsedMilliseconds >= 500)
+        // The image is visible while Vis is 0, so this hides it from 500 to 1000 ms and from 1500 to 3000 ms.
+        if (Timer.ElapsedMilliseconds > 3500) { Destroy(gameObject); }
+        else if (Timer.ElapsedMilliseconds >= 3000)
         {
-            Vis = 1;
-        }
-        else if (Timer.ElapsedMilliseconds >= 1000)
-        {
-            Vis = 0;
-            AudioSource.PlayClipAtPoint(GoSound, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
+            if (Vis == 1)
+            {
+                Vis = 0;
+                AudioSource.PlayClipAtPoint(GoSound, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
+            }
         }
         else if (Timer.ElapsedMilliseconds >= 1500)
         {
             Vis = 1;
         }
-        else if (Timer.ElapsedMilliseconds >= 3000)
+        else if (Timer.ElapsedMilliseconds >= 1000)
         {
-            Vis = 0;
-            AudioSource.PlayClipAtPoint(GoSound, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
+            if (Vis == 1)
+            {
+                Vis = 0;
+                AudioSource.PlayClipAtPoint(GoSound, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
+            }
         }
-        else if (Timer.ElapsedMilliseconds > 3500) { Destroy(gameObject); }
+        else if (Timer.ElapsedMilliseconds >= 500)
+        {
+            Vis = 1;
+        }
     }
 
     void OnGUI()
