@@ -97,10 +97,10 @@ public class TutorialYang : MonoBehaviour
         YangX = transform.position.x;
         YangY = transform.position.y;
 
-        WalkOn();
         // Fill2 rewrites the enemy display every frame, so a Clear from elsewhere is undone while
         // this object exists.
         Fill2();
+        WalkOn();
     }
 
     /// <summary>
@@ -166,15 +166,15 @@ public class TutorialYang : MonoBehaviour
         if (TutorialBase.TutorialState == "Phase1" && PC_HUD.SceneState == 509 && YangX <= 110)
         { StartTimer = true; }
 
-        // The 508 stop test uses 110 while its walk test uses -110, so in state 508 the stop check
-        // can be met before the walk target is reached.
-        if (TutorialBase.TutorialState == "Phase1" && PC_HUD.SceneState == 508 && YangX <= 110)
+        // The 508 stop test uses the same -110 bound as its walk test, so in state 508 the stop
+        // check is met once the walk target is reached.
+        if (TutorialBase.TutorialState == "Phase1" && PC_HUD.SceneState == 508 && YangX <= -110)
         { StartTimer = true; }
 
         if (TutorialBase.TutorialState == "Phase1" && PC_HUD.SceneState == 507 && YangX >= -110)
         { StartTimer = true; }
 
-        if (TutorialBase.TutorialState == "Phase1" && PC_HUD.SceneState == 506 && YangX >= -110)
+        if (TutorialBase.TutorialState == "Phase1" && PC_HUD.SceneState == 506 && YangX >= 110)
         { StartTimer = true; }
 
         if (StartTimer == true)
