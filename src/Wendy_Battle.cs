@@ -58,7 +58,8 @@ public class Wendy_Battle : MonoBehaviour
     /// Reasserts the approach distances and the buff flag that match the current AtSet, every
     /// frame. Any value AttackSetter or other code writes for these fields is replaced here on the
     /// same or the next frame. AtSet 4 and 5 count as attacks (PassBuff false), while 1 to 3 count
-    /// as buffs (PassBuff true) with the far 5000 distance on both axes.
+    /// as buffs (PassBuff true) with the far 5000 distance on both axes. Set 1 with a held weapon
+    /// is left as AttackSetter wrote it.
     /// </summary>
     void SpecReset()
     {
@@ -78,7 +79,7 @@ public class Wendy_Battle : MonoBehaviour
             GetComponent<Enemy_BattleObj>().AppVDist = 5;
             GetComponent<Enemy_BattleObj>().PassBuff = false;
         }
-        if (GetComponent<Enemy_BattleObj>().AtSet == 1)
+        if (GetComponent<Enemy_BattleObj>().AtSet == 1 && GetComponent<Enemy_BattleObj>().MyWeapon <= 0)
         {
             GetComponent<Enemy_BattleObj>().AppHDist = 5000;
             GetComponent<Enemy_BattleObj>().AppVDist = 5000;
