@@ -276,6 +276,14 @@ public class WepMCursor : MonoBehaviour
 		Condition = false;
 		MenuBuilder.Rebuild = true;
 		
+		// The basic attack spent no turn, so undoing it only clears the slot.
+		if(MCursor.Slot1 == 400 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0 && (PC_HUD.Player == "Lisa" || PC_HUD.Player == "Brad" || PC_HUD.Player == "Bruce"))
+		{
+			MCursor.Slot1 = 0;
+			AudioSource.PlayClipAtPoint(DeSelect, new Vector3(0,0,0), Game_State.SF_Vol);
+			return;
+		}
+		
 	
 		// The three fighter blocks are identical. Only the block matching PC_HUD.Player runs, and
 		// any other name changes nothing but Condition and Rebuild.
