@@ -2404,6 +2404,7 @@ public class TutorialJohn_Obj : MonoBehaviour
     void StatusDown1()
     {
         ActiveSlots --;
+        StatSlot1 = 0;
         if(StatSlot2 > 0)
         {
             StatSlot1 = StatSlot2;
@@ -2423,6 +2424,7 @@ public class TutorialJohn_Obj : MonoBehaviour
     void StatusDown2()
     {
         ActiveSlots --;
+        StatSlot2 = 0;
         if(StatSlot3 > 0)
         {
             StatSlot2 = StatSlot3;
@@ -2437,6 +2439,7 @@ public class TutorialJohn_Obj : MonoBehaviour
     void StatusDown3()
     {
         ActiveSlots --;
+        StatSlot3 = 0;
         if(StatSlot4 > 0)
         {
             StatSlot3 = StatSlot4;
