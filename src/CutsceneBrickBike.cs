@@ -1377,6 +1377,7 @@ public class CutsceneBrickBike : MonoBehaviour {
     /// </summary>
     private void StatusDown1() {
         ActiveSlots--;
+        StatSlot1 = 0;
         if (StatSlot2 > 0) {
             StatSlot1 = StatSlot2;
             StatSlot2 = 0;
@@ -1395,6 +1396,7 @@ public class CutsceneBrickBike : MonoBehaviour {
     /// </summary>
     private void StatusDown2() {
         ActiveSlots--;
+        StatSlot2 = 0;
         if (StatSlot3 > 0) {
             StatSlot2 = StatSlot3;
             StatSlot3 = 0;
@@ -1410,6 +1412,7 @@ public class CutsceneBrickBike : MonoBehaviour {
     /// </summary>
     private void StatusDown3() {
         ActiveSlots--;
+        StatSlot3 = 0;
         if (StatSlot4 > 0) {
             StatSlot3 = StatSlot4;
             StatSlot4 = 0;
