@@ -2332,8 +2332,8 @@ public class CutsceneBrickBike : MonoBehaviour {
     void Fill4() {
         if (PC_HUD.EnemyID3 == 0) {
             PC_HUD.EnemyID3 = MyPersonalID;
-            PC_HUD.EnemyID3 = 0;
-            PC_HUD.EnemyShow3 = false;
+            PC_HUD.EnemyName3 = MyName;
+            PC_HUD.EnemyShow3 = MyState;
             EnemyID = 3;
         }
     }
