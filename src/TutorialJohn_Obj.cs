@@ -327,7 +327,7 @@ public class TutorialJohn_Obj : MonoBehaviour
                     EnemyWent = false;
                 }
         //Tutorial Conditions
-                if(Dactive && PC_HUD.SceneState !=16 && PC_HUD.SceneId != "Tutorial3")
+                if(Dactive && !(PC_HUD.SceneState == 16 && PC_HUD.SceneId == "Tutorial3"))
                 {
                     WalkCycle = false;
                     if(CurrentAnimation == "Walking")
@@ -541,8 +541,8 @@ public class TutorialJohn_Obj : MonoBehaviour
                         }
                     }
                     // A falling player or a set PC_HUD.EnemyLockOn clears the lock. Otherwise this
-                    // enemy claims it when the recorded NearestEnemy is smaller than its own
-                    // distance, and writes its own distance back.
+                    // enemy claims it when no NearestEnemy is recorded (0) or it is larger than
+                    // its own distance, and writes its own distance back.
                     if(AtCycle == 1)
                     {
                         if(PC_HUD.Fall > 0) 
@@ -553,7 +553,7 @@ public class TutorialJohn_Obj : MonoBehaviour
                         {
                             LockedOn = false;
                         }
-                        else if (PC_HUD.NearestEnemy < TotalDistanceToPlayer)
+                        else if (PC_HUD.NearestEnemy == 0 || PC_HUD.NearestEnemy > TotalDistanceToPlayer)
                         {
                             LockedOn = true;
                             PC_HUD.NearestEnemy = TotalDistanceToPlayer;
