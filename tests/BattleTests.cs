@@ -485,6 +485,27 @@ namespace Tests
             Assert.True(Game_State.CT_Punk);
             Assert.Equal(0, PC_HUD.EnemyCount);
         }
+
+        /// <summary>An enemy lying at zero health counts its turn once: the enemy list is not refilled frame after frame.</summary>
+        [Fact]
+        public void EnemyAtZeroHealthCountsItsTurnOnce()
+        {
+            Harness h = Battle.AtFight("Lisa", "CT_Punk");
+            Enemy_BattleObj punk = Battle.Find<Enemy_BattleObj>();
+            BT_Spawn.CanSpawn = false;
+            punk.Health = 1;
+            punk.KDS = 1;
+            h.Press(KeyCode.S);
+            Battle.StepIn(h, punk);
+            h.Until(() => punk.Health <= 0, 60);
+            int relists = 0;
+            for (int i = 0; i < 60 && punk != null; i++)
+            {
+                h.Frames(1);
+                if (PC_HUD.ReList) relists++;
+            }
+            Assert.InRange(relists, 0, 2);
+        }
     }
 
     public class ArenaItemTests
