@@ -206,9 +206,9 @@ public class FP_Line2 : MonoBehaviour {
 			
 
 			// A zero-cost strike in the second slot hides its text and sets SuperSpot to 2. This
-			// check runs before the empty-page clears, so leftover "0FP" text on an empty slot can
-			// still set the flag.
-			if (L.text == "0FP")
+			// check runs before the empty-page clears, so it is skipped on an empty slot, where
+			// leftover "0FP" text would otherwise set the flag.
+			if (L.text == "0FP" && MenuBuilder.StrikesName.Count > MCursor.MPage * 3 + 1)
 			{
 				L.text = string.Empty;
 				PC_HUD.SuperSpot = 2;
