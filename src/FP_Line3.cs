@@ -201,8 +201,8 @@ public class FP_Line3 : MonoBehaviour
             }
             // A zero cost is shown as blank rather than "0FP", and SuperSpot is set to 3, tying
             // the third slot to that zero-cost strike. This runs after every page fill, so it
-            // matches whichever page filled the label.
-            if (label.text == "0FP")
+            // matches whichever page filled the label; an empty slot is skipped.
+            if (label.text == "0FP" && MenuBuilder.StrikesName.Count > MCursor.MPage * 3 + 2)
             {
                 label.text = "";
                 // Only the strikes tab sets SuperSpot; grapples and items show a zero as "0FP" or
