@@ -266,6 +266,36 @@ namespace Tests
         }
 
         /// <summary>
+        /// With a weapon in hand the basic attack (row 0) spends no turn, so cancelling it gives no
+        /// turn back and leaves the turn timers as they were.
+        /// </summary>
+        [Fact]
+        public void CancellingTheWeaponMenusBasicAttackGivesNoTurnBack()
+        {
+            Harness h = Battle("Lisa", 20);
+            PC_HUD.PCWeapon = "Pipe";
+            PC_HUD.Turn = 2;
+            PC_HUD.TurnAlarm1 = 60;
+            Dictionary<string, GameObject> prefabs = Scenes.SharedPrefabs();
+            Engine.Build(() =>
+            {
+                Object.Instantiate(prefabs["WepMenuBaseObj"], new Vector2(0, 0), Quaternion.identity);
+                Object.Instantiate(prefabs["WepMenuCursorObj"], new Vector2(0, 0), Quaternion.identity);
+            });
+            h.Frames(2);
+
+            h.Press(KeyCode.S);
+            Assert.Equal(400, MCursor.Slot1);
+            Assert.Equal(2, PC_HUD.Turn);
+            h.Press(KeyCode.D);
+            Assert.Equal(0, MCursor.Slot1);
+            Assert.Equal(2, PC_HUD.Turn);
+            Assert.Equal(60, PC_HUD.TurnAlarm1);
+            Assert.True(Harness.Live<WepMCursor>());
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
         /// The defence menu an attacking enemy opens: blocking costs the turn's fight points and is
         /// refused without them; with them it is taken, paid, and lets the attacker go on.
         /// </summary>
