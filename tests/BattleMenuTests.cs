@@ -296,6 +296,32 @@ namespace Tests
         }
 
         /// <summary>
+        /// Ten items held and a strike taken: an empty row on the items' fourth page takes nothing
+        /// for the second slot.
+        /// </summary>
+        [Fact]
+        public void EmptyItemRowPastTheNinthTakesNothing()
+        {
+            Tests.Battle.FreshWithDatabases();
+            PC_HUD.MApple = PC_HUD.MOrange = PC_HUD.MHotDog = PC_HUD.MChickenSm = PC_HUD.MBBQRibs = 1;
+            PC_HUD.MMixedGreens = PC_HUD.MChickenMd = PC_HUD.MChickenLg = PC_HUD.MFPColaSm = PC_HUD.MFPColaMd = 1;
+            LisaKnows(false, false);
+            Harness h = MenuUp("Lisa", 20);
+            h.Press(KeyCode.S);
+            Assert.Equal(1, MCursor.Slot1);
+            h.Press(KeyCode.E);
+            h.Press(KeyCode.E);
+            Assert.Equal(2, MCursor.MTab);
+            for (int i = 0; i < 10; i++) h.Press(KeyCode.DownArrow);
+            Assert.Equal(3, MCursor.MPage);
+            Assert.Equal(1, MCursor.MPosition);
+
+            h.Press(KeyCode.S);
+            Assert.Equal(0, MCursor.Slot2);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
         /// The defence menu an attacking enemy opens: blocking costs the turn's fight points and is
         /// refused without them; with them it is taken, paid, and lets the attacker go on.
         /// </summary>
