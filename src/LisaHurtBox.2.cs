@@ -26,7 +26,6 @@ public partial class LisaHurtBox : MonoBehaviour {
 				PC_HUD.ActiveCounter = false;
 			}
 			AccMod();
-			DMCursor.Blocking = false;
 			// Random.Range with ints excludes the upper bound, so base damage is 5 to 8 before
 			// DmgMod.
 			damage = Random.Range (5, 9);
