@@ -29,8 +29,6 @@ public partial class BradHurtBox : MonoBehaviour
                 PC_HUD.ActiveCounter = false;
             }
             AccMod();
-            //Resets blocking status
-            DMCursor.Blocking = false;
             //Determines Raw Damage
             damage = Random.Range(5, 9);
             DmgMod();
