@@ -196,8 +196,7 @@ public partial class LisaHurtBox : MonoBehaviour
 			DMGSCP.Status = "10_Bleed";
 			DMGSCP.StatusId = 10;
 			transform.parent.GetComponent<Lisa_PC>().BleedTurn = Random.Range(3,7);
-			// Bleed uses pid 9, while every other label in this class uses 99.
-			DMGSCP.pid = 9;
+			DMGSCP.pid = 99;
 			DMGSCP.Pickle = PikPik;
 		}
 	}
