@@ -189,8 +189,7 @@ public partial class BradHurtBox : MonoBehaviour {
 			CloneScript.Status = "10_Bleed";
 			CloneScript.StatusId = 10;
 			transform.parent.GetComponent<Brad_PC> ().BleedTurn = Random.Range (3, 7);
-			// This pid differs from the 99 used by every other status here.
-			CloneScript.pid = 9;
+			CloneScript.pid = 99;
 			CloneScript.Pickle = PikPik;
 		}
 	}
