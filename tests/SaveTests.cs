@@ -162,13 +162,13 @@ namespace Tests
             Harness h = new Harness();
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
             ER_Save.SV_State = 0;
-            Game_State.Episode1_Clear = false;
+            Game_State.Episode0_Clear = false;
             SaveTestScenes.EndOfEpisode(h, 0);
             Assert.Contains("label SV_PreText: TO BE CONTINUED", h.Output.ToString());
             h.Press(KeyCode.S);
             Assert.Equal("Saved", ER_Save.SV_Process);
             Assert.True(File.Exists(PcSaveFile()));
-            Assert.True(Game_State.Episode1_Clear);
+            Assert.True(Game_State.Episode0_Clear);
             Assert.Contains("label SV_Yes: SAVED!", h.Output.ToString());
             Assert.Contains("sound Save", h.Output.ToString());
             h.Press(KeyCode.S);
