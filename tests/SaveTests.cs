@@ -183,6 +183,21 @@ namespace Tests
             Assert.Empty(Engine.Errors);
         }
 
+        /// <summary>The cursor moved down on the first text: confirm still leaves "Saved".</summary>
+        [Fact]
+        public void CursorMovedBeforeSaveStillLeavesSaved()
+        {
+            Harness h = Harness.Fresh();
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            SaveTestScenes.EndOfEpisode(h, 1);
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.S);
+            Assert.Equal("Saved", ER_Save.SV_Process);
+            h.Press(KeyCode.S);
+            Assert.Equal("Text2", ER_Save.SV_Process);
+            Assert.Empty(Engine.Errors);
+        }
+
         /// <summary>The Choice branch: the first row saves, the second returns to the intro and clears the episode.</summary>
         [Fact]
         public void ChoiceSavesOrReturns()
