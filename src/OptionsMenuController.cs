@@ -58,8 +58,7 @@ public class OptionsMenuController : MonoBehaviour {
 		OV_MenuController.P_Select = false;
 		OV_MenuController.ChangedSomething = false;
 		
-		// Rez keeps every entry, but RezX and RezY are filtered on their own, so an index into
-		// DisRezX and DisRezY pairs only when both lists come out in the same order.
+		// Rez keeps every entry; RezX and RezY drop each failing size together, so they stay paired.
 		Resolution[] resolutions = Screen.resolutions;
 		
 		// 640x360 is always offered first so the list is never empty, even with no display modes
@@ -83,6 +82,7 @@ public class OptionsMenuController : MonoBehaviour {
 			if (Divider != Mathf.Round (Divider)) 
 			{
 				RezX.RemoveAt(i);
+				RezY.RemoveAt(i);
 				// Step back so the element that moved into slot i is checked too.
 				i--;
 			}
@@ -93,6 +93,7 @@ public class OptionsMenuController : MonoBehaviour {
 			
 			if (Divider != Mathf.Round (Divider)) 
 			{
+				RezX.RemoveAt(i);
 				RezY.RemoveAt(i);
 				i--;
 			}
@@ -105,6 +106,7 @@ public class OptionsMenuController : MonoBehaviour {
 			if (RezCheckX > Game_State.BaseX) 
 			{
 				RezX.RemoveAt(i);
+				RezY.RemoveAt(i);
 				i--;
 			}
 		}
@@ -114,6 +116,7 @@ public class OptionsMenuController : MonoBehaviour {
 			
 			if (RezCheckY > Game_State.BaseY) 
 			{
+				RezX.RemoveAt(i);
 				RezY.RemoveAt(i);
 				i--;
 			}
@@ -218,7 +221,7 @@ public class OptionsMenuController : MonoBehaviour {
 				
 				// The left and right checks already keep the value inside 0 to cap-1; these wraps
 				// catch a stale value brought in from elsewhere.
-				if (OV_MenuController.S_PositionState > Game_State.ResolutionCap) 
+				if (OV_MenuController.S_PositionState >= Game_State.ResolutionCap) 
 				{
 					OV_MenuController.S_PositionState = 0;
 				}
@@ -228,8 +231,8 @@ public class OptionsMenuController : MonoBehaviour {
 					OV_MenuController.S_PositionState = Game_State.ResolutionCap - 1;
 				}
 				
-				// Throws when the index is past DisRezX or DisRezY, for example when the height
-				// list came out shorter.
+				// Throws when the index is past DisRezX or DisRezY, for example when two kept sizes
+				// share a height.
 				HoldingX = (int)DisRezX[OV_MenuController.S_PositionState];
 				HoldingY = (int)DisRezY[OV_MenuController.S_PositionState];
 				
