@@ -63,7 +63,7 @@ public class BoxingBagBreakFX : MonoBehaviour
         {
             SetAnimation("Moving",0);
         }
-        // The effect stays hidden until the parent bag has taken at least 3 hits.
+        // The effect is hidden once the parent bag has taken its first hit (Hits counts down from 3).
         if (transform.parent.GetComponent<BoxingBagObj>().Hits < 3)
         {
             GetComponent<Renderer>().enabled = false;
