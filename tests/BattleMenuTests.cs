@@ -266,6 +266,62 @@ namespace Tests
         }
 
         /// <summary>
+        /// With a weapon in hand the basic attack (row 0) spends no turn, so cancelling it gives no
+        /// turn back and leaves the turn timers as they were.
+        /// </summary>
+        [Fact]
+        public void CancellingTheWeaponMenusBasicAttackGivesNoTurnBack()
+        {
+            Harness h = Battle("Lisa", 20);
+            PC_HUD.PCWeapon = "Pipe";
+            PC_HUD.Turn = 2;
+            PC_HUD.TurnAlarm1 = 60;
+            Dictionary<string, GameObject> prefabs = Scenes.SharedPrefabs();
+            Engine.Build(() =>
+            {
+                Object.Instantiate(prefabs["WepMenuBaseObj"], new Vector2(0, 0), Quaternion.identity);
+                Object.Instantiate(prefabs["WepMenuCursorObj"], new Vector2(0, 0), Quaternion.identity);
+            });
+            h.Frames(2);
+
+            h.Press(KeyCode.S);
+            Assert.Equal(400, MCursor.Slot1);
+            Assert.Equal(2, PC_HUD.Turn);
+            h.Press(KeyCode.D);
+            Assert.Equal(0, MCursor.Slot1);
+            Assert.Equal(2, PC_HUD.Turn);
+            Assert.Equal(60, PC_HUD.TurnAlarm1);
+            Assert.True(Harness.Live<WepMCursor>());
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
+        /// Ten items held and a strike taken: an empty row on the items' fourth page takes nothing
+        /// for the second slot.
+        /// </summary>
+        [Fact]
+        public void EmptyItemRowPastTheNinthTakesNothing()
+        {
+            Tests.Battle.FreshWithDatabases();
+            PC_HUD.MApple = PC_HUD.MOrange = PC_HUD.MHotDog = PC_HUD.MChickenSm = PC_HUD.MBBQRibs = 1;
+            PC_HUD.MMixedGreens = PC_HUD.MChickenMd = PC_HUD.MChickenLg = PC_HUD.MFPColaSm = PC_HUD.MFPColaMd = 1;
+            LisaKnows(false, false);
+            Harness h = MenuUp("Lisa", 20);
+            h.Press(KeyCode.S);
+            Assert.Equal(1, MCursor.Slot1);
+            h.Press(KeyCode.E);
+            h.Press(KeyCode.E);
+            Assert.Equal(2, MCursor.MTab);
+            for (int i = 0; i < 10; i++) h.Press(KeyCode.DownArrow);
+            Assert.Equal(3, MCursor.MPage);
+            Assert.Equal(1, MCursor.MPosition);
+
+            h.Press(KeyCode.S);
+            Assert.Equal(0, MCursor.Slot2);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
         /// The defence menu an attacking enemy opens: blocking costs the turn's fight points and is
         /// refused without them; with them it is taken, paid, and lets the attacker go on.
         /// </summary>

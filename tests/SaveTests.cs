@@ -162,13 +162,13 @@ namespace Tests
             Harness h = new Harness();
             PC_Ctrl.CurrentPlatform = "CT_PCK_2";
             ER_Save.SV_State = 0;
-            Game_State.Episode1_Clear = false;
+            Game_State.Episode0_Clear = false;
             SaveTestScenes.EndOfEpisode(h, 0);
             Assert.Contains("label SV_PreText: TO BE CONTINUED", h.Output.ToString());
             h.Press(KeyCode.S);
             Assert.Equal("Saved", ER_Save.SV_Process);
             Assert.True(File.Exists(PcSaveFile()));
-            Assert.True(Game_State.Episode1_Clear);
+            Assert.True(Game_State.Episode0_Clear);
             Assert.Contains("label SV_Yes: SAVED!", h.Output.ToString());
             Assert.Contains("sound Save", h.Output.ToString());
             h.Press(KeyCode.S);
@@ -180,6 +180,21 @@ namespace Tests
             new PCSaveDataHandler().save("Save1");
             h = new Harness();
             SaveTestScenes.EndOfEpisode(h, 1);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>The cursor moved down on the first text: confirm still leaves "Saved".</summary>
+        [Fact]
+        public void CursorMovedBeforeSaveStillLeavesSaved()
+        {
+            Harness h = Harness.Fresh();
+            PC_Ctrl.CurrentPlatform = "CT_PCK_2";
+            SaveTestScenes.EndOfEpisode(h, 1);
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.S);
+            Assert.Equal("Saved", ER_Save.SV_Process);
+            h.Press(KeyCode.S);
+            Assert.Equal("Text2", ER_Save.SV_Process);
             Assert.Empty(Engine.Errors);
         }
 
