@@ -52,11 +52,9 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (this.MyGrapple == "GrapplePunch" && PC_HUD.IsSet)
 		{
-			bool flipState = this.FlipState;
-			if (!flipState)
+			if (!this.FlipState)
 			{
-				bool globalBack = MCursor.GlobalBack;
-				if (!globalBack)
+				if (!MCursor.GlobalBack)
 				{
 					// Snaps the fighter beside the held opponent. It goes 5 units to the right
 					// when not flipped and 5 to the left when flipped, and does not move while
@@ -65,24 +63,20 @@ public partial class Brad_PC : MonoBehaviour
 					base.transform.position = new Vector3(PC_HUD.HeldPosition.x + 5f, PC_HUD.HeldPosition.y, PC_HUD.HeldPosition.y - 2f);
 				}
 			}
-			bool flipState2 = this.FlipState;
-			if (flipState2)
+			if (this.FlipState)
 			{
-				bool globalBack2 = MCursor.GlobalBack;
-				if (!globalBack2)
+				if (!MCursor.GlobalBack)
 				{
 					base.transform.position = new Vector3(PC_HUD.HeldPosition.x - 5f, PC_HUD.HeldPosition.y, PC_HUD.HeldPosition.y - 2f);
 				}
 			}
 			// Clears either queue slot that still holds this grapple's id so the grapple is not
 			// chosen again on a later call.
-			int slot = MCursor.Slot2;
-			if (slot == 9)
+			if (MCursor.Slot2 == 9)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot2 = MCursor.Slot3;
-			if (slot2 == 9)
+			if (MCursor.Slot3 == 9)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -104,13 +98,11 @@ public partial class Brad_PC : MonoBehaviour
 			PC_HUD.GrappleFail = 1;
 			PC_HUD.Refunder = true;
 			this.FailMet();
-			int slot3 = MCursor.Slot2;
-			if (slot3 == 9)
+			if (MCursor.Slot2 == 9)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot4 = MCursor.Slot3;
-			if (slot4 == 9)
+			if (MCursor.Slot3 == 9)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -119,31 +111,25 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (this.MyGrapple == "GrappleHeadbutt" && PC_HUD.IsSet)
 		{
-			bool flipState3 = this.FlipState;
-			if (!flipState3)
+			if (!this.FlipState)
 			{
-				bool globalBack3 = MCursor.GlobalBack;
-				if (!globalBack3)
+				if (!MCursor.GlobalBack)
 				{
 					base.transform.position = new Vector3(PC_HUD.HeldPosition.x + 5f, PC_HUD.HeldPosition.y, PC_HUD.HeldPosition.y - 2f);
 				}
 			}
-			bool flipState4 = this.FlipState;
-			if (flipState4)
+			if (this.FlipState)
 			{
-				bool globalBack4 = MCursor.GlobalBack;
-				if (!globalBack4)
+				if (!MCursor.GlobalBack)
 				{
 					base.transform.position = new Vector3(PC_HUD.HeldPosition.x - 5f, PC_HUD.HeldPosition.y, PC_HUD.HeldPosition.y - 2f);
 				}
 			}
-			int slot5 = MCursor.Slot2;
-			if (slot5 == 10)
+			if (MCursor.Slot2 == 10)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot6 = MCursor.Slot3;
-			if (slot6 == 10)
+			if (MCursor.Slot3 == 10)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -162,13 +148,11 @@ public partial class Brad_PC : MonoBehaviour
 			PC_HUD.GrappleFail = 1;
 			PC_HUD.Refunder = true;
 			this.FailMet();
-			int slot7 = MCursor.Slot2;
-			if (slot7 == 10)
+			if (MCursor.Slot2 == 10)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot8 = MCursor.Slot3;
-			if (slot8 == 10)
+			if (MCursor.Slot3 == 10)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -177,13 +161,11 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (this.MyGrapple == "BodySlam" && PC_HUD.IsSet)
 		{
-			int slot9 = MCursor.Slot2;
-			if (slot9 == 9)
+			if (MCursor.Slot2 == 9)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot10 = MCursor.Slot3;
-			if (slot10 == 9)
+			if (MCursor.Slot3 == 9)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -203,13 +185,11 @@ public partial class Brad_PC : MonoBehaviour
 			PC_HUD.GrappleFail = 1;
 			PC_HUD.Refunder = true;
 			this.FailMet();
-			int slot11 = MCursor.Slot2;
-			if (slot11 == 11)
+			if (MCursor.Slot2 == 11)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot12 = MCursor.Slot3;
-			if (slot12 == 11)
+			if (MCursor.Slot3 == 11)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -218,13 +198,11 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (this.MyGrapple == "BrainBuster" && PC_HUD.IsSet)
 		{
-			int slot13 = MCursor.Slot2;
-			if (slot13 == 9)
+			if (MCursor.Slot2 == 9)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot14 = MCursor.Slot3;
-			if (slot14 == 9)
+			if (MCursor.Slot3 == 9)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -242,13 +220,11 @@ public partial class Brad_PC : MonoBehaviour
 			PC_HUD.GrappleFail = 1;
 			PC_HUD.Refunder = true;
 			this.FailMet();
-			int slot15 = MCursor.Slot2;
-			if (slot15 == 12)
+			if (MCursor.Slot2 == 12)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot16 = MCursor.Slot3;
-			if (slot16 == 12)
+			if (MCursor.Slot3 == 12)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -257,13 +233,11 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (this.MyGrapple == "PileDriver" && PC_HUD.IsSet)
 		{
-			int slot17 = MCursor.Slot2;
-			if (slot17 == 9)
+			if (MCursor.Slot2 == 9)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot18 = MCursor.Slot3;
-			if (slot18 == 9)
+			if (MCursor.Slot3 == 9)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -281,13 +255,11 @@ public partial class Brad_PC : MonoBehaviour
 			PC_HUD.GrappleFail = 1;
 			PC_HUD.Refunder = true;
 			this.FailMet();
-			int slot19 = MCursor.Slot2;
-			if (slot19 == 13)
+			if (MCursor.Slot2 == 13)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot20 = MCursor.Slot3;
-			if (slot20 == 13)
+			if (MCursor.Slot3 == 13)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -296,13 +268,11 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (this.MyGrapple == "MexPlex" && PC_HUD.IsSet)
 		{
-			int slot21 = MCursor.Slot2;
-			if (slot21 == 9)
+			if (MCursor.Slot2 == 9)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot22 = MCursor.Slot3;
-			if (slot22 == 9)
+			if (MCursor.Slot3 == 9)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -320,13 +290,11 @@ public partial class Brad_PC : MonoBehaviour
 			PC_HUD.GrappleFail = 1;
 			PC_HUD.Refunder = true;
 			this.FailMet();
-			int slot23 = MCursor.Slot2;
-			if (slot23 == 14)
+			if (MCursor.Slot2 == 14)
 			{
 				MCursor.Slot2 = 0;
 			}
-			int slot24 = MCursor.Slot3;
-			if (slot24 == 14)
+			if (MCursor.Slot3 == 14)
 			{
 				MCursor.Slot3 = 0;
 			}
@@ -447,8 +415,7 @@ public partial class Brad_PC : MonoBehaviour
 			// later call, once PC_HUD.IsSet is true. Only a success sets PC_HUD.Setter.
 			int num = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow = PC_HUD.FreeThrow;
-			if (freeThrow)
+			if (PC_HUD.FreeThrow)
 			{
 				// FreeThrow skips the roll and always takes the success outcome.
 				this.MyGrapple = "GrapplePunch";
@@ -462,8 +429,7 @@ public partial class Brad_PC : MonoBehaviour
 				// to 100. With GrappleChance 20 the threshold is 70, so rolls 0 through 70
 				// succeed: 71 of 101 outcomes. A GrappleChance of -10 or lower always succeeds,
 				// and 91 or higher always fails.
-				bool flag = this.GrapChance - PC_HUD.GrappleChance >= num;
-				if (flag)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num)
 				{
 					this.MyGrapple = "GrapplePunch";
 					PC_HUD.Setter = true;
@@ -471,8 +437,7 @@ public partial class Brad_PC : MonoBehaviour
 				}
 				// This test is the exact complement of the one above, so exactly one of the two
 				// branches runs and Slot2 is always cleared.
-				bool flag2 = this.GrapChance - PC_HUD.GrappleChance < num;
-				if (flag2)
+				if (this.GrapChance - PC_HUD.GrappleChance < num)
 				{
 					this.MyGrapple = "GrapplePunchC";
 					MCursor.Slot2 = 0;
@@ -483,8 +448,7 @@ public partial class Brad_PC : MonoBehaviour
 		{
 			int num2 = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow2 = PC_HUD.FreeThrow;
-			if (freeThrow2)
+			if (PC_HUD.FreeThrow)
 			{
 				this.MyGrapple = "GrappleHeadbutt";
 				PC_HUD.Setter = true;
@@ -492,15 +456,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				bool flag3 = this.GrapChance - PC_HUD.GrappleChance >= num2;
-				if (flag3)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num2)
 				{
 					this.MyGrapple = "GrappleHeadbutt";
 					PC_HUD.Setter = true;
 					MCursor.Slot2 = 0;
 				}
-				bool flag4 = this.GrapChance - PC_HUD.GrappleChance < num2;
-				if (flag4)
+				if (this.GrapChance - PC_HUD.GrappleChance < num2)
 				{
 					this.MyGrapple = "GrappleHeadbuttC";
 					MCursor.Slot2 = 0;
@@ -511,8 +473,7 @@ public partial class Brad_PC : MonoBehaviour
 		{
 			int num3 = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow3 = PC_HUD.FreeThrow;
-			if (freeThrow3)
+			if (PC_HUD.FreeThrow)
 			{
 				this.MyGrapple = "BodySlam";
 				PC_HUD.Setter = true;
@@ -520,15 +481,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				bool flag5 = this.GrapChance - PC_HUD.GrappleChance >= num3;
-				if (flag5)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num3)
 				{
 					this.MyGrapple = "BodySlam";
 					PC_HUD.Setter = true;
 					MCursor.Slot2 = 0;
 				}
-				bool flag6 = this.GrapChance - PC_HUD.GrappleChance < num3;
-				if (flag6)
+				if (this.GrapChance - PC_HUD.GrappleChance < num3)
 				{
 					this.MyGrapple = "BodySlamC";
 					MCursor.Slot2 = 0;
@@ -539,8 +498,7 @@ public partial class Brad_PC : MonoBehaviour
 		{
 			int num4 = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow4 = PC_HUD.FreeThrow;
-			if (freeThrow4)
+			if (PC_HUD.FreeThrow)
 			{
 				this.MyGrapple = "BrainBuster";
 				PC_HUD.Setter = true;
@@ -548,15 +506,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				bool flag7 = this.GrapChance - PC_HUD.GrappleChance >= num4;
-				if (flag7)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num4)
 				{
 					this.MyGrapple = "BrainBuster";
 					PC_HUD.Setter = true;
 					MCursor.Slot2 = 0;
 				}
-				bool flag8 = this.GrapChance - PC_HUD.GrappleChance < num4;
-				if (flag8)
+				if (this.GrapChance - PC_HUD.GrappleChance < num4)
 				{
 					this.MyGrapple = "BrainBusterC";
 					MCursor.Slot2 = 0;
@@ -567,8 +523,7 @@ public partial class Brad_PC : MonoBehaviour
 		{
 			int num5 = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow5 = PC_HUD.FreeThrow;
-			if (freeThrow5)
+			if (PC_HUD.FreeThrow)
 			{
 				this.MyGrapple = "PileDriver";
 				PC_HUD.Setter = true;
@@ -576,15 +531,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				bool flag9 = this.GrapChance - PC_HUD.GrappleChance >= num5;
-				if (flag9)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num5)
 				{
 					this.MyGrapple = "PileDriver";
 					PC_HUD.Setter = true;
 					MCursor.Slot2 = 0;
 				}
-				bool flag10 = this.GrapChance - PC_HUD.GrappleChance < num5;
-				if (flag10)
+				if (this.GrapChance - PC_HUD.GrappleChance < num5)
 				{
 					this.MyGrapple = "PileDriverC";
 					MCursor.Slot2 = 0;
@@ -595,8 +548,7 @@ public partial class Brad_PC : MonoBehaviour
 		{
 			int num6 = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow6 = PC_HUD.FreeThrow;
-			if (freeThrow6)
+			if (PC_HUD.FreeThrow)
 			{
 				this.MyGrapple = "MexPlex";
 				PC_HUD.Setter = true;
@@ -604,15 +556,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				bool flag11 = this.GrapChance - PC_HUD.GrappleChance >= num6;
-				if (flag11)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num6)
 				{
 					this.MyGrapple = "MexPlex";
 					PC_HUD.Setter = true;
 					MCursor.Slot2 = 0;
 				}
-				bool flag12 = this.GrapChance - PC_HUD.GrappleChance < num6;
-				if (flag12)
+				if (this.GrapChance - PC_HUD.GrappleChance < num6)
 				{
 					this.MyGrapple = "MexPlexC";
 					MCursor.Slot2 = 0;
@@ -628,8 +578,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.AnimationEnd = 0;
 			// Slot2 was just cleared, so this is true when Slot1 and Slot3 are also empty, and
 			// CN_Fall then runs in the same call. Slot4 is not part of this check.
-			bool flag13 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag13)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -639,8 +588,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Orange", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag14 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag14)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -650,8 +598,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("HotDog", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag15 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag15)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -661,8 +608,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("ChickenSm", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag16 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag16)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -672,8 +618,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("BBQRibs", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag17 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag17)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -683,8 +628,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("MixedGreens", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag18 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag18)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -694,8 +638,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("ChickenMd", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag19 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag19)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -705,8 +648,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("ChickenLg", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag20 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag20)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -716,8 +658,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("FPColaSm", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag21 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag21)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -727,8 +668,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("FPColaMd", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag22 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag22)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -738,8 +678,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("FPColaLg", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag23 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag23)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -749,8 +688,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("StickyBandage", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag24 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag24)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -760,8 +698,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("FirstAidSm", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag25 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag25)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -771,8 +708,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("FirstAidLg", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag26 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag26)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -782,8 +718,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("AntidoteX", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag27 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag27)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -793,8 +728,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("EyeDrops", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag28 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag28)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -804,8 +738,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("RKOEnergy", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag29 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag29)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -815,8 +748,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("TripleShot", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag30 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag30)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -826,8 +758,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Ragingsky", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag31 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag31)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -837,8 +768,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("ChickenLgx", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag32 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag32)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -848,8 +778,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("ChickenMdx", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag33 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag33)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -859,8 +788,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Tofudog", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag34 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag34)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -870,8 +798,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Chocolatebar", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag35 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag35)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -881,8 +808,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Accusense", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag36 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag36)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -892,8 +818,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Defenderade", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag37 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag37)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -903,8 +828,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Speeddemon", 501);
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag38 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag38)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -919,15 +843,13 @@ public partial class Brad_PC : MonoBehaviour
 			PC_HUD.AggressorPosition = base.transform.position;
 			MCursor.Slot2 = 0;
 			this.AnimationEnd = 0;
-			bool flag39 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag39)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
 			// PC_HUD.HitSomething is read right after the super starts, so it holds whatever value
 			// it had at that moment.
-			bool hitSomething = PC_HUD.HitSomething;
-			if (hitSomething)
+			if (PC_HUD.HitSomething)
 			{
 				PC_HUD.HoldCam = true;
 			}
@@ -1024,8 +946,7 @@ public partial class Brad_PC : MonoBehaviour
 			// no branch for 7 or 8, so those values fall through.
 			int num7 = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow7 = PC_HUD.FreeThrow;
-			if (freeThrow7)
+			if (PC_HUD.FreeThrow)
 			{
 				this.MyGrapple = "GrapplePunch";
 				PC_HUD.Setter = true;
@@ -1033,15 +954,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				bool flag40 = this.GrapChance - PC_HUD.GrappleChance >= num7;
-				if (flag40)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num7)
 				{
 					this.MyGrapple = "GrapplePunch";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				bool flag41 = this.GrapChance - PC_HUD.GrappleChance < num7;
-				if (flag41)
+				if (this.GrapChance - PC_HUD.GrappleChance < num7)
 				{
 					this.MyGrapple = "GrapplePunchC";
 					MCursor.Slot3 = 0;
@@ -1052,8 +971,7 @@ public partial class Brad_PC : MonoBehaviour
 		{
 			int num8 = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow8 = PC_HUD.FreeThrow;
-			if (freeThrow8)
+			if (PC_HUD.FreeThrow)
 			{
 				this.MyGrapple = "GrappleHeadbutt";
 				PC_HUD.Setter = true;
@@ -1061,15 +979,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				bool flag42 = this.GrapChance - PC_HUD.GrappleChance >= num8;
-				if (flag42)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num8)
 				{
 					this.MyGrapple = "GrappleHeadbutt";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				bool flag43 = this.GrapChance - PC_HUD.GrappleChance < num8;
-				if (flag43)
+				if (this.GrapChance - PC_HUD.GrappleChance < num8)
 				{
 					this.MyGrapple = "GrappleHeadbuttC";
 					MCursor.Slot3 = 0;
@@ -1080,8 +996,7 @@ public partial class Brad_PC : MonoBehaviour
 		{
 			int num9 = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow9 = PC_HUD.FreeThrow;
-			if (freeThrow9)
+			if (PC_HUD.FreeThrow)
 			{
 				this.MyGrapple = "BodySlam";
 				PC_HUD.Setter = true;
@@ -1089,15 +1004,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				bool flag44 = this.GrapChance - PC_HUD.GrappleChance >= num9;
-				if (flag44)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num9)
 				{
 					this.MyGrapple = "BodySlam";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				bool flag45 = this.GrapChance - PC_HUD.GrappleChance < num9;
-				if (flag45)
+				if (this.GrapChance - PC_HUD.GrappleChance < num9)
 				{
 					this.MyGrapple = "BodySlamC";
 					MCursor.Slot3 = 0;
@@ -1108,8 +1021,7 @@ public partial class Brad_PC : MonoBehaviour
 		{
 			int num10 = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow10 = PC_HUD.FreeThrow;
-			if (freeThrow10)
+			if (PC_HUD.FreeThrow)
 			{
 				this.MyGrapple = "BrainBuster";
 				PC_HUD.Setter = true;
@@ -1117,15 +1029,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				bool flag46 = this.GrapChance - PC_HUD.GrappleChance >= num10;
-				if (flag46)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num10)
 				{
 					this.MyGrapple = "BrainBuster";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				bool flag47 = this.GrapChance - PC_HUD.GrappleChance < num10;
-				if (flag47)
+				if (this.GrapChance - PC_HUD.GrappleChance < num10)
 				{
 					this.MyGrapple = "BrainBusterC";
 					MCursor.Slot3 = 0;
@@ -1136,8 +1046,7 @@ public partial class Brad_PC : MonoBehaviour
 		{
 			int num11 = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow11 = PC_HUD.FreeThrow;
-			if (freeThrow11)
+			if (PC_HUD.FreeThrow)
 			{
 				this.MyGrapple = "PileDriver";
 				PC_HUD.Setter = true;
@@ -1145,15 +1054,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				bool flag48 = this.GrapChance - PC_HUD.GrappleChance >= num11;
-				if (flag48)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num11)
 				{
 					this.MyGrapple = "PileDriver";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				bool flag49 = this.GrapChance - PC_HUD.GrappleChance < num11;
-				if (flag49)
+				if (this.GrapChance - PC_HUD.GrappleChance < num11)
 				{
 					this.MyGrapple = "PileDriverC";
 					MCursor.Slot3 = 0;
@@ -1164,8 +1071,7 @@ public partial class Brad_PC : MonoBehaviour
 		{
 			int num12 = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
-			bool freeThrow12 = PC_HUD.FreeThrow;
-			if (freeThrow12)
+			if (PC_HUD.FreeThrow)
 			{
 				this.MyGrapple = "MexPlex";
 				PC_HUD.Setter = true;
@@ -1173,15 +1079,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				bool flag50 = this.GrapChance - PC_HUD.GrappleChance >= num12;
-				if (flag50)
+				if (this.GrapChance - PC_HUD.GrappleChance >= num12)
 				{
 					this.MyGrapple = "MexPlex";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				bool flag51 = this.GrapChance - PC_HUD.GrappleChance < num12;
-				if (flag51)
+				if (this.GrapChance - PC_HUD.GrappleChance < num12)
 				{
 					this.MyGrapple = "MexPlexC";
 					MCursor.Slot3 = 0;
@@ -1193,8 +1097,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Apple", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag52 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag52)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1204,8 +1107,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Orange", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag53 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag53)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1215,8 +1117,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("HotDog", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag54 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag54)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1226,8 +1127,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("ChickenSm", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag55 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag55)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1237,8 +1137,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("BBQRibs", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag56 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag56)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1248,8 +1147,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("MixedGreens", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag57 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag57)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1259,8 +1157,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("ChickenMd", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag58 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag58)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1270,8 +1167,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("ChickenLg", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag59 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag59)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1281,8 +1177,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("FPColaSm", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag60 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag60)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1292,8 +1187,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("FPColaMd", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag61 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag61)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1303,8 +1197,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("FPColaLg", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag62 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag62)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1314,8 +1207,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("StickyBandage", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag63 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag63)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1325,8 +1217,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("FirstAidSm", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag64 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag64)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1336,8 +1227,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("FirstAidLg", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag65 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag65)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1347,8 +1237,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("AntidoteX", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag66 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag66)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1358,8 +1247,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("EyeDrops", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag67 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag67)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1369,8 +1257,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("RKOEnergy", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag68 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag68)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1380,8 +1267,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("TripleShot", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag69 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag69)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1391,8 +1277,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Ragingsky", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag70 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag70)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1402,8 +1287,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("ChickenLgx", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag71 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag71)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1413,8 +1297,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("ChickenMdx", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag72 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag72)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1424,8 +1307,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Tofudog", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag73 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag73)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1435,8 +1317,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Chocolatebar", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag74 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag74)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1446,8 +1327,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Accusense", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag75 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag75)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1457,8 +1337,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Defenderade", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag76 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag76)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1468,8 +1347,7 @@ public partial class Brad_PC : MonoBehaviour
 			this.SetAnimation("Speeddemon", 501);
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag77 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag77)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
@@ -1482,13 +1360,11 @@ public partial class Brad_PC : MonoBehaviour
 			PC_HUD.AggressorPosition = base.transform.position;
 			MCursor.Slot3 = 0;
 			this.AnimationEnd = 0;
-			bool flag78 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag78)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
-			bool hitSomething2 = PC_HUD.HitSomething;
-			if (hitSomething2)
+			if (PC_HUD.HitSomething)
 			{
 				PC_HUD.HoldCam = true;
 			}
@@ -1503,13 +1379,11 @@ public partial class Brad_PC : MonoBehaviour
 			PC_HUD.AggressorPosition = base.transform.position;
 			MCursor.Slot4 = 0;
 			this.AnimationEnd = 0;
-			bool flag79 = MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0;
-			if (flag79)
+			if (MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0)
 			{
 				this.CN_Fall();
 			}
-			bool hitSomething3 = PC_HUD.HitSomething;
-			if (hitSomething3)
+			if (PC_HUD.HitSomething)
 			{
 				PC_HUD.HoldCam = true;
 			}
@@ -1520,12 +1394,10 @@ public partial class Brad_PC : MonoBehaviour
 			// outcome that is waiting for PC_HUD.IsSet therefore blocks the turn end. With a
 			// counter pending, the turn ends through AltEndTurn, and bleed is applied only on this
 			// path.
-			bool counterGo = PC_HUD.CounterGo;
-			if (counterGo)
+			if (PC_HUD.CounterGo)
 			{
 				this.AltEndTurn();
-				bool flag80 = this.BleedTurn >= 1;
-				if (flag80)
+				if (this.BleedTurn >= 1)
 				{
 					// Adds 3% to 5% of HPCap, rounded up; the float Random.Range includes both
 					// ends. With HPCap 200 this adds 6 to 10 points, and with HPCap 0 it adds
@@ -1539,8 +1411,7 @@ public partial class Brad_PC : MonoBehaviour
 			{
 				// The turn ends when all four slots are empty. CounterGo is already known to be
 				// false here.
-				bool flag81 = !PC_HUD.CounterGo && MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0 && MCursor.Slot4 == 0;
-				if (flag81)
+				if (!PC_HUD.CounterGo && MCursor.Slot1 == 0 && MCursor.Slot2 == 0 && MCursor.Slot3 == 0 && MCursor.Slot4 == 0)
 				{
 					this.EndTurn();
 				}
@@ -1549,8 +1420,7 @@ public partial class Brad_PC : MonoBehaviour
 					// Something is still queued but matched no branch above. Without an active
 					// grapple the turn ends anyway. With one, nothing happens and the slot stays
 					// queued for a later call.
-					bool flag82 = !PC_HUD.ActiveGrapple;
-					if (flag82)
+					if (!PC_HUD.ActiveGrapple)
 					{
 						this.EndTurn();
 					}
