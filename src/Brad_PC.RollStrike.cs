@@ -413,7 +413,7 @@ public partial class Brad_PC : MonoBehaviour
 			// This branch only picks the outcome; it plays no animation and leaves AnimationEnd
 			// unchanged. The stored MyGrapple is played by the outcome branches near the top on a
 			// later call, once PC_HUD.IsSet is true. Only a success sets PC_HUD.Setter.
-			int num = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -429,7 +429,7 @@ public partial class Brad_PC : MonoBehaviour
 				// to 100. With GrappleChance 20 the threshold is 70, so rolls 0 through 70
 				// succeed: 71 of 101 outcomes. A GrappleChance of -10 or lower always succeeds,
 				// and 91 or higher always fails.
-				if (this.GrapChance - PC_HUD.GrappleChance >= num)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "GrapplePunch";
 					PC_HUD.Setter = true;
@@ -437,7 +437,7 @@ public partial class Brad_PC : MonoBehaviour
 				}
 				// This test is the exact complement of the one above, so exactly one of the two
 				// branches runs and Slot2 is always cleared.
-				if (this.GrapChance - PC_HUD.GrappleChance < num)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "GrapplePunchC";
 					MCursor.Slot2 = 0;
@@ -446,7 +446,7 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (MCursor.Slot2 == 10 && PC_HUD.ActiveGrapple)
 		{
-			int num2 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -456,13 +456,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				if (this.GrapChance - PC_HUD.GrappleChance >= num2)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "GrappleHeadbutt";
 					PC_HUD.Setter = true;
 					MCursor.Slot2 = 0;
 				}
-				if (this.GrapChance - PC_HUD.GrappleChance < num2)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "GrappleHeadbuttC";
 					MCursor.Slot2 = 0;
@@ -471,7 +471,7 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (MCursor.Slot2 == 11 && PC_HUD.ActiveGrapple)
 		{
-			int num3 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -481,13 +481,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				if (this.GrapChance - PC_HUD.GrappleChance >= num3)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "BodySlam";
 					PC_HUD.Setter = true;
 					MCursor.Slot2 = 0;
 				}
-				if (this.GrapChance - PC_HUD.GrappleChance < num3)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "BodySlamC";
 					MCursor.Slot2 = 0;
@@ -496,7 +496,7 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (MCursor.Slot2 == 12 && PC_HUD.ActiveGrapple)
 		{
-			int num4 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -506,13 +506,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				if (this.GrapChance - PC_HUD.GrappleChance >= num4)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "BrainBuster";
 					PC_HUD.Setter = true;
 					MCursor.Slot2 = 0;
 				}
-				if (this.GrapChance - PC_HUD.GrappleChance < num4)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "BrainBusterC";
 					MCursor.Slot2 = 0;
@@ -521,7 +521,7 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (MCursor.Slot2 == 13 && PC_HUD.ActiveGrapple)
 		{
-			int num5 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -531,13 +531,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				if (this.GrapChance - PC_HUD.GrappleChance >= num5)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "PileDriver";
 					PC_HUD.Setter = true;
 					MCursor.Slot2 = 0;
 				}
-				if (this.GrapChance - PC_HUD.GrappleChance < num5)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "PileDriverC";
 					MCursor.Slot2 = 0;
@@ -546,7 +546,7 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (MCursor.Slot2 == 14 && PC_HUD.ActiveGrapple)
 		{
-			int num6 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -556,13 +556,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				if (this.GrapChance - PC_HUD.GrappleChance >= num6)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "MexPlex";
 					PC_HUD.Setter = true;
 					MCursor.Slot2 = 0;
 				}
-				if (this.GrapChance - PC_HUD.GrappleChance < num6)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "MexPlexC";
 					MCursor.Slot2 = 0;
@@ -944,7 +944,7 @@ public partial class Brad_PC : MonoBehaviour
 		{
 			// Slot3 grapple rolls work the same way as the Slot2 ones but clear Slot3. Slot3 has
 			// no branch for 7 or 8, so those values fall through.
-			int num7 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -954,13 +954,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				if (this.GrapChance - PC_HUD.GrappleChance >= num7)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "GrapplePunch";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				if (this.GrapChance - PC_HUD.GrappleChance < num7)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "GrapplePunchC";
 					MCursor.Slot3 = 0;
@@ -969,7 +969,7 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (MCursor.Slot3 == 10 && PC_HUD.ActiveGrapple)
 		{
-			int num8 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -979,13 +979,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				if (this.GrapChance - PC_HUD.GrappleChance >= num8)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "GrappleHeadbutt";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				if (this.GrapChance - PC_HUD.GrappleChance < num8)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "GrappleHeadbuttC";
 					MCursor.Slot3 = 0;
@@ -994,7 +994,7 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (MCursor.Slot3 == 11 && PC_HUD.ActiveGrapple)
 		{
-			int num9 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -1004,13 +1004,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				if (this.GrapChance - PC_HUD.GrappleChance >= num9)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "BodySlam";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				if (this.GrapChance - PC_HUD.GrappleChance < num9)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "BodySlamC";
 					MCursor.Slot3 = 0;
@@ -1019,7 +1019,7 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (MCursor.Slot3 == 12 && PC_HUD.ActiveGrapple)
 		{
-			int num10 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -1029,13 +1029,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				if (this.GrapChance - PC_HUD.GrappleChance >= num10)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "BrainBuster";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				if (this.GrapChance - PC_HUD.GrappleChance < num10)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "BrainBusterC";
 					MCursor.Slot3 = 0;
@@ -1044,7 +1044,7 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (MCursor.Slot3 == 13 && PC_HUD.ActiveGrapple)
 		{
-			int num11 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -1054,13 +1054,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				if (this.GrapChance - PC_HUD.GrappleChance >= num11)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "PileDriver";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				if (this.GrapChance - PC_HUD.GrappleChance < num11)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "PileDriverC";
 					MCursor.Slot3 = 0;
@@ -1069,7 +1069,7 @@ public partial class Brad_PC : MonoBehaviour
 		}
 		else if (MCursor.Slot3 == 14 && PC_HUD.ActiveGrapple)
 		{
-			int num12 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			this.GrapChance = 90;
 			if (PC_HUD.FreeThrow)
 			{
@@ -1079,13 +1079,13 @@ public partial class Brad_PC : MonoBehaviour
 			}
 			else
 			{
-				if (this.GrapChance - PC_HUD.GrappleChance >= num12)
+				if (this.GrapChance - PC_HUD.GrappleChance >= roll)
 				{
 					this.MyGrapple = "MexPlex";
 					PC_HUD.Setter = true;
 					MCursor.Slot3 = 0;
 				}
-				if (this.GrapChance - PC_HUD.GrappleChance < num12)
+				if (this.GrapChance - PC_HUD.GrappleChance < roll)
 				{
 					this.MyGrapple = "MexPlexC";
 					MCursor.Slot3 = 0;
