@@ -77,7 +77,7 @@ public partial class Brad_PC : MonoBehaviour
             // Heal must be a GameObject prefab with a HealBase on itself or a child. Otherwise the
             // cast gives null or _HB is null, the next access throws, and the rest of this call is
             // skipped. Parenting to the fighter keeps the popup over them as they move.
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("Apple");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -92,7 +92,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "Orange")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("Orange");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -103,7 +103,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "HotDog")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("HotDog");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -114,7 +114,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "BBQRibs")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("BBQRibs");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -126,7 +126,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "MixedGreens")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("MixedGreens");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -137,7 +137,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "ChickenSm")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("ChickenSm");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -148,7 +148,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "ChickenMd")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("ChickenMd");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -160,7 +160,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "ChickenLg")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("ChickenLg");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -176,7 +176,7 @@ public partial class Brad_PC : MonoBehaviour
             // FP items place the popup from PC_HUD.PlayerX/PlayerY rather than this transform, and
             // read column 3 instead of 2. The label is built from the parsed number, so "15" shows
             // as "+15FP".
-            GameObject o = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("FPColaSm");
             StatusBase _SB = o.GetComponentInChildren<StatusBase>();
@@ -189,7 +189,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "FPColaMd")
         {
-            GameObject o = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("FPColaMd");
             StatusBase _SB = o.GetComponentInChildren<StatusBase>();
@@ -203,7 +203,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "FPColaLg")
         {
-            GameObject o = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("FPColaLg");
             StatusBase _SB = o.GetComponentInChildren<StatusBase>();
@@ -233,7 +233,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "FirstAidSm")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("FirstAidSm");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -249,7 +249,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "FirstAidLg")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("FirstAidLg");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -291,7 +291,7 @@ public partial class Brad_PC : MonoBehaviour
 
         if (CurrentAnimation == "RKOEnergy")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("RKOEnergy");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -331,7 +331,7 @@ public partial class Brad_PC : MonoBehaviour
             //Audio
 
             AudioSource.PlayClipAtPoint(UseItm, new Vector3(0, 0, 0), Game_State.SF_Vol);
-            GameObject o = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             StatusBase _SB = o.GetComponentInChildren<StatusBase>();
             _SB.Status = "Revenge";
@@ -344,7 +344,7 @@ public partial class Brad_PC : MonoBehaviour
         // apart. Changing MenuDatabase.ChickenLg changes both.
         if (CurrentAnimation == "ChickenLgx")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("ChickenLg");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -358,7 +358,7 @@ public partial class Brad_PC : MonoBehaviour
         // analytics label.
         if (CurrentAnimation == "ChickenMdx")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("ChickenMd");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -369,7 +369,7 @@ public partial class Brad_PC : MonoBehaviour
         // Uses the HotDog heal value and analytics label, so a Tofudog counts as a HotDog.
         if (CurrentAnimation == "Tofudog")
         {
-            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("HotDog");
             HealBase _HB = o.GetComponentInChildren<HealBase>();
@@ -381,7 +381,7 @@ public partial class Brad_PC : MonoBehaviour
         // Restores FP from the FPColaSm entry and logs as FPColaSm, so both items change together.
         if (CurrentAnimation == "Chocolatebar")
         {
-            GameObject o = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject o = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
             o.transform.parent = transform;
             AnalyticsPush("FPColaSm");
             StatusBase _SB = o.GetComponentInChildren<StatusBase>();

@@ -115,7 +115,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     {
         // The block popup is always pickled. The status methods below take the flag from their
         // caller instead.
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "Player_Block";
@@ -149,7 +149,7 @@ public partial class BruceHurtBox : MonoBehaviour {
         // Every status method follows the same order: spawn the Status prefab above the character,
         // parent it here, then set fields on its StatusBase. The prefab must contain a StatusBase
         // in its children, or the field writes throw.
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "01_Weak";
@@ -168,7 +168,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     void AtUp(bool PikPik)
     {
 
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "02_AtUp";
@@ -184,7 +184,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     void AtUpPlus(bool PikPik)
     {
 
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "03_AtUp";
@@ -196,7 +196,7 @@ public partial class BruceHurtBox : MonoBehaviour {
 
     void Blind(bool PikPik)
     {
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "04_Blind";
@@ -209,7 +209,7 @@ public partial class BruceHurtBox : MonoBehaviour {
 
     void Ac_up(bool PikPik)
     {
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "05_AccUp";
@@ -223,7 +223,7 @@ public partial class BruceHurtBox : MonoBehaviour {
 
     void Stun(bool PikPik)
     {
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "06_Stun";
@@ -236,7 +236,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     }
     void StunPlus(bool PikPik)
     {
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "07_Stun";
@@ -251,7 +251,7 @@ public partial class BruceHurtBox : MonoBehaviour {
             // Neither the popup nor the turn counter is applied when health is 5 or below.
             if (PC_HUD.HealthPoints > 5)
             {
-                GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+                GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
                 HappeningClone.transform.parent = this.transform;
                 var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
             HappeningLook.Status = "10_Bleed";
@@ -264,7 +264,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     }
     void Burn(bool PikPik)
     {
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "11_Burn";
@@ -277,7 +277,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     void Poison(bool PikPik)
     {
 
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "12_Poison";
@@ -288,7 +288,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     }
     void Slow(bool PikPik)
     {
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "16_Slow";
@@ -299,7 +299,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     }
     void Haste(bool PikPik)
     {
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "17_SpeedUp";
@@ -311,7 +311,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     void EvaUp(bool PikPik)
     {
 
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "18_AccUp";
@@ -325,7 +325,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     void Exposed(bool PikPik)
     {
 
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "19_Exposed";
@@ -337,7 +337,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     void Shield(bool PikPik)
     {
 
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         // Armor shows only a popup. No turn counter or character field is set here.
@@ -350,7 +350,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     void Miss()
     {
 
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         // No StatusId or Pickle is assigned, so the popup keeps the prefab's defaults for both.
@@ -364,7 +364,7 @@ public partial class BruceHurtBox : MonoBehaviour {
 
     void Evaded()
     {
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "EVADE";
@@ -375,7 +375,7 @@ public partial class BruceHurtBox : MonoBehaviour {
 
     void BlockFail()
     {
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         // The newline splits the text across two lines in the popup.
@@ -387,7 +387,7 @@ public partial class BruceHurtBox : MonoBehaviour {
 
     void Countered()
     {
-        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Status, new Vector2(transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<StatusBase>();
         HappeningLook.Status = "Counter";
@@ -489,7 +489,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     {
         // The Damage prefab must contain an AltDamageBase in its children. BasicDamage is copied
         // at spawn, so changing damage afterwards does not alter the shown number.
-        GameObject HappeningClone = Instantiate(Damage, new Vector2(transform.position.x, Height + HeightDamageClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Damage, new Vector2(transform.position.x, Height + HeightDamageClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<AltDamageBase>();
         HappeningLook.BasicDamage = damage;
@@ -520,7 +520,7 @@ public partial class BruceHurtBox : MonoBehaviour {
 
     void DMGB()
     {
-        GameObject HappeningClone = Instantiate(Damage, new Vector2(transform.position.x, Height + HeightDamageClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Damage, new Vector2(transform.position.x, Height + HeightDamageClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<AltDamageBase>();
         HappeningLook.BasicDamage = damage;
@@ -549,7 +549,7 @@ public partial class BruceHurtBox : MonoBehaviour {
     {
         // Spawns at the hurtbox's own position, without the height-class offset or the sampled
         // parent Height.
-        GameObject HappeningClone = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<AltDamageBase>();
         HappeningLook.BasicDamage = damage;
@@ -578,7 +578,7 @@ public partial class BruceHurtBox : MonoBehaviour {
         // Placed at PC_HUD.HolderPosition.x rather than this hurtbox. It sets no Flip, no critical
         // colour and no armor loss, and only shows the number, plays the hit sound and adds super
         // points.
-        GameObject HappeningClone = Instantiate(Damage, new Vector2(PC_HUD.HolderPosition.x, Height + HeightDamageClass), Quaternion.identity) as GameObject;
+        GameObject HappeningClone = Instantiate(Damage, new Vector2(PC_HUD.HolderPosition.x, Height + HeightDamageClass), Quaternion.identity);
         HappeningClone.transform.parent = this.transform;
         var HappeningLook = HappeningClone.GetComponentInChildren<AltDamageBase>();
         HappeningLook.BasicDamage = damage;

@@ -2480,7 +2480,7 @@ public class CutsceneCMask : MonoBehaviour
 	  	// runs every frame while MagicBlind is 1 and BlindTrigger is set.
 	  	if (MagicBlind == 1 && PC_HUD.BlindTrigger)
 		{
-			GameObject StatusIcon = Instantiate(Status, new Vector2(transform.position.x, transform.position.y+MyStatus), Quaternion.identity) as GameObject;
+			GameObject StatusIcon = Instantiate(Status, new Vector2(transform.position.x, transform.position.y+MyStatus), Quaternion.identity);
 			StatusIcon.transform.parent = transform;
 			StatusBase Control = StatusIcon.GetComponentInChildren<StatusBase>();
 			
@@ -3581,7 +3581,7 @@ public class CutsceneCMask : MonoBehaviour
 		Controller = false;
 		BleedPoint = 0;
 		
-		GameObject DamageCount = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y+General_Values.StandardDamage), Quaternion.identity) as GameObject;
+		GameObject DamageCount = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y+General_Values.StandardDamage), Quaternion.identity);
 		DamageCount.transform.parent = transform;
 		DamageBase Dcontrol = DamageCount.GetComponentInChildren<DamageBase>();
 		Dcontrol.Flip = FlipState;
@@ -3611,7 +3611,7 @@ public class CutsceneCMask : MonoBehaviour
 		CN_Fall();
 		Controller = false;
 		
-		GameObject DamageCount = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y+General_Values.StandardDamage), Quaternion.identity) as GameObject;
+		GameObject DamageCount = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y+General_Values.StandardDamage), Quaternion.identity);
 		DamageCount.transform.parent = transform;
 		DamageBase Dcontrol = DamageCount.GetComponentInChildren<DamageBase>();
 		Dcontrol.Flip = FlipState;
@@ -3625,7 +3625,7 @@ public class CutsceneCMask : MonoBehaviour
 	void StunMet()
     {
 		TurnEnd();
-		GameObject StatusIcon = Instantiate(Status, new Vector2(transform.position.x, transform.position.y+MyStatus), Quaternion.identity) as GameObject;
+		GameObject StatusIcon = Instantiate(Status, new Vector2(transform.position.x, transform.position.y+MyStatus), Quaternion.identity);
 		StatusIcon.transform.parent = transform;
 		StatusBase Control = StatusIcon.GetComponentInChildren<StatusBase>();
 		Control.Status = "Stuned";
@@ -3660,7 +3660,7 @@ public class CutsceneCMask : MonoBehaviour
 				damage = Mathf.Ceil(Health_Cap*Random.Range(0.01f,0.03f));
 				Health -= damage;
 				
-				GameObject DamageCount = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y+MyDamage), Quaternion.identity) as GameObject;
+				GameObject DamageCount = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y+MyDamage), Quaternion.identity);
 				DamageCount.transform.parent = transform;
 				DamageBase Dcontrol = DamageCount.GetComponentInChildren<DamageBase>();
 				Dcontrol.BasicDamage = damage;
@@ -3699,7 +3699,7 @@ public class CutsceneCMask : MonoBehaviour
 				EntHitStun = true;
 				WalkCycle = false;
 				
-				GameObject DamageCount = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y+MyDamage), Quaternion.identity) as GameObject;
+				GameObject DamageCount = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y+MyDamage), Quaternion.identity);
 				DamageCount.transform.parent = transform;
 				DamageBase Dcontrol = DamageCount.GetComponentInChildren<DamageBase>();
 				Dcontrol.BasicDamage = damage;

@@ -111,7 +111,7 @@ public partial class Enemy_BattleObj : MonoBehaviour
                     {
                         // Spawned at the same height offset MyStatus that the icon layout below
                         // uses, then parented so it follows the enemy.
-                        GameObject myStats = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + MyStatus), Quaternion.identity) as GameObject;
+                        GameObject myStats = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + MyStatus), Quaternion.identity);
                         myStats.transform.parent = gameObject.transform;
                         StatusBase StatSript = myStats.GetComponentInChildren<StatusBase>();
                         StatSript.Status = "04_Blind";
@@ -133,7 +133,7 @@ public partial class Enemy_BattleObj : MonoBehaviour
                 // Dispel runs before its icon spawns. Unlike Blind and Poison, there is no slot-4
                 // check here.
                 Dispel();
-                GameObject myStats = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + MyStatus), Quaternion.identity) as GameObject;
+                GameObject myStats = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + MyStatus), Quaternion.identity);
                 myStats.transform.parent = gameObject.transform;
                 StatusBase StatSript = myStats.GetComponentInChildren<StatusBase>();
                 StatSript.Status = "205_Dispel";
@@ -152,7 +152,7 @@ public partial class Enemy_BattleObj : MonoBehaviour
                     // Same four-icon limit as Blind. Poison already above 0 blocks a new cast.
                     if (StatSlot4 <= 0)
                     {
-                        GameObject myStats = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + MyStatus), Quaternion.identity) as GameObject;
+                        GameObject myStats = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + MyStatus), Quaternion.identity);
                         myStats.transform.parent = gameObject.transform;
                         StatusBase StatSript = myStats.GetComponentInChildren<StatusBase>();
                         StatSript.Status = "12_Poison";

@@ -119,7 +119,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
         // Status popups are parented to this hurtbox so they move with the runner. Height comes
         // from Update, so they appear at the runner's last cached y plus the status offset.
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "Grapple\nFailed";
@@ -140,7 +140,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void EvUp()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "02_EvUp";
@@ -183,7 +183,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
     {
         if (transform.parent.GetComponent<Enemy_Battle_Runner>().Health > 5)
         {
-            GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+            GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
             SPOBJECT.transform.parent = this.transform;
             StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
             spscript.Status = "10_Bleed";
@@ -195,7 +195,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void Burn()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "11_Burn";
@@ -206,7 +206,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void Poison()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "12_Poison";
@@ -217,7 +217,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void Slow()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "16_Slow";
@@ -228,7 +228,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void Haste()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "17_SpeedUp";
@@ -239,7 +239,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void EvaUp()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "18_AccUp";
@@ -250,7 +250,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void Exposed()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "19_Exposed";
@@ -261,7 +261,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void Shield()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "20_Armor";
@@ -269,7 +269,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
         spscript.pid = PersonalNum;
 
         // The heal popup uses the damage height offset, not the status offset.
-        GameObject SPHEAL = Instantiate(Heal, new Vector2(this.transform.position.x, Height + HeightDamageClass), Quaternion.identity) as GameObject;
+        GameObject SPHEAL = Instantiate(Heal, new Vector2(this.transform.position.x, Height + HeightDamageClass), Quaternion.identity);
         SPHEAL.transform.parent = this.transform;
         HealBase spscript2 = SPHEAL.GetComponentInChildren<HealBase>();
         spscript2.Heal = 50;
@@ -279,7 +279,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void HealBuff()
     {
-        GameObject SPHEAL = Instantiate(Heal, new Vector2(this.transform.position.x, Height + HeightDamageClass), Quaternion.identity) as GameObject;
+        GameObject SPHEAL = Instantiate(Heal, new Vector2(this.transform.position.x, Height + HeightDamageClass), Quaternion.identity);
         SPHEAL.transform.parent = this.transform;
         HealBase spscript2 = SPHEAL.GetComponentInChildren<HealBase>();
         spscript2.Heal = 50;
@@ -293,7 +293,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
     void Miss()
     {
         PC_HUD.Misses++;
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightDamageClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightDamageClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "Miss";
@@ -475,7 +475,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
     /// </summary>
     void Miss2()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightDamageClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightDamageClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "Miss";
@@ -494,7 +494,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void Evaded()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "EVADE";
@@ -505,7 +505,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void Blocked()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "Block";
@@ -515,7 +515,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
 
     void Countered()
     {
-        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Status, new Vector2(this.transform.position.x, Height + HeightStatusClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         StatusBase spscript = SPOBJECT.GetComponentInChildren<StatusBase>();
         spscript.Status = "Counter";
@@ -624,7 +624,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
     /// </summary>
     void DMG()
     {
-        GameObject SPOBJECT = Instantiate(Damage, new Vector2(this.transform.position.x, Height + HeightDamageClass), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Damage, new Vector2(this.transform.position.x, Height + HeightDamageClass), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         DamageBase spscript = SPOBJECT.GetComponentInChildren<DamageBase>();
         spscript.BasicDamage = this.damage;
@@ -677,7 +677,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
     /// </summary>
     void DMG2()
     {
-        GameObject SPOBJECT = Instantiate(Damage, new Vector2(this.transform.position.x, this.transform.position.y), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Damage, new Vector2(this.transform.position.x, this.transform.position.y), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         DamageBase spscript = SPOBJECT.GetComponentInChildren<DamageBase>();
         spscript.BasicDamage = this.damage;
@@ -730,7 +730,7 @@ public class Enemy_RunnerBattleHurtbox : MonoBehaviour
             YAdd = XDiff;
         }
 
-        GameObject SPOBJECT = Instantiate(Damage, new Vector2(PC_HUD.PlayerPosition.x + YAdd, PC_HUD.PlayerPosition.y + 30), Quaternion.identity) as GameObject;
+        GameObject SPOBJECT = Instantiate(Damage, new Vector2(PC_HUD.PlayerPosition.x + YAdd, PC_HUD.PlayerPosition.y + 30), Quaternion.identity);
         SPOBJECT.transform.parent = this.transform;
         DamageBase spscript = SPOBJECT.GetComponentInChildren<DamageBase>();
         spscript.BasicDamage = this.damage;

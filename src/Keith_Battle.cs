@@ -834,7 +834,7 @@ public class Keith_Battle : MonoBehaviour
 		// heavy bleed. Like every other branch, it raises PassTurnEnd1.
 		if(GetComponent<Enemy_BattleObj>().Health <= 5)
 		{
-			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewStatus.transform.parent = gameObject.transform;
 			StatusBase StatusW = NewStatus.GetComponentInChildren<StatusBase>();
 			StatusW.Status = "02_AtUp"; StatusW.StatusId = 2;
@@ -842,7 +842,7 @@ public class Keith_Battle : MonoBehaviour
 			StatusW.pid = 99;
 			StatusW.MyCounter = 0;
 
-			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewAccStatus.transform.parent = gameObject.transform;
 			StatusBase AccStatusW = NewAccStatus.GetComponentInChildren<StatusBase>();
 			AccStatusW.Status = "05_AccUp"; AccStatusW.StatusId = 5;
@@ -850,7 +850,7 @@ public class Keith_Battle : MonoBehaviour
 			AccStatusW.pid = 99;
 			AccStatusW.MyCounter = 30;
 
-			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewBleedStatus.transform.parent = gameObject.transform;
 			StatusBase BleedStatusW = NewBleedStatus.GetComponentInChildren<StatusBase>();
 			BleedStatusW.Status = "10_Bleed"; BleedStatusW.StatusId = 10;
@@ -865,7 +865,7 @@ public class Keith_Battle : MonoBehaviour
 		}
 		else if(OrochiRando <= 10)
 		{
-			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewStatus.transform.parent = gameObject.transform;
 			StatusBase StatusW = NewStatus.GetComponentInChildren<StatusBase>();
 			StatusW.Status = "02_AtUp"; StatusW.StatusId = 2;
@@ -875,7 +875,7 @@ public class Keith_Battle : MonoBehaviour
 			StatusW.pid = 99;
 			StatusW.MyCounter = 0;
 
-			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewAccStatus.transform.parent = gameObject.transform;
 			StatusBase AccStatusW = NewAccStatus.GetComponentInChildren<StatusBase>();
 			AccStatusW.Status = "18_EvUp"; AccStatusW.StatusId = 18;
@@ -883,7 +883,7 @@ public class Keith_Battle : MonoBehaviour
 			AccStatusW.pid = 99;
 			AccStatusW.MyCounter = 30;
 
-			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewBleedStatus.transform.parent = gameObject.transform;
 			StatusBase BleedStatusW = NewBleedStatus.GetComponentInChildren<StatusBase>();
 			BleedStatusW.Status = "16_Slow"; BleedStatusW.StatusId = 16;
@@ -895,7 +895,7 @@ public class Keith_Battle : MonoBehaviour
 		}
 		else if(OrochiRando > 10 && OrochiRando <= 25)
 		{
-			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewStatus.transform.parent = gameObject.transform;
 			StatusBase StatusW = NewStatus.GetComponentInChildren<StatusBase>();
 			StatusW.Status = "05_AccUp"; StatusW.StatusId = 5;
@@ -903,7 +903,7 @@ public class Keith_Battle : MonoBehaviour
 			StatusW.pid = 99;
 			StatusW.MyCounter = 0;
 
-			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewAccStatus.transform.parent = gameObject.transform;
 			StatusBase AccStatusW = NewAccStatus.GetComponentInChildren<StatusBase>();
 			AccStatusW.Status = "17_SpeedUp"; AccStatusW.StatusId = 17;
@@ -911,7 +911,7 @@ public class Keith_Battle : MonoBehaviour
 			AccStatusW.pid = 99;
 			AccStatusW.MyCounter = 30;
 
-			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewBleedStatus.transform.parent = gameObject.transform;
 			StatusBase BleedStatusW = NewBleedStatus.GetComponentInChildren<StatusBase>();
 			BleedStatusW.Status = "10_Bleed"; BleedStatusW.StatusId = 10;
@@ -923,7 +923,7 @@ public class Keith_Battle : MonoBehaviour
 		}
 		else if(OrochiRando > 25 && OrochiRando <= 45)
 		{
-			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewStatus.transform.parent = gameObject.transform;
 			StatusBase StatusW = NewStatus.GetComponentInChildren<StatusBase>();
 			StatusW.Status = "02_AtUp"; StatusW.StatusId = 2;
@@ -931,7 +931,7 @@ public class Keith_Battle : MonoBehaviour
 			StatusW.pid = 99;
 			StatusW.MyCounter = 0;
 
-			GameObject NewAccStatus = Instantiate(Heal, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewAccStatus = Instantiate(Heal, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewAccStatus.transform.parent = gameObject.transform;
 			HealBase AccStatusW = NewAccStatus.GetComponentInChildren<HealBase>();
 			// The heal amount is given to the popup and added to Health separately, so the two
@@ -939,7 +939,7 @@ public class Keith_Battle : MonoBehaviour
 			AccStatusW.Heal = 50;
 			GetComponent<Enemy_BattleObj>().Health = GetComponent<Enemy_BattleObj>().Health + 50;
 
-			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewBleedStatus.transform.parent = gameObject.transform;
 			StatusBase BleedStatusW = NewBleedStatus.GetComponentInChildren<StatusBase>();
 			BleedStatusW.Status = "01_Weak"; BleedStatusW.StatusId = 1;
@@ -951,7 +951,7 @@ public class Keith_Battle : MonoBehaviour
 		}
 		else if(OrochiRando > 45 && OrochiRando <= 75)
 		{
-			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewStatus.transform.parent = gameObject.transform;
 			StatusBase StatusW = NewStatus.GetComponentInChildren<StatusBase>();
 			StatusW.Status = "02_AtUp"; StatusW.StatusId = 2;
@@ -959,7 +959,7 @@ public class Keith_Battle : MonoBehaviour
 			StatusW.pid = 99;
 			StatusW.MyCounter = 0;
 
-			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewAccStatus.transform.parent = gameObject.transform;
 			StatusBase AccStatusW = NewAccStatus.GetComponentInChildren<StatusBase>();
 			AccStatusW.Status = "05_AccUp"; AccStatusW.StatusId = 5;
@@ -967,7 +967,7 @@ public class Keith_Battle : MonoBehaviour
 			AccStatusW.pid = 99;
 			AccStatusW.MyCounter = 30;
 
-			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewBleedStatus.transform.parent = gameObject.transform;
 			StatusBase BleedStatusW = NewBleedStatus.GetComponentInChildren<StatusBase>();
 			BleedStatusW.Status = "06_Stun"; BleedStatusW.StatusId = 6;
@@ -981,13 +981,13 @@ public class Keith_Battle : MonoBehaviour
 		}
 		else if(OrochiRando > 75 && OrochiRando <= 90)
 		{
-			GameObject NewStatus = Instantiate(Heal, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewStatus = Instantiate(Heal, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewStatus.transform.parent = gameObject.transform;
 			HealBase StatusW = NewStatus.GetComponentInChildren<HealBase>();
 			StatusW.Heal = 25;
 			GetComponent<Enemy_BattleObj>().Health = GetComponent<Enemy_BattleObj>().Health + 25;
 
-			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewAccStatus.transform.parent = gameObject.transform;
 			StatusBase AccStatusW = NewAccStatus.GetComponentInChildren<StatusBase>();
 			AccStatusW.Status = "18_Evade"; AccStatusW.StatusId = 18;
@@ -995,7 +995,7 @@ public class Keith_Battle : MonoBehaviour
 			AccStatusW.pid = 99;
 			AccStatusW.MyCounter = 30;
 
-			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewBleedStatus.transform.parent = gameObject.transform;
 			StatusBase BleedStatusW = NewBleedStatus.GetComponentInChildren<StatusBase>();
 			BleedStatusW.Status = "04_Blind"; BleedStatusW.StatusId = 4;
@@ -1007,7 +1007,7 @@ public class Keith_Battle : MonoBehaviour
 		}
 		else if(OrochiRando > 90 && OrochiRando <= 95)
 		{
-			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewStatus.transform.parent = gameObject.transform;
 			StatusBase StatusW = NewStatus.GetComponentInChildren<StatusBase>();
 			StatusW.Status = "01_Weak"; StatusW.StatusId = 1;
@@ -1015,7 +1015,7 @@ public class Keith_Battle : MonoBehaviour
 			StatusW.pid = 99;
 			StatusW.MyCounter = 0;
 
-			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewAccStatus.transform.parent = gameObject.transform;
 			StatusBase AccStatusW = NewAccStatus.GetComponentInChildren<StatusBase>();
 			AccStatusW.Status = "16_Slow"; AccStatusW.StatusId = 16;
@@ -1023,7 +1023,7 @@ public class Keith_Battle : MonoBehaviour
 			AccStatusW.pid = 99;
 			AccStatusW.MyCounter = 30;
 
-			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewBleedStatus.transform.parent = gameObject.transform;
 			StatusBase BleedStatusW = NewBleedStatus.GetComponentInChildren<StatusBase>();
 			BleedStatusW.Status = "10_Bleed"; BleedStatusW.StatusId = 10;
@@ -1035,7 +1035,7 @@ public class Keith_Battle : MonoBehaviour
 		}
 		else if(OrochiRando > 95 && OrochiRando <= 100)
 		{
-			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewStatus.transform.parent = gameObject.transform;
 			StatusBase StatusW = NewStatus.GetComponentInChildren<StatusBase>();
 			StatusW.Status = "02_AtUp"; StatusW.StatusId = 2;
@@ -1043,7 +1043,7 @@ public class Keith_Battle : MonoBehaviour
 			StatusW.pid = 99;
 			StatusW.MyCounter = 0;
 
-			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewAccStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewAccStatus.transform.parent = gameObject.transform;
 			StatusBase AccStatusW = NewAccStatus.GetComponentInChildren<StatusBase>();
 			AccStatusW.Status = "17_Haste"; AccStatusW.StatusId = 17;
@@ -1051,7 +1051,7 @@ public class Keith_Battle : MonoBehaviour
 			AccStatusW.pid = 99;
 			AccStatusW.MyCounter = 30;
 
-			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject NewBleedStatus = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			NewBleedStatus.transform.parent = gameObject.transform;
 			StatusBase BleedStatusW = NewBleedStatus.GetComponentInChildren<StatusBase>();
 			BleedStatusW.Status = "05_AccUp"; BleedStatusW.StatusId = 5;

@@ -38,7 +38,7 @@ public partial class Lisa_PC : MonoBehaviour
         // Otherwise float.Parse throws and the rest of this method does not run. The string is
         // parsed twice: once for the popup and once for the health added.
         if (CurrentAnimation == "Apple") { //Apple
-            GameObject MobPI12a = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI12a = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             // Parenting the popup to the character keeps it moving with her.
             MobPI12a.transform.parent = transform;
             AnalyticsPush("Apple");
@@ -51,7 +51,7 @@ public partial class Lisa_PC : MonoBehaviour
 
 
         if (CurrentAnimation == "Orange") { //Orange
-            GameObject MobPI13a = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI13a = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             MobPI13a.transform.parent = transform;
             AnalyticsPush("Orange");
             HealBase MobPI13aa = MobPI13a.GetComponentInChildren<HealBase>();
@@ -61,7 +61,7 @@ public partial class Lisa_PC : MonoBehaviour
 
 
         if (CurrentAnimation == "HotDog") { //HotDog
-            GameObject MobPI14a = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI14a = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             MobPI14a.transform.parent = transform;
             AnalyticsPush("HotDog");
             HealBase MobPI14aa = MobPI14a.GetComponentInChildren<HealBase>();
@@ -72,7 +72,7 @@ public partial class Lisa_PC : MonoBehaviour
 
 
         if (CurrentAnimation == "BBQRibs") { //BBQ Ribs
-            GameObject MobPI15a = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI15a = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             MobPI15a.transform.parent = transform;
             AnalyticsPush("BBQRibs");
             HealBase MobPI15aa = MobPI15a.GetComponentInChildren<HealBase>();
@@ -81,7 +81,7 @@ public partial class Lisa_PC : MonoBehaviour
         }
 
         if (CurrentAnimation == "MixedGreens") { //Mixed Greens
-            GameObject MobPI16a = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI16a = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             MobPI16a.transform.parent = transform;
             AnalyticsPush("MixedGreens");
             HealBase MobPI16aa = MobPI16a.GetComponentInChildren<HealBase>();
@@ -92,7 +92,7 @@ public partial class Lisa_PC : MonoBehaviour
 
 
         if (CurrentAnimation == "ChickenSm") { //ChickenSm
-			GameObject MobPI16b = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject MobPI16b = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			MobPI16b.transform.parent = transform;
 			AnalyticsPush("ChickenSm");
 			HealBase MobPI16bb = MobPI16b.GetComponentInChildren<HealBase>();
@@ -101,7 +101,7 @@ public partial class Lisa_PC : MonoBehaviour
         }
 
         if (CurrentAnimation == "ChickenMd") { //ChickenMd
-			GameObject MobPI16c = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject MobPI16c = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			MobPI16c.transform.parent = transform;
 			AnalyticsPush("ChickenMd");
 			HealBase MobPI16cc = MobPI16c.GetComponentInChildren<HealBase>();
@@ -110,7 +110,7 @@ public partial class Lisa_PC : MonoBehaviour
         }
 
         if (CurrentAnimation == "ChickenLg") { //ChickenLg
-			GameObject MobPI16d = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject MobPI16d = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			MobPI16d.transform.parent = transform;
 			AnalyticsPush("ChickenLg");
 			HealBase MobPI16dd = MobPI16d.GetComponentInChildren<HealBase>();
@@ -121,7 +121,7 @@ public partial class Lisa_PC : MonoBehaviour
         // Drinks read index 3, not 2, so FP rows need at least four entries. The popup is placed
         // from PC_HUD.PlayerX/PlayerY instead of this transform.
         if (CurrentAnimation == "FPColaSm") { //FP Cola S
-            GameObject MobPI17 = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI17 = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
             MobPI17.transform.parent = transform;
             AnalyticsPush("FPColaSm");
             StatusBase MobPI17b = MobPI17.GetComponentInChildren<StatusBase>();
@@ -135,7 +135,7 @@ public partial class Lisa_PC : MonoBehaviour
 
 
         if (CurrentAnimation == "FPColaMd") { //FP Cola M
-            GameObject MobPI18 = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI18 = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
             MobPI18.transform.parent = transform;
             AnalyticsPush("FPColaMd");
             StatusBase MobPI18b = MobPI18.GetComponentInChildren<StatusBase>();
@@ -150,7 +150,7 @@ public partial class Lisa_PC : MonoBehaviour
 
 
         if (CurrentAnimation == "FPColaLg") { //FP Cola L
-            GameObject MobPI19 = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI19 = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
             MobPI19.transform.parent = transform;
             AnalyticsPush("FPColaLg");
             StatusBase MobPI19b = MobPI19.GetComponentInChildren<StatusBase>();
@@ -180,7 +180,7 @@ public partial class Lisa_PC : MonoBehaviour
 
         // First aid heals the same way as food, reading index 2 of its row.
         if (CurrentAnimation == "FirstAidSm") { //First Aid SM
-            GameObject MobPI20 = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI20 = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             MobPI20.transform.parent = transform;
             AnalyticsPush("FirstAidSm");
             HealBase MobPI20b = MobPI20.GetComponentInChildren<HealBase>();
@@ -197,7 +197,7 @@ public partial class Lisa_PC : MonoBehaviour
 
 
         if (CurrentAnimation == "FirstAidLg") { //First Aid LG
-            GameObject MobPI21 = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI21 = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             MobPI21.transform.parent = transform;
             AnalyticsPush("FirstAidLg");
             HealBase MobPI21b = MobPI21.GetComponentInChildren<HealBase>();
@@ -236,7 +236,7 @@ public partial class Lisa_PC : MonoBehaviour
 
 
         if (CurrentAnimation == "RKOEnergy") { //RKO Energy
-            GameObject MobPI22 = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI22 = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             MobPI22.transform.parent = transform;
             AnalyticsPush("RKOEnergy");
             HealBase MobPI22b = MobPI22.GetComponentInChildren<HealBase>();
@@ -268,7 +268,7 @@ public partial class Lisa_PC : MonoBehaviour
             AnalyticsPush("Ragingsky");
             AudioSource.PlayClipAtPoint(UseItm, new Vector3(0, 0, 0), Game_State.SF_Vol);
 
-            GameObject MobPI22b = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI22b = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             MobPI22b.transform.parent = transform;
             StatusBase MobPI22bb = MobPI22b.GetComponentInChildren<StatusBase>();
             MobPI22bb.Status = "Revenge";
@@ -280,7 +280,7 @@ public partial class Lisa_PC : MonoBehaviour
         // This variant reads the ChickenLg row and logs under "ChickenLg". Edits to that row or
         // key affect both animations, and the logs count them together.
         if (CurrentAnimation == "ChickenLgx") { //ChickenLg
-			GameObject MobPI16g = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject MobPI16g = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			MobPI16g.transform.parent = transform;
 			AnalyticsPush("ChickenLg");
 			HealBase MobPI16gg = MobPI16g.GetComponentInChildren<HealBase>();
@@ -290,7 +290,7 @@ public partial class Lisa_PC : MonoBehaviour
 
         // This shares the ChickenMd row and key in the same way as the branch above.
         if (CurrentAnimation == "ChickenMdx") { //ChickenMd
-			GameObject MobPI16h = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject MobPI16h = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 			MobPI16h.transform.parent = transform;
 			AnalyticsPush("ChickenMd");
 			HealBase MobPI16hh = MobPI16h.GetComponentInChildren<HealBase>();
@@ -303,7 +303,7 @@ public partial class Lisa_PC : MonoBehaviour
         // Tofudog heals from the HotDog row and logs as "HotDog", so changing HotDog's value
         // changes this item too.
         if (CurrentAnimation == "Tofudog") { //Tofudog
-            GameObject MobPI16e = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+            GameObject MobPI16e = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             MobPI16e.transform.parent = transform;
             AnalyticsPush("HotDog");
 			HealBase MobPI16ee = MobPI16e.GetComponentInChildren<HealBase>();
@@ -315,7 +315,7 @@ public partial class Lisa_PC : MonoBehaviour
         // Chocolatebar grants FP from the FPColaSm row and logs as "FPColaSm", so the two stay
         // equal as long as they share that row.
         if (CurrentAnimation == "Chocolatebar") { //Chocolate bar
-			GameObject MobPI16i = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+			GameObject MobPI16i = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
 			MobPI16i.transform.parent = transform;
 			AnalyticsPush("FPColaSm");
 			StatusBase MobPI16ii = MobPI16i.GetComponentInChildren<StatusBase>();

@@ -12,11 +12,11 @@ public class Map2_Truck : MonoBehaviour
    void Start()
    {
       if(OV_Controller.Battle1 <= 1 && OV_Controller.Battle2 <= 1 && OV_Controller.Battle3 <= 1){
-         GameObject clone = Instantiate(Empty, new Vector2(24.5f,-35.5f), transform.rotation) as GameObject;   
+         GameObject clone = Instantiate(Empty, new Vector2(24.5f,-35.5f), transform.rotation);   
       }
 
       if(OV_Controller.Battle1 > 1 && OV_Controller.Battle2 > 1 && OV_Controller.Battle3 > 1){
-         GameObject clone = Instantiate(Mercedez, new Vector2(24.5f,-35.5f), transform.rotation) as GameObject;   
+         GameObject clone = Instantiate(Mercedez, new Vector2(24.5f,-35.5f), transform.rotation);   
       }
 
       if(OV_Controller.Battle5 > 0){

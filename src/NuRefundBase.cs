@@ -254,7 +254,7 @@ public class NuRefundBase : MonoBehaviour
 					// The popup is spawned only for a positive payout; a zero pool still passes
 					// through the addition below without changing the total.
 					if (PC_HUD.RefundPool > 0) {
-						GameObject StatusObj = Instantiate (Status, new Vector2 (PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+						GameObject StatusObj = Instantiate (Status, new Vector2 (PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
 						
 						StatusObj.transform.parent = transform;
 						
@@ -367,7 +367,7 @@ public class NuRefundBase : MonoBehaviour
 					}
 					
 					if (PC_HUD.RefundPool > 0) {
-						GameObject StatusObj = Instantiate (Status, new Vector2 (PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+						GameObject StatusObj = Instantiate (Status, new Vector2 (PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
 						
 						StatusObj.transform.parent = transform;
 						
@@ -477,7 +477,7 @@ public class NuRefundBase : MonoBehaviour
 					}
 					
 					if (PC_HUD.RefundPool > 0) {
-						GameObject StatusObj = Instantiate (Status, new Vector2 (PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+						GameObject StatusObj = Instantiate (Status, new Vector2 (PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
 						
 						StatusObj.transform.parent = transform;
 						
@@ -727,7 +727,7 @@ public class NuRefundBase : MonoBehaviour
 						}
 						
 						if (PC_HUD.RefundPool > 0) {
-							GameObject StatusObj = Instantiate (Status, new Vector2 (PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity) as GameObject;
+							GameObject StatusObj = Instantiate (Status, new Vector2 (PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
 							
 							StatusObj.transform.parent = transform;
 							

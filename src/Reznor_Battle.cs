@@ -138,7 +138,7 @@ ShakeOnKeyPress.HoriShake = false;
 void ChargeMet(){
 GetComponent<Enemy_BattleObj>().PassTurnEnd1 = true;
 	//status effect SP Up
-	GameObject StatusObject = GameObject.Instantiate(Status, new Vector2(transform.position.x, transform.position.y + General_Values.GiantStatus), Quaternion.identity) as GameObject;
+	GameObject StatusObject = GameObject.Instantiate(Status, new Vector2(transform.position.x, transform.position.y + General_Values.GiantStatus), Quaternion.identity);
 	// The status is parented to the boss so it moves with it.
 	StatusObject.transform.parent = transform;
 
