@@ -64,7 +64,7 @@ public partial class BradHurtBox : MonoBehaviour {
 
 	void Blocked(){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -84,7 +84,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	//BuffDebuff Statuses
 	void AtDown(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -99,7 +99,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void AtUp(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -112,7 +112,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void AtUpPlus(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -125,7 +125,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void Blind(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -138,7 +138,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void Ac_up(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -151,7 +151,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void Stun(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -164,7 +164,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}	
 	void StunPlus(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -181,7 +181,7 @@ public partial class BradHurtBox : MonoBehaviour {
 		// keeps its value.
 		if (PC_HUD.HealthPoints > 5f) {
 			//Set Position
-			GameObject AClone = (GameObject)Instantiate (Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+			GameObject AClone = Instantiate (Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 			//Set Parent
 			AClone.transform.parent = transform;
 			//Code AClone
@@ -195,7 +195,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void Burn(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -209,7 +209,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void Poison(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -222,7 +222,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void Slow(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -235,7 +235,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void Haste(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -248,7 +248,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void EvaUp(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -261,7 +261,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void Exposed(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -277,7 +277,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	/// </summary>
 	void Shield(bool PikPik){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -296,7 +296,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	/// </summary>
 	void Miss(){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -307,7 +307,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void Evaded(){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -318,7 +318,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void BlockFail(){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -330,7 +330,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	}
 	void Countered() {
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate (Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
+		GameObject AClone = Instantiate (Status, new Vector2 (transform.position.x, Height + HeightStatusClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -401,7 +401,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	/// </summary>
 	void DMG(){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Damage, new Vector2 (transform.position.x, Height + HeightDamageClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Damage, new Vector2 (transform.position.x, Height + HeightDamageClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -429,7 +429,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	/// </summary>
 	void DMGB(){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Damage, new Vector2 (transform.position.x, Height + HeightDamageClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Damage, new Vector2 (transform.position.x, Height + HeightDamageClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -451,7 +451,7 @@ public partial class BradHurtBox : MonoBehaviour {
 
 	void DMG2(){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Damage, new Vector2 (transform.position.x, transform.position.y), Quaternion.identity);
+		GameObject AClone = Instantiate(Damage, new Vector2 (transform.position.x, transform.position.y), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone
@@ -475,7 +475,7 @@ public partial class BradHurtBox : MonoBehaviour {
 	/// </summary>
 	void AltDMG(){
 		//Set Position
-		GameObject AClone = (GameObject)Instantiate(Damage, new Vector2 (PC_HUD.HolderPosition.x, Height + HeightDamageClass), Quaternion.identity);
+		GameObject AClone = Instantiate(Damage, new Vector2 (PC_HUD.HolderPosition.x, Height + HeightDamageClass), Quaternion.identity);
 		//Set Parent
 		AClone.transform.parent = transform;
 		//Code AClone

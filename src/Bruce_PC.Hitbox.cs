@@ -48,7 +48,7 @@ public partial class Bruce_PC : MonoBehaviour {
 				// The popup uses identity rotation, so it is not turned the way hitboxes are.
 				// Setting parent keeps its current world position and from then on moves it with
 				// the fighter.
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -66,7 +66,7 @@ public partial class Bruce_PC : MonoBehaviour {
 		
 		if(CurrentAnimation == "Orange")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -80,7 +80,7 @@ public partial class Bruce_PC : MonoBehaviour {
 		
 		if(CurrentAnimation == "HotDog")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -94,7 +94,7 @@ public partial class Bruce_PC : MonoBehaviour {
 		
 		if(CurrentAnimation == "BBQRibs")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -108,7 +108,7 @@ public partial class Bruce_PC : MonoBehaviour {
 		
 		if(CurrentAnimation == "MixedGreens")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -122,7 +122,7 @@ public partial class Bruce_PC : MonoBehaviour {
 			
 		if(CurrentAnimation == "ChickenSm")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -136,7 +136,7 @@ public partial class Bruce_PC : MonoBehaviour {
 			
 		if(CurrentAnimation == "ChickenMd")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -150,7 +150,7 @@ public partial class Bruce_PC : MonoBehaviour {
 			
 		if(CurrentAnimation == "ChickenLg")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -166,7 +166,7 @@ public partial class Bruce_PC : MonoBehaviour {
 			{
 				// Fight point popups are placed from PC_HUD.PlayerX and PlayerY, while heal popups
 				// use transform.position. Both are then parented to the fighter.
-				GameObject StatusActive = (GameObject)Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject StatusActive = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				StatusActive.transform.parent = transform;
 				
@@ -186,7 +186,7 @@ public partial class Bruce_PC : MonoBehaviour {
 		
 		if(CurrentAnimation == "FPColaMd")
 			{
-				GameObject StatusActive = (GameObject)Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject StatusActive = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				StatusActive.transform.parent = transform;
 				
@@ -203,7 +203,7 @@ public partial class Bruce_PC : MonoBehaviour {
 			
 		if(CurrentAnimation == "FPColaLg")
 			{
-				GameObject StatusActive = (GameObject)Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject StatusActive = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				StatusActive.transform.parent = transform;
 				
@@ -234,7 +234,7 @@ public partial class Bruce_PC : MonoBehaviour {
 			
 		if(CurrentAnimation == "FirstAidSm")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -255,7 +255,7 @@ public partial class Bruce_PC : MonoBehaviour {
 			
 		if(CurrentAnimation == "FirstAidLg")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -299,7 +299,7 @@ public partial class Bruce_PC : MonoBehaviour {
 			
 		if(CurrentAnimation == "RKOEnergy")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -338,7 +338,7 @@ public partial class Bruce_PC : MonoBehaviour {
 				
 				AudioSource.PlayClipAtPoint(UseItm, new Vector3(0, 0, 0), Game_State.SF_Vol);				
 				
-				GameObject StatusActive = (GameObject)Instantiate(Status, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject StatusActive = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				StatusActive.transform.parent = transform;
 				
@@ -354,7 +354,7 @@ public partial class Bruce_PC : MonoBehaviour {
 		// as ChickenLg.
 		if(CurrentAnimation == "ChickenLgx")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -369,7 +369,7 @@ public partial class Bruce_PC : MonoBehaviour {
 		// ChickenMdx uses the ChickenMd heal value and logs "ChickenMd".
 		if(CurrentAnimation == "ChickenMdx")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -384,7 +384,7 @@ public partial class Bruce_PC : MonoBehaviour {
 		// Tofudog uses the HotDog heal value and logs "HotDog".
 		if(CurrentAnimation == "Tofudog")
 			{
-				GameObject HealActive = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject HealActive = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				HealActive.transform.parent = transform;
 				
@@ -399,7 +399,7 @@ public partial class Bruce_PC : MonoBehaviour {
 		// Chocolatebar gives the FPColaSm amount and logs "FPColaSm".
 		if(CurrentAnimation == "Chocolatebar")
 			{
-				GameObject StatusActive = (GameObject)Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
+				GameObject StatusActive = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), UnityEngine.Quaternion.identity);
 				
 				StatusActive.transform.parent = transform;
 				

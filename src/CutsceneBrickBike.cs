@@ -751,7 +751,7 @@ public class CutsceneBrickBike : MonoBehaviour {
         // A pending magic blind is applied once, when the HUD trigger fires. The Status popup is
         // parented to this enemy so it follows it, and clearing MagicBlind stops a second popup.
         if (MagicBlind == 1 && PC_HUD.BlindTrigger) {
-            GameObject Clone4 = (GameObject)Instantiate(Status, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+            GameObject Clone4 = Instantiate(Status, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             Clone4.transform.parent = transform;
             StatusBase Instan4 = Clone4.GetComponentInChildren<StatusBase>();
             Instan4.Status = "Blind";
@@ -1484,7 +1484,7 @@ public class CutsceneBrickBike : MonoBehaviour {
                 PoisonTimer.Reset();
                 damage = 2;
                 Health -= damage;
-                GameObject Clone4 = (GameObject)Instantiate(Damage, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                GameObject Clone4 = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 Clone4.transform.parent = transform;
                 DamageBase Instan4 = Clone4.GetComponentInChildren<DamageBase>();
                 Instan4.BasicDamage = damage;
@@ -1509,7 +1509,7 @@ public class CutsceneBrickBike : MonoBehaviour {
                 hurt = 1;
                 EntHitStun = true;
                 WalkCycle = false;
-                GameObject Clone4 = (GameObject)Instantiate(Damage, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                GameObject Clone4 = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 Clone4.transform.parent = transform;
                 DamageBase Instan4 = Clone4.GetComponentInChildren<DamageBase>();
                 Instan4.BasicDamage = damage;
@@ -1533,7 +1533,7 @@ public class CutsceneBrickBike : MonoBehaviour {
         Health -= damage;
         CN_Fall();
         Controller = false;
-        GameObject Clone4 = (GameObject)Instantiate(Damage, new Vector2(transform.position.x, transform.position.y + General_Values.StandardDamage), Quaternion.identity);
+        GameObject Clone4 = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y + General_Values.StandardDamage), Quaternion.identity);
         Clone4.transform.parent = transform;
         DamageBase Instan4 = Clone4.GetComponentInChildren<DamageBase>();
         Instan4.BasicDamage = damage;

@@ -68,7 +68,7 @@ public class DeathMenuCursor : MonoBehaviour
         Section = string.Empty;
 
         // The returned object is not kept, so nothing in this class stops or destroys the song.
-        GameObject SongObject = (GameObject)GameObject.Instantiate(DeathSong, new Vector2(0.4f, 0.5f), transform.rotation);
+        GameObject SongObject = GameObject.Instantiate(DeathSong, new Vector2(0.4f, 0.5f), transform.rotation);
 
         MPosition = 0;
         Continuing = false;

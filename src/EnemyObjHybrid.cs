@@ -1826,7 +1826,7 @@ public class EnemyObjHybrid : MonoBehaviour
         // cleared only once this enemy has control and PC_HUD.FlexPlex is false.
         if(MagicBlind == 1 && PC_HUD.BlindTrigger == true)
         {
-            GameObject Icon4 = (GameObject)Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+            GameObject Icon4 = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
             Icon4.transform.parent = this.transform;
             StatusBase StatusRef = Icon4.GetComponentInChildren<StatusBase>();
             StatusRef.Status = "04_Blind";
@@ -2722,7 +2722,7 @@ public class EnemyObjHybrid : MonoBehaviour
         Health = Health - damage;
         Controller = false;
         BleedPoint = 0;
-        GameObject Damage1 = (GameObject)Instantiate(Damage, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardDamage), Quaternion.identity);
+        GameObject Damage1 = Instantiate(Damage, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardDamage), Quaternion.identity);
         Damage1.transform.parent = this.transform;
 
         DamageBase DamageRef = Damage1.GetComponentInChildren<DamageBase>();
@@ -2746,7 +2746,7 @@ public class EnemyObjHybrid : MonoBehaviour
         Health = Health - damage;
         CN_Fall();
         Controller = false;
-        GameObject Damage1 = (GameObject)Instantiate(Damage, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardDamage), Quaternion.identity);
+        GameObject Damage1 = Instantiate(Damage, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardDamage), Quaternion.identity);
         Damage1.transform.parent = this.transform;
 
         DamageBase DamageRef = Damage1.GetComponentInChildren<DamageBase>();
@@ -2758,7 +2758,7 @@ public class EnemyObjHybrid : MonoBehaviour
         // TurnEnd runs first. It ticks StunTurn and sets idle, and the hurt state set below then
         // overrides that idle.
         TurnEnd();
-        GameObject Icon1 = (GameObject)Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+        GameObject Icon1 = Instantiate(Status, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
         Icon1.transform.parent = this.transform;
         StatusBase StatusRef = Icon1.GetComponentInChildren<StatusBase>();
         StatusRef.Status = "Stuned";
@@ -2791,7 +2791,7 @@ public class EnemyObjHybrid : MonoBehaviour
                 PoisonTimer.Reset();
                 damage = 2f;
                 Health = Health - damage;
-                GameObject Damage1 = (GameObject)Instantiate(Damage, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                GameObject Damage1 = Instantiate(Damage, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 
                 Damage1.transform.parent = this.transform;
 
@@ -2826,7 +2826,7 @@ public class EnemyObjHybrid : MonoBehaviour
                 hurt = 1;
                 EntHitStun = true;
                 WalkCycle = false;
-                GameObject Damage1 = (GameObject)Instantiate(Damage, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                GameObject Damage1 = Instantiate(Damage, new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
 
                 Damage1.transform.parent = this.transform;
 

@@ -6,7 +6,7 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
     {
         // Spawns the damage number above the hurtbox at Height + HeightDamageClass rather than at
         // the hurtbox's own y. DMG2 uses the hurtbox position and DMG3 uses the player position.
-        GameObject project2 = (GameObject)Instantiate(Damage, new Vector2(gameObject.transform.position.x, Height + HeightDamageClass), Quaternion.identity);
+        GameObject project2 = Instantiate(Damage, new Vector2(gameObject.transform.position.x, Height + HeightDamageClass), Quaternion.identity);
         DamageBase projectile2 = project2.GetComponentInChildren<DamageBase>();
 
         // Parenting the number to the hurtbox makes it move with the enemy. It is set before the
@@ -79,7 +79,7 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
     private void DMG2()
     {
         // The damage number spawns at the hurtbox's own position with no height offset.
-        GameObject project = (GameObject)Instantiate(Damage, new Vector2(gameObject.transform.position.x, gameObject.transform.position.y), Quaternion.identity);
+        GameObject project = Instantiate(Damage, new Vector2(gameObject.transform.position.x, gameObject.transform.position.y), Quaternion.identity);
         DamageBase projectile = project.GetComponentInChildren<DamageBase>();
         projectile.BasicDamage = damage;
 
@@ -160,7 +160,7 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 
         // The position is taken from PC_HUD.PlayerPosition, not from this hurtbox. The number
         // therefore appears beside the player, although it is still parented to the hurtbox below.
-        GameObject project2 = (GameObject)Instantiate(Damage, new Vector2(PC_HUD.PlayerPosition.x + X, PC_HUD.PlayerPosition.y + 30), Quaternion.identity);
+        GameObject project2 = Instantiate(Damage, new Vector2(PC_HUD.PlayerPosition.x + X, PC_HUD.PlayerPosition.y + 30), Quaternion.identity);
         DamageBase projectile2 = project2.GetComponentInChildren<DamageBase>();
 
         project2.transform.parent = gameObject.transform;

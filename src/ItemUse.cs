@@ -36,7 +36,7 @@ public class ItemUse : MonoBehaviour {
 
                 // The heal popup is parented to this object, so it is removed along with it when
                 // the timed Destroy fires.
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 // Column 2 of a MenuDatabase row is the heal amount. It is parsed twice, once for
@@ -49,7 +49,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "Orange")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.Orange[2]);
@@ -59,7 +59,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "HotDog")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.HotDog[2]);
@@ -69,7 +69,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "ChickenSm")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.ChickenSm[2]);
@@ -79,7 +79,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "BBQRibs")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.BBQRibs[2]);
@@ -89,7 +89,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "MixedGreens")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.MixedGreens[2]);
@@ -99,7 +99,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "ChickenMd")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.ChickenMd[2]);
@@ -109,7 +109,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "ChickenLg")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.ChickenLg[2]);
@@ -119,7 +119,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "FPColaSm")
             {
                 // FP popups are placed at the tracked player position instead of at this object.
-                var clone = (GameObject)Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<StatusBase>();
                 // Column 3 of the row is the fight-point amount, shown as "+N" followed by "FP".
@@ -133,7 +133,7 @@ public class ItemUse : MonoBehaviour {
 
             else if (col.gameObject.tag == "FPColaMd")
             {
-                var clone = (GameObject)Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<StatusBase>();
                 cloneScript.Status = "+" + float.Parse(MenuDatabase.FPColaMd[3]).ToString() + "FP";
@@ -144,7 +144,7 @@ public class ItemUse : MonoBehaviour {
 
             else if (col.gameObject.tag == "FPColaLg")
             {
-                var clone = (GameObject)Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<StatusBase>();
                 cloneScript.Status = "+" + float.Parse(MenuDatabase.FPColaLg[3]).ToString() + "FP";
@@ -155,7 +155,7 @@ public class ItemUse : MonoBehaviour {
 
             else if (col.gameObject.tag == "StickyBandage")
             {
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.StickyBandage[2]);
@@ -165,7 +165,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "FirstAidSm")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.FirstAidSm[2]);
@@ -192,7 +192,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "FirstAidLg")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.FirstAidLg[2]);
@@ -216,7 +216,7 @@ public class ItemUse : MonoBehaviour {
 
             else if (col.gameObject.tag == "AntidoteX")
             {
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.AntidoteX[2]);
@@ -225,7 +225,7 @@ public class ItemUse : MonoBehaviour {
 
             else if (col.gameObject.tag == "EyeDrops")
             {
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.EyeDrops[2]);
@@ -234,14 +234,14 @@ public class ItemUse : MonoBehaviour {
 
             else if (col.gameObject.tag == "RKOEnergy")
             {
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.RKOEnergy[2]);
                 PC_HUD.HealthPoints += float.Parse(MenuDatabase.RKOEnergy[2]);
 
                 // The FP gain comes from the FPColaLg row, not from an RKOEnergy entry.
-                var clone2 = (GameObject)Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
+                var clone2 = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
                 clone2.transform.parent = this.transform;
                 var cloneScript2 = clone2.GetComponentInChildren<StatusBase>();
                 cloneScript2.Status = "+" + float.Parse(MenuDatabase.FPColaLg[3]).ToString() + "FP";
@@ -252,7 +252,7 @@ public class ItemUse : MonoBehaviour {
 
             else if (col.gameObject.tag == "TripleShot")
             {
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.TripleShot[2]);
@@ -268,7 +268,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "ChickenLgx")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.ChickenLgx[2]);
@@ -278,7 +278,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "ChickenMdx")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.ChickenMdx[2]);
@@ -288,7 +288,7 @@ public class ItemUse : MonoBehaviour {
             else if (col.gameObject.tag == "Tofudog")
             {
 
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.Tofudog[2]);
@@ -297,7 +297,7 @@ public class ItemUse : MonoBehaviour {
 
             else if (col.gameObject.tag == "Chocolatebar")
             {
-                var clone = (GameObject)Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Status, new Vector2(PC_HUD.PlayerX, PC_HUD.PlayerY + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<StatusBase>();
                 cloneScript.Status = "+" + float.Parse(MenuDatabase.Chocolatebar[3]).ToString() + "FP";
@@ -308,7 +308,7 @@ public class ItemUse : MonoBehaviour {
 
             else if (col.gameObject.tag == "Accusense")
             {
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 // Accusense, Defenderade and Speeddemon all heal by the TripleShot row's amount.
@@ -318,7 +318,7 @@ public class ItemUse : MonoBehaviour {
 
             else if (col.gameObject.tag == "Defenderade")
             {
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.TripleShot[2]);
@@ -327,7 +327,7 @@ public class ItemUse : MonoBehaviour {
 
             else if (col.gameObject.tag == "Speeddemon")
             {
-                var clone = (GameObject)Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+                var clone = Instantiate(Heal, new Vector2(transform.position.x, transform.position.y + General_Values.StandardStatus), Quaternion.identity);
                 clone.transform.parent = this.transform;
                 var cloneScript = clone.GetComponentInChildren<HealBase>();
                 cloneScript.Heal = float.Parse(MenuDatabase.TripleShot[2]);

@@ -729,7 +729,7 @@ public class Item_BattleHurtBox : MonoBehaviour {
         transform.parent.GetComponent<Item_BattleObj>().Moving = 1;
         // The popup spawns 20 units above the hurt box. It is parented to the hurt box so it
         // follows the object if it moves.
-        GameObject myPrefab1 = (GameObject)Instantiate(Damage, new Vector2(transform.position.x, transform.position.y + (20)), Quaternion.identity);
+        GameObject myPrefab1 = Instantiate(Damage, new Vector2(transform.position.x, transform.position.y + (20)), Quaternion.identity);
         myPrefab1.transform.parent = transform;
         DamageBase Stuntt = myPrefab1.GetComponentInChildren<DamageBase>();
         Stuntt.BasicDamage = damage;

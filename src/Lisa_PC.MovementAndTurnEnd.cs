@@ -436,7 +436,7 @@ public partial class Lisa_PC : MonoBehaviour {
         PC_HUD.Controller = false;
 
         // The damage popup is parented to the player so it follows her movement.
-        GameObject GigaDummy = (GameObject)Instantiate(Damage,
+        GameObject GigaDummy = Instantiate(Damage,
             new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardDamage),
             Quaternion.identity);
         GigaDummy.transform.parent = this.transform;
@@ -460,7 +460,7 @@ public partial class Lisa_PC : MonoBehaviour {
         if (!PC_HUD.CounterGo) { EndTurn(); }
         if (PC_HUD.CounterGo) { AltEndTurn(); }
 
-        GameObject GigaDummy = (GameObject)Instantiate(Status,
+        GameObject GigaDummy = Instantiate(Status,
             new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus),
             Quaternion.identity);
         GigaDummy.transform.parent = this.transform;
@@ -482,7 +482,7 @@ public partial class Lisa_PC : MonoBehaviour {
     }
 
     private void FailMet() {
-        GameObject GigaDummy = (GameObject)Instantiate(Status,
+        GameObject GigaDummy = Instantiate(Status,
             new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus),
             Quaternion.identity);
         GigaDummy.transform.parent = this.transform;
@@ -509,7 +509,7 @@ public partial class Lisa_PC : MonoBehaviour {
                 damage = (int)Mathf.Ceil(PC_HUD.HPCap * UnityEngine.Random.Range(.01f, .03f));
                 PC_HUD.HealthPoints -= damage;
 
-                GameObject GigaDummy = (GameObject)Instantiate(Damage,
+                GameObject GigaDummy = Instantiate(Damage,
                     new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardDamage),
                     Quaternion.identity);
                 GigaDummy.transform.parent = this.transform;
@@ -536,7 +536,7 @@ public partial class Lisa_PC : MonoBehaviour {
                 damage = (int)Mathf.Ceil(PC_HUD.HPCap * UnityEngine.Random.Range(.03f, .05f));
                 PC_HUD.HealthPoints -= damage;
 
-                GameObject GigaDummy = (GameObject)Instantiate(Damage,
+                GameObject GigaDummy = Instantiate(Damage,
                     new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardDamage),
                     Quaternion.identity);
                 GigaDummy.transform.parent = this.transform;
@@ -552,7 +552,7 @@ public partial class Lisa_PC : MonoBehaviour {
     }
 
     private void HealLabel() {
-        GameObject GigaDummy = (GameObject)Instantiate(Status,
+        GameObject GigaDummy = Instantiate(Status,
             new Vector2(this.transform.position.x, this.transform.position.y + General_Values.StandardStatus),
             Quaternion.identity);
         GigaDummy.transform.parent = this.transform;
