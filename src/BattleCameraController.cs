@@ -59,7 +59,7 @@ public class BattleCameraController : MonoBehaviour {
 		currentPixelSize = 2f;
 		
 		CamPos = Camera.main.transform.position;
-		ortographicSize = (float)Camera.main.orthographicSize;
+		ortographicSize = Camera.main.orthographicSize;
 		Scale = (float)Screen.height /360;
 		
 		// The per-frame steps in CamMove are not scaled by time, so their speed assumes this frame

@@ -36,7 +36,7 @@ public class CameraController : MonoBehaviour {
 		
 	
 		CamPos = Camera.main.transform.position;
-		ortographicSize = (float)Camera.main.orthographicSize;
+		ortographicSize = Camera.main.orthographicSize;
 		Scale = (float)Screen.height /360;
 		
 		Application.targetFrameRate = 60;

@@ -31,7 +31,7 @@ public class DebugEnemyHP1 : MonoBehaviour
 			"\nEnemy1KDS:",
 			PC_HUD.EnemyKDS1,
 			"\nEnemy1Turn:",
-			(float)PC_HUD.EnemyTurn1 / 1000f
+			PC_HUD.EnemyTurn1 / 1000f
 		});
 	}
 }

@@ -31,7 +31,7 @@ public class DebugEnemyHP2 : MonoBehaviour
 			"\nEnemy2KDS:",
 			PC_HUD.EnemyKDS2,
 			"\nEnemy2Turn:",
-			(float)PC_HUD.EnemyTurn2 / 1000f
+			PC_HUD.EnemyTurn2 / 1000f
 		});
 	}
 }

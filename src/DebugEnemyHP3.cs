@@ -31,7 +31,7 @@ public class DebugEnemyHP3 : MonoBehaviour
 			"\nEnemy3KDS:",
 			PC_HUD.EnemyKDS3,
 			"\nEnemy3Turn:",
-			(float)PC_HUD.EnemyTurn3 / 1000f
+			PC_HUD.EnemyTurn3 / 1000f
 		});
 	}
 }

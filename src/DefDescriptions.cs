@@ -31,22 +31,22 @@ public class DefDescriptions : MonoBehaviour
 				MCursor.PV_Code = 0;
 				component.text = "Take CRIT DMG\nfrom back\nattacks.";
 			}
-			else if (DMCursor.MPosition == 1 && (float)PC_HUD.FightPoints < 5f && PC_HUD.PlayerFlip == PC_HUD.AggressorFlip)
+			else if (DMCursor.MPosition == 1 && PC_HUD.FightPoints < 5f && PC_HUD.PlayerFlip == PC_HUD.AggressorFlip)
 			{
 				MCursor.PV_Code = 0;
 				component.text = MenuDatabase.CO1[2];
 			}
-			else if (DMCursor.MPosition == 1 && (float)PC_HUD.FightPoints >= 5f && PC_HUD.PlayerFlip == PC_HUD.AggressorFlip && PC_HUD.PCWeapon == "None")
+			else if (DMCursor.MPosition == 1 && PC_HUD.FightPoints >= 5f && PC_HUD.PlayerFlip == PC_HUD.AggressorFlip && PC_HUD.PCWeapon == "None")
 			{
 				MCursor.PV_Code = 223;
 				component.text = "High chance\nto reduce ATK\nDMG 50%.";
 			}
-			else if (DMCursor.MPosition == 1 && (float)PC_HUD.FightPoints < 5f && PC_HUD.PlayerFlip != PC_HUD.AggressorFlip)
+			else if (DMCursor.MPosition == 1 && PC_HUD.FightPoints < 5f && PC_HUD.PlayerFlip != PC_HUD.AggressorFlip)
 			{
 				MCursor.PV_Code = 0;
 				component.text = "Not enough\nFP\n";
 			}
-			else if (DMCursor.MPosition == 1 && (float)PC_HUD.FightPoints >= 5f && PC_HUD.PlayerFlip != PC_HUD.AggressorFlip)
+			else if (DMCursor.MPosition == 1 && PC_HUD.FightPoints >= 5f && PC_HUD.PlayerFlip != PC_HUD.AggressorFlip)
 			{
 				MCursor.PV_Code = 0;
 				component.text = "Avoids CRIT\nDMG from back\nattacks.";

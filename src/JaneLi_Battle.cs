@@ -282,7 +282,7 @@ public class JaneLi_Battle : MonoBehaviour
 
                     // The vertical position is snapped to the player's row after any grab
                     // placement, so both move types end level with the player.
-                    transform.position = new Vector3(transform.position.x, (float)PC_HUD.PlayerY, 0);
+                    transform.position = new Vector3(transform.position.x, PC_HUD.PlayerY, 0);
 
                 }
                 else if (Stunrando <= 50)
@@ -317,7 +317,7 @@ public class JaneLi_Battle : MonoBehaviour
                     GetComponent<Enemy_BattleObj>().BleedPoint += (int)Mathf.Ceil(GetComponent<Enemy_BattleObj>().Health_Cap * Random.Range(0.03f, 0.05f));
                 }
 
-                transform.position = new Vector3(transform.position.x, (float)PC_HUD.PlayerY, 0);
+                transform.position = new Vector3(transform.position.x, PC_HUD.PlayerY, 0);
 
             }
 

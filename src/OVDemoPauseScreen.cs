@@ -12,17 +12,17 @@ public class OVDemoPauseScreen : MonoBehaviour {
   }
 
   private void Update() {
-    if((bool) OV_Controller.Moving) {
+    if(OV_Controller.Moving) {
       OV_Controller.Controller = true;
       CutSceneBase.CutSceneActive = false;
       UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
     }
-    if((bool) PC_Ctrl.Face_BT3) {
+    if(PC_Ctrl.Face_BT3) {
       OV_Controller.Controller = true;
       CutSceneBase.CutSceneActive = false;
       UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
     }
-    if((bool) PC_Ctrl.Start_BT) {
+    if(PC_Ctrl.Start_BT) {
       OV_Controller.Controller = true;
       CutSceneBase.CutSceneActive = false;
       UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
