@@ -33,7 +33,7 @@ public class BattleTransition : MonoBehaviour {
         OV_Controller.LoadOut = false;
       }
       else if(!OV_Controller.BattleGo) {
-        UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
+        UnityEngine.Object.Destroy(this.gameObject);
         OV_Controller.LoadOut = false;
       }
     }
@@ -55,7 +55,7 @@ public class BattleTransition : MonoBehaviour {
       OverworldPlayer_Obj.NextPosX = OverworldPlayer_Obj.CurrentPosX;
       OverworldPlayer_Obj.NextPosY = OverworldPlayer_Obj.CurrentPosY;
       CutSceneBase.CutSceneActive = true;
-      UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
+      UnityEngine.Object.Destroy(this.gameObject);
       OV_Controller.LoadOut = false;
       OV_Controller.Moving = false;
     }
@@ -68,11 +68,11 @@ public class BattleTransition : MonoBehaviour {
     GUI.matrix = Matrix4x4.TRS(new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity, new Vector3(y, y, 1f));
     // Images[0] is shown for three windows of about six frames, giving the flash.
     if((double) this.Ticker <= (double) Time.deltaTime * 6.0)
-      GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), (Texture) this.Images[0]);
+      GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), this.Images[0]);
     if((double) this.Ticker >= (double) Time.deltaTime * 12.0 && (double) this.Ticker <= (double) Time.deltaTime * 18.0)
-      GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), (Texture) this.Images[0]);
+      GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), this.Images[0]);
     if((double) this.Ticker >= (double) Time.deltaTime * 24.0 && (double) this.Ticker <= (double) Time.deltaTime * 30.0)
-      GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), (Texture) this.Images[0]);
+      GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), this.Images[0]);
     // OnGUI can run several times per frame, so the battle load may start here before Update
     // reaches frame 90.
     if((double) this.Ticker >= (double) Time.deltaTime * 30.0) {
@@ -91,6 +91,6 @@ public class BattleTransition : MonoBehaviour {
     }
     if(!this.Loader)
       return;
-    GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), (Texture) this.Images[1]);
+    GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), this.Images[1]);
   }
 }

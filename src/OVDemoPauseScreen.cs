@@ -15,17 +15,17 @@ public class OVDemoPauseScreen : MonoBehaviour {
     if(OV_Controller.Moving) {
       OV_Controller.Controller = true;
       CutSceneBase.CutSceneActive = false;
-      UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
+      UnityEngine.Object.Destroy(this.gameObject);
     }
     if(PC_Ctrl.Face_BT3) {
       OV_Controller.Controller = true;
       CutSceneBase.CutSceneActive = false;
-      UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
+      UnityEngine.Object.Destroy(this.gameObject);
     }
     if(PC_Ctrl.Start_BT) {
       OV_Controller.Controller = true;
       CutSceneBase.CutSceneActive = false;
-      UnityEngine.Object.Destroy((UnityEngine.Object) this.gameObject);
+      UnityEngine.Object.Destroy(this.gameObject);
       // Start_BT is cleared so the same press is not read again by another listener after the
       // pause closes.
       PC_Ctrl.Start_BT = false;
