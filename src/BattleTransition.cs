@@ -21,7 +21,7 @@ public class BattleTransition : MonoBehaviour {
     this.Ticker += Time.deltaTime * 1f;
     // Thresholds scale by the current frame's deltaTime, so they count frames rather than seconds:
     // at 60 fps, 90 × (1/60) is 1.5 s of Ticker, about 90 frames.
-    if((double) this.Ticker >= (double) Time.deltaTime * 90.0) {
+    if(this.Ticker >= Time.deltaTime * 90.0) {
       if(OV_Controller.BattleGo) {
         this.Loader = true;
         OV_Controller.BattleGo = false;
@@ -39,7 +39,7 @@ public class BattleTransition : MonoBehaviour {
     }
     // From about frame 30 this block runs on every frame until the object is destroyed or the
     // battle scene loads.
-    if(!((double) this.Ticker >= (double) Time.deltaTime * 30.0))
+    if(!(this.Ticker >= Time.deltaTime * 30.0))
       return;
     if(OV_Controller.BattleGo) {
       OV_Controller.Moving = false;
@@ -67,15 +67,15 @@ public class BattleTransition : MonoBehaviour {
     // Both axes use the height ratio so the 640×360 layout keeps its aspect ratio.
     GUI.matrix = Matrix4x4.TRS(new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity, new Vector3(y, y, 1f));
     // Images[0] is shown for three windows of about six frames, giving the flash.
-    if((double) this.Ticker <= (double) Time.deltaTime * 6.0)
+    if(this.Ticker <= Time.deltaTime * 6.0)
       GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), this.Images[0]);
-    if((double) this.Ticker >= (double) Time.deltaTime * 12.0 && (double) this.Ticker <= (double) Time.deltaTime * 18.0)
+    if(this.Ticker >= Time.deltaTime * 12.0 && this.Ticker <= Time.deltaTime * 18.0)
       GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), this.Images[0]);
-    if((double) this.Ticker >= (double) Time.deltaTime * 24.0 && (double) this.Ticker <= (double) Time.deltaTime * 30.0)
+    if(this.Ticker >= Time.deltaTime * 24.0 && this.Ticker <= Time.deltaTime * 30.0)
       GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), this.Images[0]);
     // OnGUI can run several times per frame, so the battle load may start here before Update
     // reaches frame 90.
-    if((double) this.Ticker >= (double) Time.deltaTime * 30.0) {
+    if(this.Ticker >= Time.deltaTime * 30.0) {
       if(OV_Controller.BattleGo) {
         this.Loader = true;
         OV_Controller.BattleGo = false;
