@@ -68,11 +68,11 @@ public class BattleTransition : MonoBehaviour {
     GUI.matrix = Matrix4x4.TRS(new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity, new Vector3(y, y, 1f));
     // Images[0] is shown for three windows of about six frames, giving the flash.
     if(this.Ticker <= Time.deltaTime * 6.0)
-      GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), this.Images[0]);
+      GUI.DrawTexture(new Rect(0.0f, 0.0f, this.NativeWidth, this.NativeHeight), this.Images[0]);
     if(this.Ticker >= Time.deltaTime * 12.0 && this.Ticker <= Time.deltaTime * 18.0)
-      GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), this.Images[0]);
+      GUI.DrawTexture(new Rect(0.0f, 0.0f, this.NativeWidth, this.NativeHeight), this.Images[0]);
     if(this.Ticker >= Time.deltaTime * 24.0 && this.Ticker <= Time.deltaTime * 30.0)
-      GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), this.Images[0]);
+      GUI.DrawTexture(new Rect(0.0f, 0.0f, this.NativeWidth, this.NativeHeight), this.Images[0]);
     // OnGUI can run several times per frame, so the battle load may start here before Update
     // reaches frame 90.
     if(this.Ticker >= Time.deltaTime * 30.0) {
@@ -91,6 +91,6 @@ public class BattleTransition : MonoBehaviour {
     }
     if(!this.Loader)
       return;
-    GUI.DrawTexture(new Rect(0.0f, 0.0f, 640f, 360f), this.Images[1]);
+    GUI.DrawTexture(new Rect(0.0f, 0.0f, this.NativeWidth, this.NativeHeight), this.Images[1]);
   }
 }
