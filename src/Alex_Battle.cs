@@ -176,7 +176,7 @@ public class Alex_Battle : MonoBehaviour
 		{
 			// The value runs from 0 to 100, so while stunned a roll above 50 (50 of 101 outcomes)
 			// still acts, and any other roll keeps the stun.
-			int num = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			// KDS is raised to at least 1 and Health to 5 if either has dropped to zero or below
 			// by the time the enemy acts.
 			if (GetComponent<Enemy_BattleObj>().KDS <= 0)
@@ -189,7 +189,7 @@ public class Alex_Battle : MonoBehaviour
 			}
 			if (GetComponent<Enemy_BattleObj>().StunTurn > 0 || GetComponent<Enemy_BattleObj>().StunTurn > 0)
 			{
-				if (num > 50)
+				if (roll > 50)
 				{
 					PC_HUD.EnemyWent = true;
 					if (GetComponent<Enemy_BattleObj>().BleedTurn >= 1)
@@ -223,7 +223,7 @@ public class Alex_Battle : MonoBehaviour
 						BattleCameraController.nextPixelSize++;
 					}
 				}
-				else if (num <= 50)
+				else if (roll <= 50)
 				{
 					GetComponent<Enemy_BattleObj>().PassStun = true;
 				}
@@ -450,24 +450,24 @@ public class Alex_Battle : MonoBehaviour
 	private void ChargeMet()
 	{
 		GetComponent<Enemy_BattleObj>().PassTurnEnd1 = true;
-		GameObject gameObject = UnityEngine.Object.Instantiate(Status, new Vector2(base.transform.position.x, base.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
-		gameObject.transform.parent = base.transform;
-		StatusBase componentInChildren = gameObject.GetComponentInChildren<StatusBase>();
-		componentInChildren.Status = "02_AtUp";
-		componentInChildren.StatusId = 2;
+		GameObject atUpPopup = UnityEngine.Object.Instantiate(Status, new Vector2(base.transform.position.x, base.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+		atUpPopup.transform.parent = base.transform;
+		StatusBase atUpStatus = atUpPopup.GetComponentInChildren<StatusBase>();
+		atUpStatus.Status = "02_AtUp";
+		atUpStatus.StatusId = 2;
 		// AtupTurn 2 and Speed 1 are the values AttackSetter reads to block the next charge.
 		GetComponent<Enemy_BattleObj>().AtupTurn = 2;
-		componentInChildren.pid = 99;
-		componentInChildren.MyCounter = 0;
-		GameObject gameObject2 = UnityEngine.Object.Instantiate(Status, new Vector2(base.transform.position.x, base.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
-		gameObject2.transform.parent = base.transform;
-		StatusBase componentInChildren2 = gameObject2.GetComponentInChildren<StatusBase>();
-		componentInChildren2.Status = "17_SpeedUp";
-		componentInChildren2.StatusId = 17;
+		atUpStatus.pid = 99;
+		atUpStatus.MyCounter = 0;
+		GameObject speedUpPopup = UnityEngine.Object.Instantiate(Status, new Vector2(base.transform.position.x, base.transform.position.y + General_Values.StandardStatus), Quaternion.identity);
+		speedUpPopup.transform.parent = base.transform;
+		StatusBase speedUpStatus = speedUpPopup.GetComponentInChildren<StatusBase>();
+		speedUpStatus.Status = "17_SpeedUp";
+		speedUpStatus.StatusId = 17;
 		GetComponent<Enemy_BattleObj>().Speed = 1;
-		componentInChildren2.pid = 99;
+		speedUpStatus.pid = 99;
 		// This assignment targets the first status, the attack-up one, again.
-		componentInChildren.MyCounter = 30;
+		atUpStatus.MyCounter = 30;
 		GetComponent<Enemy_BattleObj>().hurt = 1;
 	}
 }
