@@ -245,9 +245,9 @@ public class Andrea_Battle : MonoBehaviour
 	{
 		if (base.GetComponent<Enemy_BattleObj>().CurrentAnimation == "Idle")
 		{
-			// Random.Range with ints excludes the upper bound, so num runs from 0 to 100
+			// Random.Range with ints excludes the upper bound, so the roll runs from 0 to 100
 			// inclusive.
-			int num = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			if (base.GetComponent<Enemy_BattleObj>().KDS <= 0)
 			{
 				base.GetComponent<Enemy_BattleObj>().KDS = 1;
@@ -259,9 +259,9 @@ public class Andrea_Battle : MonoBehaviour
 			}
 			if (base.GetComponent<Enemy_BattleObj>().StunTurn > 0 || base.GetComponent<Enemy_BattleObj>().StunTurn > 0)
 			{
-				// While stunned, it acts only when num is above 50, which is 50 of the 101 values.
+				// While stunned, it acts only when the roll is above 50, which is 50 of the 101 values.
 				// Otherwise it passes the turn as stunned.
-				if (num > 50)
+				if (roll > 50)
 				{
 					PC_HUD.EnemyWent = true;
 					if (base.GetComponent<Enemy_BattleObj>().AtSet == 1)
@@ -310,7 +310,7 @@ public class Andrea_Battle : MonoBehaviour
 					// The row is always matched to the player, even for Attack1.
 					base.transform.position = new Vector2(base.transform.position.x, PC_HUD.PlayerY);
 				}
-				else if (num <= 50)
+				else if (roll <= 50)
 				{
 					base.GetComponent<Enemy_BattleObj>().PassStun = true;
 				}

@@ -10,7 +10,7 @@ public partial class Brad_PC : MonoBehaviour
     /// </summary>
     private void FirstAttack()
     {
-        int num = Random.Range(0, 101);
+        int roll = Random.Range(0, 101);
         // KDS is kept at 1 or more whenever an action starts.
         if (PC_HUD.KDS <= 0)
         {

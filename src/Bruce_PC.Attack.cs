@@ -11,7 +11,7 @@ public partial class Bruce_PC : MonoBehaviour
     /// </summary>
     private void FirstAttack()
     {
-        int num = Random.Range(0, 101);
+        int roll = Random.Range(0, 101);
         // KDS is held at 1 or more on every call, before any action is dispatched and whatever
         // Slot1 holds.
         if (PC_HUD.KDS <= 0)

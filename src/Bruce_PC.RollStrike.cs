@@ -447,7 +447,7 @@ public partial class Bruce_PC : MonoBehaviour {
 			// The throw lands when 90 - GrappleChance >= roll. For example, with GrappleChance 30
 			// the throw lands on rolls 0 to 60, which is 61 of 101 values. FreeThrow skips the
 			// roll entirely.
-			int num2 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			GrapChance = 90;
 			if (PC_HUD.FreeThrow == true)
 			{
@@ -461,7 +461,7 @@ public partial class Bruce_PC : MonoBehaviour {
 
 			}
 
-			else if (GrapChance - PC_HUD.GrappleChance >= num2)
+			else if (GrapChance - PC_HUD.GrappleChance >= roll)
 			{
 
 				MyGrapple = "JamDestroyer";
@@ -470,7 +470,7 @@ public partial class Bruce_PC : MonoBehaviour {
 
 			}
 
-			else if (GrapChance - PC_HUD.GrappleChance < num2)
+			else if (GrapChance - PC_HUD.GrappleChance < roll)
 			{
 				MyGrapple = "JamDestroyerC";
 				MCursor.Slot2 = 0;
@@ -1051,7 +1051,7 @@ public partial class Bruce_PC : MonoBehaviour {
 		}
 		else if (MCursor.Slot3 == 12 && PC_HUD.ActiveGrapple == true)
 		{
-			int num3 = UnityEngine.Random.Range(0, 101);
+			int roll = UnityEngine.Random.Range(0, 101);
 			GrapChance = 90;
 			if (PC_HUD.FreeThrow == true)
 			{
@@ -1062,7 +1062,7 @@ public partial class Bruce_PC : MonoBehaviour {
 
 			}
 
-			else if (GrapChance - PC_HUD.GrappleChance >= num3)
+			else if (GrapChance - PC_HUD.GrappleChance >= roll)
 			{
 
 				MyGrapple = "JamDestroyer";
@@ -1071,7 +1071,7 @@ public partial class Bruce_PC : MonoBehaviour {
 
 			}
 
-			else if (GrapChance - PC_HUD.GrappleChance < num3)
+			else if (GrapChance - PC_HUD.GrappleChance < roll)
 			{
 				MyGrapple = "JamDestroyerC";
 				MCursor.Slot3 = 0;
