@@ -97,9 +97,9 @@ public class EndThumbGo : MonoBehaviour
 	{
 		// Scale is by height only, keeping the 640x360 layout's aspect; at 1280x720 both scales
 		// are 2.
-		float num = (float)Screen.width / this.NativeWidth;
-		float num2 = (float)Screen.height / this.NativeHeight;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num2, num2, 1f));
+		float rx = (float)Screen.width / this.NativeWidth;
+		float ry = (float)Screen.height / this.NativeHeight;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(ry, ry, 1f));
 		if (this.Vis == 0 && !CutSceneBase.CutSceneActive)
 		{
 			GUI.DrawTexture(new Rect(570f, 90f, 50f, 50f), this.Images[0]);

@@ -20,9 +20,9 @@ public class Hud_Base : MonoBehaviour
 	{
 		// Both axes scale by the height ratio, so the 640x360 layout keeps its proportions; at
 		// 1280x720 the scale is 2.
-		float num = (float)Screen.width / this.NativeWidth;
-		float num2 = (float)Screen.height / this.NativeHeight;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num2, num2, 1f));
+		float rx = (float)Screen.width / this.NativeWidth;
+		float ry = (float)Screen.height / this.NativeHeight;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(ry, ry, 1f));
 		// Nothing is drawn during cutscenes or while the loadout screen is open.
 		if (!CutSceneBase.CutSceneActive && !OV_Controller.LoadOut)
 		{
