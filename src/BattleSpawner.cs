@@ -695,8 +695,8 @@ public partial class BattleSpawner : MonoBehaviour
 		}
 		if (PC_HUD.SpawnBattle)
 		{
-			GUITexture component2 = GetComponent<GUITexture>();
-			component2.enabled = true;
+			GUITexture component = GetComponent<GUITexture>();
+			component.enabled = true;
 			// LoaderAlarm counts up to at most 11. At 10 it passes the check once more and then
 			// stops.
 			if (BattleGo && BattleSpawner.LoaderAlarm <= 10)

@@ -35,15 +35,15 @@ public class QuitLine : MonoBehaviour
 		}
 		if (DeathMenuCursor.Section == "Players")
 		{
-			UILabel component2 = base.GetComponent<UILabel>();
-			component2.text = string.Empty;
+			UILabel component = base.GetComponent<UILabel>();
+			component.text = string.Empty;
 			if (DeathMenuCursor.MPosition == 2)
 			{
-				component2.color = Color.white;
+				component.color = Color.white;
 			}
 			if (DeathMenuCursor.MPosition != 2)
 			{
-				component2.color = Color.grey;
+				component.color = Color.grey;
 			}
 		}
 	}

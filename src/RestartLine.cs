@@ -28,14 +28,14 @@ public class RestartLine : MonoBehaviour
 		}
 		if (DeathMenuCursor.Section == "Players")
 		{
-			UILabel component2 = base.GetComponent<UILabel>();
-			component2.text = string.Empty;
-			component2.color = Color.white;
+			UILabel component = base.GetComponent<UILabel>();
+			component.text = string.Empty;
+			component.color = Color.white;
 			if (DeathMenuCursor.MPosition == 0)
 			{
-				component2.color = Color.white;
+				component.color = Color.white;
 			}
-			component2.text = string.Empty;
+			component.text = string.Empty;
 		}
 	}
 }
