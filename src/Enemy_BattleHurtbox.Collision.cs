@@ -813,9 +813,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 							{
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 1;
-								Enemy_BattleObj enemy_BattleObj = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj.KDS;
-								enemy_BattleObj.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								transform.parent.GetComponent<Enemy_BattleObj>().Controller = false;
 								DMG();
@@ -853,9 +853,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 							{
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 1;
-								Enemy_BattleObj enemy_BattleObj2 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj2.KDS;
-								enemy_BattleObj2.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								transform.parent.GetComponent<Enemy_BattleObj>().Controller = false;
 								DMG();
@@ -893,9 +893,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 							{
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 3;
-								Enemy_BattleObj enemy_BattleObj3 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj3.KDS;
-								enemy_BattleObj3.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								transform.parent.GetComponent<Enemy_BattleObj>().Controller = false;
 								DMG();
@@ -969,9 +969,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj4 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj4.KDS;
-								enemy_BattleObj4.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Lisa", "PunchL");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -1041,9 +1041,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj5 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj5.KDS;
-								enemy_BattleObj5.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Lisa", "PunchR");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -1118,9 +1118,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj6 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds2 = enemy_BattleObj6.KDS;
-								enemy_BattleObj6.KDS = kds2;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Lisa", "ChinShot");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -1267,9 +1267,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj7 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds3 = enemy_BattleObj7.KDS;
-								enemy_BattleObj7.KDS = kds3;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Lisa", "LegKick");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -1348,9 +1348,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj8 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds4 = enemy_BattleObj8.KDS;
-								enemy_BattleObj8.KDS = kds4;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Lisa", "BodyShots");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -1500,9 +1500,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj9 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj9.KDS;
-								enemy_BattleObj9.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Lisa", "MidKick");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -1632,9 +1632,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 							{
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 1;
-								Enemy_BattleObj enemy_BattleObj10 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj10.KDS;
-								enemy_BattleObj10.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
 								if (!PC_HUD.HitSomething)
@@ -1671,9 +1671,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 							{
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 2;
-								Enemy_BattleObj enemy_BattleObj11 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj11.KDS;
-								enemy_BattleObj11.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
 								if (!PC_HUD.HitSomething)
@@ -1710,9 +1710,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 							{
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 3;
-								Enemy_BattleObj enemy_BattleObj12 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj12.KDS;
-								enemy_BattleObj12.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
 								if (!PC_HUD.HitSomething)
@@ -1771,9 +1771,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj13 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj13.KDS;
-								enemy_BattleObj13.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Brad", "PunchL");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -1835,9 +1835,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj14 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj14.KDS;
-								enemy_BattleObj14.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Brad", "PunchR");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -1911,9 +1911,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj15 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj15.KDS;
-								enemy_BattleObj15.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Brad", "Elbow");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -1987,9 +1987,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj16 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj16.KDS;
-								enemy_BattleObj16.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Brad", "GutPunch");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -2054,9 +2054,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj17 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj17.KDS;
-								enemy_BattleObj17.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Brad", "Uppercut");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -2123,9 +2123,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj18 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj18.KDS;
-								enemy_BattleObj18.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Brad", "ToeKick");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -2235,9 +2235,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 							{
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 1;
-								Enemy_BattleObj enemy_BattleObj19 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj19.KDS;
-								enemy_BattleObj19.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
 								if (!PC_HUD.HitSomething)
@@ -2274,9 +2274,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 							{
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 2;
-								Enemy_BattleObj enemy_BattleObj20 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj20.KDS;
-								enemy_BattleObj20.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
 								if (!PC_HUD.HitSomething)
@@ -2313,9 +2313,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 							{
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 3;
-								Enemy_BattleObj enemy_BattleObj21 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj21.KDS;
-								enemy_BattleObj21.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
 								if (!PC_HUD.HitSomething)
@@ -2376,9 +2376,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj22 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj22.KDS;
-								enemy_BattleObj22.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Bruce", "PunchL");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -2440,9 +2440,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj23 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj23.KDS;
-								enemy_BattleObj23.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Bruce", "PunchR");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -2510,9 +2510,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj24 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj24.KDS;
-								enemy_BattleObj24.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Bruce", "PlexPunch");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -2587,9 +2587,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj25 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj25.KDS;
-								enemy_BattleObj25.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Bruce", "LowKick");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -2721,9 +2721,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj26 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj26.KDS;
-								enemy_BattleObj26.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Bruce", "TallyKick");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -2786,9 +2786,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj27 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj27.KDS;
-								enemy_BattleObj27.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Bruce", "SpinKick");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -2864,9 +2864,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj28 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj28.KDS;
-								enemy_BattleObj28.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Bruce", "Cotovelada");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
@@ -2930,9 +2930,9 @@ public partial class Enemy_BattleHurtbox : MonoBehaviour
 								damage = Mathf.Ceil(damage / 2f);
 								transform.parent.GetComponent<Enemy_BattleObj>().Health -= damage;
 								transform.parent.GetComponent<Enemy_BattleObj>().hurt = 5;
-								Enemy_BattleObj enemy_BattleObj29 = transform.parent.GetComponent<Enemy_BattleObj>();
-								var kds = enemy_BattleObj29.KDS;
-								enemy_BattleObj29.KDS = kds;
+								Enemy_BattleObj enemy = transform.parent.GetComponent<Enemy_BattleObj>();
+								var kds = enemy.KDS;
+								enemy.KDS = kds;
 								HitReturn("Bruce", "SuaveSweep");
 								AudioSource.PlayClipAtPoint(RegHit, new Vector3(0f, 0f, 0f), Game_State.SF_Vol);
 								DMG();
