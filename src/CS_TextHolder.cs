@@ -144,12 +144,12 @@ public class CS_TextHolder : MonoBehaviour
 
 	private void PassThrough()
 	{
-		GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.CS_Generic, new Vector2(base.transform.position.x, base.transform.position.y), Quaternion.identity);
-		gameObject.transform.parent = base.transform;
-		Cutscene_BELNELIX_GenericCore componentInChildren = gameObject.GetComponentInChildren<Cutscene_BELNELIX_GenericCore>();
-		componentInChildren.CoreLines = CS_TextHolder.PassCS.ToArray();
-		componentInChildren.CoreImages = CS_TextHolder.PassFacesets.ToArray();
-		componentInChildren.CoreSpecial = CS_TextHolder.PassSpecial.ToArray();
+		GameObject cutsceneBox = UnityEngine.Object.Instantiate<GameObject>(this.CS_Generic, new Vector2(base.transform.position.x, base.transform.position.y), Quaternion.identity);
+		cutsceneBox.transform.parent = base.transform;
+		Cutscene_BELNELIX_GenericCore cutsceneCore = cutsceneBox.GetComponentInChildren<Cutscene_BELNELIX_GenericCore>();
+		cutsceneCore.CoreLines = CS_TextHolder.PassCS.ToArray();
+		cutsceneCore.CoreImages = CS_TextHolder.PassFacesets.ToArray();
+		cutsceneCore.CoreSpecial = CS_TextHolder.PassSpecial.ToArray();
 	}
 
 	public TextAsset GameAsset;

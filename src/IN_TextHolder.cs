@@ -85,10 +85,10 @@ public class IN_TextHolder : MonoBehaviour
 
 	private void PassThrough()
 	{
-		GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.IN_Generic, new Vector2(base.transform.position.x, base.transform.position.y), Quaternion.identity);
-		gameObject.transform.parent = base.transform;
-		Info_BELNELIX_GenericCore componentInChildren = gameObject.GetComponentInChildren<Info_BELNELIX_GenericCore>();
-		componentInChildren.CoreLines = IN_TextHolder.PassIN.ToArray();
+		GameObject infoBox = UnityEngine.Object.Instantiate<GameObject>(this.IN_Generic, new Vector2(base.transform.position.x, base.transform.position.y), Quaternion.identity);
+		infoBox.transform.parent = base.transform;
+		Info_BELNELIX_GenericCore infoCore = infoBox.GetComponentInChildren<Info_BELNELIX_GenericCore>();
+		infoCore.CoreLines = IN_TextHolder.PassIN.ToArray();
 	}
 
 	public TextAsset GameAsset;
