@@ -55,6 +55,6 @@ public class CS_LoadScreen : MonoBehaviour
      // 3.
      GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(ry, ry, 1));
 
-   GUI.DrawTexture (new Rect (0, 0, 640, 360), Images[0]); 
+   GUI.DrawTexture (new Rect (0, 0, NativeWidth, NativeHeight), Images[0]); 
   }
 } 

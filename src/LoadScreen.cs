@@ -39,7 +39,7 @@ public class LoadScreen : MonoBehaviour {
 		float ry = Screen.height / NativeHeight;
 		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (ry, ry, 1));
 
-		GUI.DrawTexture (new Rect (0, 0, 640, 360), Images[0]);
+		GUI.DrawTexture (new Rect (0, 0, NativeWidth, NativeHeight), Images[0]);
 	}
 
 	void Tx_Spawner(int Type){
