@@ -437,197 +437,197 @@ public class IntroBase : MonoBehaviour
 		// 38 entries, or indexing throws.
 		if (IntroFrame == 1)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[0]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[0]);
 		}
 
 		if (IntroFrame == 2)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[1]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[1]);
 		}
 
 		if (IntroFrame == 3)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[2]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[2]);
 		}
 
 		if (IntroFrame == 4)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[3]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[3]);
 		}
 
 		if (IntroFrame == 5)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[4]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[4]);
 		}
 
 		if (IntroFrame == 6)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[5]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[5]);
 		}
 
 		if (IntroFrame == 7)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[6]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[6]);
 		}
 
 		if (IntroFrame == 8)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[7]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[7]);
 		}
 
 		if (IntroFrame == 9)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[8]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[8]);
 		}
 
 		if (IntroFrame == 10)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[9]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[9]);
 		}
 
 		if (IntroFrame == 11)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[10]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[10]);
 		}
 
 		if (IntroFrame == 12)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[11]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[11]);
 		}
 
 		if (IntroFrame == 13)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[12]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[12]);
 		}
 
 		if (IntroFrame == 14)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[13]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[13]);
 		}
 
 		if (IntroFrame == 15)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[14]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[14]);
 		}
 
 		if (IntroFrame == 16)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[15]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[15]);
 		}
 
 		if (IntroFrame == 17)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[16]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[16]);
 		}
 
 		if (IntroFrame == 18)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[17]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[17]);
 		}
 
 		if (IntroFrame == 19)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[18]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[18]);
 		}
 
 		if (IntroFrame == 20)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[19]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[19]);
 		}
 
 		if (IntroFrame == 21)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[20]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[20]);
 		}
 
 		if (IntroFrame == 22)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[21]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[21]);
 		}
 
 		if (IntroFrame == 23)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[22]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[22]);
 		}
 
 		if (IntroFrame == 24)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[23]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[23]);
 		}
 
 		if (IntroFrame == 25)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[24]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[24]);
 		}
 
 		if (IntroFrame == 26)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[25]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[25]);
 		}
 
 		if (IntroFrame == 27)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[26]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[26]);
 		}
 
 		if (IntroFrame == 28)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[27]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[27]);
 		}
 
 		if (IntroFrame == 29)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[28]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[28]);
 		}
 
 		if (IntroFrame == 30)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[29]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[29]);
 		}
 
 		if (IntroFrame == 31)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[30]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[30]);
 		}
 
 		if (IntroFrame == 32)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[31]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[31]);
 		}
 
 		if (IntroFrame == 33)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[32]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[32]);
 		}
 
 		if (IntroFrame == 34)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[33]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[33]);
 		}
 
 		if (IntroFrame == 35)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[34]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[34]);
 		}
 
 		if (IntroFrame == 36)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[35]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[35]);
 		}
 
 		if (IntroFrame == 37)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[36]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[36]);
 		}
 
 		if (IntroFrame == 38)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[37]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[37]);
 		}
 
 		if (IntroFrame == 39)
 		{
-			GUI.DrawTexture(new Rect(0.5f, 0.5f, 640, 360), Images[38]);
+			GUI.DrawTexture(new Rect(0.5f, 0.5f, nativeWidth, nativeHeight), Images[38]);
 		}
 	}
 
