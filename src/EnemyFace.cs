@@ -45,9 +45,8 @@ public class EnemyFace : MonoBehaviour
     /// <summary>
     /// Maps a face key to an integer for the Animator's "Animation" parameter and to a background
     /// ID. Matching is exact and case-sensitive: "gene_3" or a trailing space falls through to
-    /// "None". The first matching branch wins, so branch order decides which value a repeated key
-    /// gets. Example: "Gene_3" gives parameter 4003 and BG_ID 1. Most characters use a block of a
-    /// thousand plus the variant number, e.g. Heather_2 is 5002.
+    /// "None". The first matching branch wins. Example: "Gene_3" gives parameter 4003 and BG_ID 1.
+    /// Most characters use a block of a thousand plus the variant number, e.g. Heather_2 is 5002.
     /// </summary>
     void ChangeImage(string CurrentFace)
     {
@@ -1048,27 +1047,27 @@ public class EnemyFace : MonoBehaviour
             CutSceneBase.BG_ID = 1;
         }
 
-        else if (CurrentFace == "Rummie_1")
+        else if (CurrentFace == "Ronnie_1")
         {
-            SetAnimation("Rummie_1", 42001);
+            SetAnimation("Ronnie_1", 42001);
             CutSceneBase.BG_ID = 1;
         }
 
-        else if (CurrentFace == "Rummie_2")
+        else if (CurrentFace == "Ronnie_2")
         {
-            SetAnimation("Rummie_2", 42002);
+            SetAnimation("Ronnie_2", 42002);
             CutSceneBase.BG_ID = 1;
         }
 
-        else if (CurrentFace == "Rummie_3")
+        else if (CurrentFace == "Ronnie_3")
         {
-            SetAnimation("Rummie_3", 42003);
+            SetAnimation("Ronnie_3", 42003);
             CutSceneBase.BG_ID = 1;
         }
 
-        else if (CurrentFace == "Rummie_4")
+        else if (CurrentFace == "Ronnie_4")
         {
-            SetAnimation("Rummie_4", 42004);
+            SetAnimation("Ronnie_4", 42004);
             CutSceneBase.BG_ID = 1;
         }
 
