@@ -18,7 +18,7 @@ public class basicmov : MonoBehaviour
 	
 		if (Input.GetKey (KeyCode.A)) {
 			
-			transform.Translate (Vector2.right * 3f * Time.deltaTime);
+			transform.Translate (-Vector2.right * 3f * Time.deltaTime);
 	
 	
 	
@@ -28,7 +28,7 @@ public class basicmov : MonoBehaviour
 	
 		if (Input.GetKey (KeyCode.D)) {
 			
-			transform.Translate (-Vector2.right * 3f * Time.deltaTime);
+			transform.Translate (Vector2.right * 3f * Time.deltaTime);
 	
 		}
 	

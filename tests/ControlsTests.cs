@@ -321,6 +321,8 @@ namespace Tests
             h.Frames(60, KeyCode.W);
             Assert.Equal(3f, mover.transform.position.y, 3);
             h.Frames(30, KeyCode.A);
+            Assert.Equal(-1.5f, mover.transform.position.x, 3);
+            h.Frames(60, KeyCode.D);
             Assert.Equal(1.5f, mover.transform.position.x, 3);
         }
 
