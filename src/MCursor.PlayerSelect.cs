@@ -2725,28 +2725,25 @@ public partial class MCursor : MonoBehaviour {
 
 			} else 
 			if(Slot4==0 && Slot3>0) {
-				// The last slot for items uses pages 0 to 9, indices 0 to 29. Here the cost comes
-				// from ItemsFP and is subtracted from FightPoints; ItemUsed is not called.
+				// The last slot for items uses pages 0 to 9, indices 0 to 29. As in the other slots,
+				// ItemUsed is called and no FightPoints are taken.
 				if(MPosition==0 && MPage==0 && MenuBuilder.ItemsName.Count>0 && MenuBuilder.ItemsState[0]==true) {
                     Slot4 = MenuBuilder.ItemsID[0];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[0];
+                    ItemUsed(MenuBuilder.ItemsName[0]);
                     Turner(MenuBuilder.ItemsType[0]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==1 && MPage==0 && MenuBuilder.ItemsName.Count>1 && MenuBuilder.ItemsState[1]==true) {
                     Slot4 = MenuBuilder.ItemsID[1];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[1];
+                    ItemUsed(MenuBuilder.ItemsName[1]);
                     Turner(MenuBuilder.ItemsType[1]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==2 && MPage==0 && MenuBuilder.ItemsName.Count>2 && MenuBuilder.ItemsState[2]==true) {
                     Slot4 = MenuBuilder.ItemsID[2];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[2];
+                    ItemUsed(MenuBuilder.ItemsName[2]);
                     Turner(MenuBuilder.ItemsType[2]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 
 				if(MPosition==0 && MPage==0 && MenuBuilder.ItemsName.Count>0 && MenuBuilder.ItemsState[0]==false) {
@@ -2763,24 +2760,21 @@ public partial class MCursor : MonoBehaviour {
 				}else
 				if(MPosition==0 && MPage==1 && MenuBuilder.ItemsName.Count>3 && MenuBuilder.ItemsState[3]==true) {
                     Slot4 = MenuBuilder.ItemsID[3];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[3];
+                    ItemUsed(MenuBuilder.ItemsName[3]);
                     Turner(MenuBuilder.ItemsType[3]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==1 && MPage==1 && MenuBuilder.ItemsName.Count>4 && MenuBuilder.ItemsState[4]==true) {
                     Slot4 = MenuBuilder.ItemsID[4];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[4];
+                    ItemUsed(MenuBuilder.ItemsName[4]);
                     Turner(MenuBuilder.ItemsType[4]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==2 && MPage==1 && MenuBuilder.ItemsName.Count>5 && MenuBuilder.ItemsState[5]==true) {
                     Slot4 = MenuBuilder.ItemsID[5];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[5];
+                    ItemUsed(MenuBuilder.ItemsName[5]);
                     Turner(MenuBuilder.ItemsType[5]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				} else
 				if(MPosition==0 && MPage==1 && MenuBuilder.ItemsName.Count>3 && MenuBuilder.ItemsState[3]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
@@ -2796,24 +2790,21 @@ public partial class MCursor : MonoBehaviour {
 				}else
 				if(MPosition==0 && MPage==2 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[6]==true) {
                     Slot4 = MenuBuilder.ItemsID[6];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[6];
+                    ItemUsed(MenuBuilder.ItemsName[6]);
                     Turner(MenuBuilder.ItemsType[6]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==1 && MPage==2 && MenuBuilder.ItemsName.Count>7 && MenuBuilder.ItemsState[7]==true) {
                     Slot4 = MenuBuilder.ItemsID[7];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[7];
+                    ItemUsed(MenuBuilder.ItemsName[7]);
                     Turner(MenuBuilder.ItemsType[7]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				 if(MPosition==2 && MPage==2 && MenuBuilder.ItemsName.Count>8 && MenuBuilder.ItemsState[8]==true) {
                     Slot4 = MenuBuilder.ItemsID[8];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[8];
+                    ItemUsed(MenuBuilder.ItemsName[8]);
                     Turner(MenuBuilder.ItemsType[8]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==0 && MPage==2 && MenuBuilder.ItemsName.Count>6 && MenuBuilder.ItemsState[6]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
@@ -2831,24 +2822,21 @@ public partial class MCursor : MonoBehaviour {
 				
 				if(MPosition==0 && MPage==3 && MenuBuilder.ItemsName.Count>9 && MenuBuilder.ItemsState[9]==true) {
                     Slot4 = MenuBuilder.ItemsID[9];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[9];
+                    ItemUsed(MenuBuilder.ItemsName[9]);
                     Turner(MenuBuilder.ItemsType[9]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==1 && MPage==3 && MenuBuilder.ItemsName.Count>10 && MenuBuilder.ItemsState[10]==true) {
                     Slot4 = MenuBuilder.ItemsID[10];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[10];
+                    ItemUsed(MenuBuilder.ItemsName[10]);
                     Turner(MenuBuilder.ItemsType[10]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==2 && MPage==3 && MenuBuilder.ItemsName.Count>11 && MenuBuilder.ItemsState[11]==true) {
                     Slot4 = MenuBuilder.ItemsID[11];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[11];
+                    ItemUsed(MenuBuilder.ItemsName[11]);
                     Turner(MenuBuilder.ItemsType[11]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==0 && MPage==3 && MenuBuilder.ItemsName.Count>9 && MenuBuilder.ItemsState[9]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
@@ -2866,24 +2854,21 @@ public partial class MCursor : MonoBehaviour {
 				
 				if(MPosition==0 && MPage==4 && MenuBuilder.ItemsName.Count>12 && MenuBuilder.ItemsState[12]==true) {
                     Slot4 = MenuBuilder.ItemsID[12];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[12];
+                    ItemUsed(MenuBuilder.ItemsName[12]);
                     Turner(MenuBuilder.ItemsType[12]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==1 && MPage==4 && MenuBuilder.ItemsName.Count>13 && MenuBuilder.ItemsState[13]==true) {
                     Slot4 = MenuBuilder.ItemsID[13];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[13];
+                    ItemUsed(MenuBuilder.ItemsName[13]);
                     Turner(MenuBuilder.ItemsType[13]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==2 && MPage==4 && MenuBuilder.ItemsName.Count>14 && MenuBuilder.ItemsState[14]==true) {
                     Slot4 = MenuBuilder.ItemsID[14];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[14];
+                    ItemUsed(MenuBuilder.ItemsName[14]);
                     Turner(MenuBuilder.ItemsType[14]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==0 && MPage==4 && MenuBuilder.ItemsName.Count>12 && MenuBuilder.ItemsState[12]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
@@ -2901,24 +2886,21 @@ public partial class MCursor : MonoBehaviour {
 				
 				if(MPosition==0 && MPage==5 && MenuBuilder.ItemsName.Count>15 && MenuBuilder.ItemsState[15]==true) {
                     Slot4 = MenuBuilder.ItemsID[15];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[15];
+                    ItemUsed(MenuBuilder.ItemsName[15]);
                     Turner(MenuBuilder.ItemsType[15]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==1 && MPage==5 && MenuBuilder.ItemsName.Count>16 && MenuBuilder.ItemsState[16]==true) {
                     Slot4 = MenuBuilder.ItemsID[16];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[16];
+                    ItemUsed(MenuBuilder.ItemsName[16]);
                     Turner(MenuBuilder.ItemsType[16]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==2 && MPage==5 && MenuBuilder.ItemsName.Count>17 && MenuBuilder.ItemsState[17]==true) {
                     Slot4 = MenuBuilder.ItemsID[17];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[17];
+                    ItemUsed(MenuBuilder.ItemsName[17]);
                     Turner(MenuBuilder.ItemsType[17]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==0 && MPage==5 && MenuBuilder.ItemsName.Count>15 && MenuBuilder.ItemsState[15]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
@@ -2936,24 +2918,21 @@ public partial class MCursor : MonoBehaviour {
 				
 				if(MPosition==0 && MPage==6 && MenuBuilder.ItemsName.Count>18 && MenuBuilder.ItemsState[18]==true) {
                     Slot4 = MenuBuilder.ItemsID[18];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[18];
+                    ItemUsed(MenuBuilder.ItemsName[18]);
                     Turner(MenuBuilder.ItemsType[18]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==1 && MPage==6 && MenuBuilder.ItemsName.Count>19 && MenuBuilder.ItemsState[19]==true) {
                     Slot4 = MenuBuilder.ItemsID[19];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[19];
+                    ItemUsed(MenuBuilder.ItemsName[19]);
                     Turner(MenuBuilder.ItemsType[19]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==2 && MPage==6 && MenuBuilder.ItemsName.Count>20 && MenuBuilder.ItemsState[20]==true) {
                     Slot4 = MenuBuilder.ItemsID[20];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[20];
+                    ItemUsed(MenuBuilder.ItemsName[20]);
                     Turner(MenuBuilder.ItemsType[20]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==0 && MPage==6 && MenuBuilder.ItemsName.Count>18 && MenuBuilder.ItemsState[18]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
@@ -2971,24 +2950,21 @@ public partial class MCursor : MonoBehaviour {
 
 				if(MPosition==0 && MPage==7 && MenuBuilder.ItemsName.Count>21 && MenuBuilder.ItemsState[21]==true) {
                     Slot4 = MenuBuilder.ItemsID[21];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[21];
+                    ItemUsed(MenuBuilder.ItemsName[21]);
                     Turner(MenuBuilder.ItemsType[21]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==1 && MPage==7 && MenuBuilder.ItemsName.Count>22 && MenuBuilder.ItemsState[22]==true) {
                     Slot4 = MenuBuilder.ItemsID[22];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[22];
+                    ItemUsed(MenuBuilder.ItemsName[22]);
                     Turner(MenuBuilder.ItemsType[22]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==2 && MPage==7 && MenuBuilder.ItemsName.Count>23 && MenuBuilder.ItemsState[23]==true) {
                     Slot4 = MenuBuilder.ItemsID[23];
-                    PC_HUD.FightPoints -= MenuBuilder.ItemsFP[23];
+                    ItemUsed(MenuBuilder.ItemsName[23]);
                     Turner(MenuBuilder.ItemsType[23]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==0 && MPage==7 && MenuBuilder.ItemsName.Count>21 && MenuBuilder.ItemsState[21]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
@@ -3006,24 +2982,21 @@ public partial class MCursor : MonoBehaviour {
 
 				if(MPosition==0 && MPage==8 && MenuBuilder.ItemsName.Count>24 && MenuBuilder.ItemsState[24]==true) {
 					Slot4=MenuBuilder.ItemsID[24];
-					PC_HUD.FightPoints-=MenuBuilder.ItemsFP[24];
+					ItemUsed(MenuBuilder.ItemsName[24]);
 					Turner(MenuBuilder.ItemsType[24]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==1 && MPage==8 && MenuBuilder.ItemsName.Count>25 && MenuBuilder.ItemsState[25]==true) {
 					Slot4=MenuBuilder.ItemsID[25];
-					PC_HUD.FightPoints-=MenuBuilder.ItemsFP[25];
+					ItemUsed(MenuBuilder.ItemsName[25]);
 					Turner(MenuBuilder.ItemsType[25]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==2 && MPage==8 && MenuBuilder.ItemsName.Count>26 && MenuBuilder.ItemsState[26]==true) {
 					Slot4=MenuBuilder.ItemsID[26];
-					PC_HUD.FightPoints-=MenuBuilder.ItemsFP[26];
+					ItemUsed(MenuBuilder.ItemsName[26]);
 					Turner(MenuBuilder.ItemsType[26]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==0 && MPage==8 && MenuBuilder.ItemsName.Count>24 && MenuBuilder.ItemsState[24]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);
@@ -3041,24 +3014,21 @@ public partial class MCursor : MonoBehaviour {
 				
 				if(MPosition==0 && MPage==9 && MenuBuilder.ItemsName.Count>27 && MenuBuilder.ItemsState[27]==true) {
 					Slot4=MenuBuilder.ItemsID[27];
-					PC_HUD.FightPoints-=MenuBuilder.ItemsFP[27];
+					ItemUsed(MenuBuilder.ItemsName[27]);
 					Turner(MenuBuilder.ItemsType[27]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==1 && MPage==9 && MenuBuilder.ItemsName.Count>28 && MenuBuilder.ItemsState[28]==true) {
 					Slot4=MenuBuilder.ItemsID[28];
-					PC_HUD.FightPoints-=MenuBuilder.ItemsFP[28];
+					ItemUsed(MenuBuilder.ItemsName[28]);
 					Turner(MenuBuilder.ItemsType[28]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==2 && MPage==9 && MenuBuilder.ItemsName.Count>29 && MenuBuilder.ItemsState[29]==true) {
 					Slot4=MenuBuilder.ItemsID[29];
-					PC_HUD.FightPoints-=MenuBuilder.ItemsFP[29];
+					ItemUsed(MenuBuilder.ItemsName[29]);
 					Turner(MenuBuilder.ItemsType[29]);
 					AudioSource.PlayClipAtPoint(Select, new Vector3(0,0,0),Game_State.SF_Vol);
-					StrikeCount++;
 				}else
 				if(MPosition==0 && MPage==9 && MenuBuilder.ItemsName.Count>27 && MenuBuilder.ItemsState[27]==false) {
 					AudioSource.PlayClipAtPoint(NoSelect, new Vector3(0,0,0),Game_State.SF_Vol);

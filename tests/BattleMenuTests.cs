@@ -322,6 +322,40 @@ namespace Tests
         }
 
         /// <summary>
+        /// Debug build: three items queued, a turn added (T and =) lets a fourth in; it is taken
+        /// from its stock as in the first three slots, and costs no fight points and no strike.
+        /// </summary>
+        [Fact]
+        public void FourthItemIsTakenFromStockLikeTheFirstThree()
+        {
+            Harness h = Tests.Battle.AtFight("Lisa", "CT_Punk", debugBuild: true);
+            PC_HUD.MApple = PC_HUD.MOrange = PC_HUD.MHotDog = 2;
+            Game_State.TabState = 2;
+            h.Press(KeyCode.A);
+            h.Press(KeyCode.E);
+            h.Press(KeyCode.E);
+            Assert.Equal("Apple", Label("Line1"));
+            h.Press(KeyCode.S);
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.S);
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.S);
+            Assert.Equal(202, MCursor.Slot3);
+            Assert.Equal(0, PC_HUD.Turn);
+            h.Frames(1, KeyCode.T, KeyCode.Equals);
+            h.Frames(1);
+            float fightPoints = PC_HUD.FightPoints;
+            h.Press(KeyCode.UpArrow);
+            h.Press(KeyCode.UpArrow);
+            h.Press(KeyCode.S);
+            Assert.Equal(200, MCursor.Slot4);
+            Assert.Equal(0, PC_HUD.MApple);
+            Assert.Equal(fightPoints, PC_HUD.FightPoints);
+            Assert.Equal(0, MCursor.StrikeCount);
+            Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
         /// The defence menu an attacking enemy opens: blocking costs the turn's fight points and is
         /// refused without them; with them it is taken, paid, and lets the attacker go on.
         /// </summary>

@@ -11,9 +11,17 @@ namespace Tests
     internal static class Battle
     {
         /// <summary>Sets the spawner's strings as a battle node does (and the state earlier scenes leave), then loads the battle scene.</summary>
-        internal static Harness Fight(string player, string enemy1, string enemy2 = "None", string enemy3 = "None", string item = "None")
+        internal static Harness Fight(string player, string enemy1, string enemy2 = "None", string enemy3 = "None", string item = "None", bool debugBuild = false)
         {
             FreshWithDatabases();
+            if (debugBuild)
+            {
+                // A debug build's boot: its ConsoleCheck turns the debug keys on.
+                Harness boot = new Harness();
+                boot.Host.Options("--debug");
+                boot.Host.LoadFirst("03_ConsoleCheck");
+                boot.Until(() => PC_HUD.DebugOn, 300);
+            }
             Harness h = new Harness();
             Node(player, enemy1, enemy2, enemy3, item);
             h.Host.LoadFirst("02_Battle");
@@ -81,9 +89,9 @@ namespace Tests
         /// A fight already past its Ready and Fight banners (which wait on real time): the fighters stand, the timeline
         /// is at 3 and the fighters move.
         /// </summary>
-        internal static Harness AtFight(string player, string enemy1, string item = "None")
+        internal static Harness AtFight(string player, string enemy1, string item = "None", bool debugBuild = false)
         {
-            Harness h = Fight(player, enemy1, item: item);
+            Harness h = Fight(player, enemy1, item: item, debugBuild: debugBuild);
             h.Until(() => Harness.Live<PC_HUD>() && Harness.Live<FightReady>(), 20);
             h.Frames(1);
             foreach (FightReady ready in UnityEngine.Object.FindObjectsOfType<FightReady>()) UnityEngine.Object.DestroyImmediate(ready.gameObject);
