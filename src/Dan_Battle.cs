@@ -4,7 +4,7 @@ using UnityEngine;
 public class Dan_Battle : MonoBehaviour
 {
     /// <summary>
-    /// Approach distances: AtSet1 for the Attack1 route, AtSet5 for the Attack3 base. AtSetDistance
+    /// Approach distances: AtSet1 for the Attack1 route, AtSet5 for the Attack3 route. AtSetDistance
     /// is written to both axes when a buff or Slouch is picked, the same 5000 that SpecReset uses
     /// for those moves.
     /// </summary>
@@ -64,7 +64,7 @@ public class Dan_Battle : MonoBehaviour
 
         if (GetComponent<Enemy_BattleObj>().AtSet == 5)
         {
-            GetComponent<Enemy_BattleObj>().AppHDist = AtSet1;
+            GetComponent<Enemy_BattleObj>().AppHDist = AtSet5;
             GetComponent<Enemy_BattleObj>().AppHDistBase = AtSet5;
             GetComponent<Enemy_BattleObj>().AppVDist = 5f;
             GetComponent<Enemy_BattleObj>().PassBuff = false;

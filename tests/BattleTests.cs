@@ -438,6 +438,29 @@ namespace Tests
             Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors));
         }
 
+        /// <summary>
+        /// An enemy's turn that rolls its lunge (Dan's attack set 5, Attack3) stops at the lunge's own distance from the
+        /// fighter, farther out than for his jab, and lunges from there.
+        /// </summary>
+        [Fact]
+        public void EnemyLungesFromTheLungesDistance()
+        {
+            Harness h = Battle.AtFight("Lisa", "Dan");
+            Enemy_BattleObj dan = Battle.Find<Enemy_BattleObj>();
+            Component lisa = Battle.Fighter();
+            // His first turn ends; his stopwatch then counts real time to his next turn, whose roll (from this seed) is the lunge.
+            h.Until(() => PC_HUD.OpenMenu, 600);
+            Battle.TakeTheAttack();
+            h.Until(() => PC_HUD.BattlePhase == PC_HUD.BattlePhases.Movement && PC_HUD.Controller, 300);
+            UnityEngine.Random.InitState(8);
+            Battle.RealTime(h, () => dan.AtCycle > 0, 400);
+            Assert.Equal(5, dan.AtSet);
+            for (int i = 0; i < 300 && dan.CurrentAnimation != "Attack3"; i++) h.Host.Frame(PC_HUD.OpenMenu && i % 2 == 0 ? new[] { KeyCode.S } : new KeyCode[0]);
+            Assert.Equal("Attack3", dan.CurrentAnimation);
+            float gap = dan.GetComponent<Dan_Battle>().AtSet5;
+            Assert.InRange(dan.transform.position.x - lisa.transform.position.x, gap - 1f, gap + 1f);
+        }
+
         /// <summary>An uppercut that lands damages the enemy and shakes the camera sideways; the shake fades back to rest.</summary>
         [Fact]
         public void LandedUppercutShakesTheCameraSideways()
