@@ -336,7 +336,8 @@ public class Enemy_Battle_Attack : MonoBehaviour
                 GetComponent<Enemy_BattleObj>().AppHDist = ATSet_DistX[0];
                 GetComponent<Enemy_BattleObj>().AppVDist = ATSet_DistY[0];
                 // A Y distance above 400 marks the set as a buff move. If that buff is already
-                // active, the set is swapped for another one, and PassBuff is still raised.
+                // active, the set is swapped for another one, whose distances are taken, and
+                // PassBuff is still raised.
                 if (ATSet_DistY[0] > 400)
                 {
                     // The Buff2 check runs after Buff1, so when both are active set 3 is chosen.
@@ -348,6 +349,8 @@ public class Enemy_Battle_Attack : MonoBehaviour
                     {
                         GetComponent<Enemy_BattleObj>().AtSet = 3;
                     }
+                    GetComponent<Enemy_BattleObj>().AppHDist = ATSet_DistX[GetComponent<Enemy_BattleObj>().AtSet - 1];
+                    GetComponent<Enemy_BattleObj>().AppVDist = ATSet_DistY[GetComponent<Enemy_BattleObj>().AtSet - 1];
                     GetComponent<Enemy_BattleObj>().PassBuff = true;
                 }
             }
@@ -372,6 +375,8 @@ public class Enemy_Battle_Attack : MonoBehaviour
                     {
                         GetComponent<Enemy_BattleObj>().AtSet = 3;
                     }
+                    GetComponent<Enemy_BattleObj>().AppHDist = ATSet_DistX[GetComponent<Enemy_BattleObj>().AtSet - 1];
+                    GetComponent<Enemy_BattleObj>().AppVDist = ATSet_DistY[GetComponent<Enemy_BattleObj>().AtSet - 1];
                     GetComponent<Enemy_BattleObj>().PassBuff = true;
                 }
             }
