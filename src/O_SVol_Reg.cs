@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// SFX label tied to row 1 and cursor value 0. It is lit when SF_Vol is exactly .7f.
+/// SFX label tied to row 3 and cursor value 0. It is lit when SF_Vol is exactly .7f.
 /// </summary>
 public class O_SVol_Reg : MonoBehaviour 
 {
@@ -9,21 +9,21 @@ public class O_SVol_Reg : MonoBehaviour
 	{
 		UILabel MySprite = GetComponent<UILabel>();
 		
-		// Row 1 makes the cursor decide. Other rows fall back to SF_Vol, so one pair of checks
+		// Row 3 makes the cursor decide. Other rows fall back to SF_Vol, so one pair of checks
 		// always applies.
-		if (OV_MenuController.S_PositionState==0 && OV_MenuController.PositionState==1)
+		if (OV_MenuController.S_PositionState==0 && OV_MenuController.PositionState==3)
 		{
 			MySprite.color = Color.white;
 		}
-		if (Game_State.SF_Vol==.7f && OV_MenuController.PositionState != 1)
+		if (Game_State.SF_Vol==.7f && OV_MenuController.PositionState != 3)
 		{
 			MySprite.color = Color.white;
 		}
-		if (OV_MenuController.S_PositionState!=0 && OV_MenuController.PositionState==1)
+		if (OV_MenuController.S_PositionState!=0 && OV_MenuController.PositionState==3)
 		{
 			MySprite.color = Color.grey;
 		}
-		if (Game_State.SF_Vol!=.7f && OV_MenuController.PositionState != 1)
+		if (Game_State.SF_Vol!=.7f && OV_MenuController.PositionState != 3)
 		{
 			MySprite.color = Color.grey;
 		}
@@ -44,19 +44,19 @@ public class O_SVol_Reg : MonoBehaviour
 	{
 		UILabel MySprite = GetComponent<UILabel>();
 		
-		if (OV_MenuController.S_PositionState==0 && OV_MenuController.PositionState==1)
+		if (OV_MenuController.S_PositionState==0 && OV_MenuController.PositionState==3)
 		{
 			MySprite.color = Color.white;
 		}
-		if (Game_State.SF_Vol==.7f && OV_MenuController.PositionState != 1)
+		if (Game_State.SF_Vol==.7f && OV_MenuController.PositionState != 3)
 		{
 			MySprite.color = Color.white;
 		}
-		if (OV_MenuController.S_PositionState!=0 && OV_MenuController.PositionState==1)
+		if (OV_MenuController.S_PositionState!=0 && OV_MenuController.PositionState==3)
 		{
 			MySprite.color = Color.grey;
 		}
-		if (Game_State.SF_Vol!=.7f && OV_MenuController.PositionState != 1)
+		if (Game_State.SF_Vol!=.7f && OV_MenuController.PositionState != 3)
 		{
 			MySprite.color = Color.grey;
 		}

@@ -444,5 +444,25 @@ namespace Tests
             Assert.False(Engine.QuitRequested);
             Assert.Empty(Engine.Errors);
         }
+
+        private static Color LabelColor<T>() where T : Component { return Object.FindObjectOfType<T>().GetComponent<UILabel>().color; }
+
+        /// <summary>The volume choices light by the cursor on their own row only, elsewhere by the stored volume.</summary>
+        [Fact]
+        public void OptionsVolumeLabelsFollowTheirRow()
+        {
+            Harness h = AtTitleOptions();
+            // Full screen row, cursor on its first choice: the sound label stays on the stored volume.
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.LeftArrow);
+            Assert.Equal(Color.grey, LabelColor<O_SVol_Reg>());
+            // Sound row: its first choice lights, the next one does not.
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(0, OV_MenuController.S_PositionState);
+            Assert.Equal(Color.white, LabelColor<O_SVol_Reg>());
+            h.Press(KeyCode.RightArrow);
+            Assert.Equal(Color.grey, LabelColor<O_SVol_Reg>());
+        }
     }
 }
