@@ -15,8 +15,8 @@ public class O_MVol_Med : MonoBehaviour
 		{
 			MySprite.color = Color.white;
 		}
-		// Exact float match: only an MS_Vol of exactly .5f lights this label.
-		if (Game_State.MS_Vol==.5f && OV_MenuController.PositionState != 4)
+		// Exact float match: only an MS_Vol of exactly .25f lights this label.
+		if (Game_State.MS_Vol==.25f && OV_MenuController.PositionState != 4)
 		{
 			MySprite.color = Color.white;
 		}
@@ -24,7 +24,7 @@ public class O_MVol_Med : MonoBehaviour
 		{
 			MySprite.color = Color.grey;
 		}
-		if (Game_State.MS_Vol!=.5f && OV_MenuController.PositionState != 4)
+		if (Game_State.MS_Vol!=.25f && OV_MenuController.PositionState != 4)
 		{
 			MySprite.color = Color.grey;
 		}
@@ -50,7 +50,7 @@ public class O_MVol_Med : MonoBehaviour
 		{
 			MySprite.color = Color.white;
 		}
-		if (Game_State.MS_Vol==.5f && OV_MenuController.PositionState != 4)
+		if (Game_State.MS_Vol==.25f && OV_MenuController.PositionState != 4)
 		{
 			MySprite.color = Color.white;
 		}
@@ -58,7 +58,7 @@ public class O_MVol_Med : MonoBehaviour
 		{
 			MySprite.color = Color.grey;
 		}
-		if (Game_State.MS_Vol!=.5f && OV_MenuController.PositionState != 4)
+		if (Game_State.MS_Vol!=.25f && OV_MenuController.PositionState != 4)
 		{
 			MySprite.color = Color.grey;
 		}

@@ -452,6 +452,9 @@ namespace Tests
         public void OptionsVolumeLabelsFollowTheirRow()
         {
             Harness h = AtTitleOptions();
+            // Music stored at its first choice (0.5): High lights, Med does not.
+            Assert.Equal(Color.white, LabelColor<O_MVol_High>());
+            Assert.Equal(Color.grey, LabelColor<O_MVol_Med>());
             // Full screen row, cursor on its first choice: the sound label stays on the stored volume.
             h.Press(KeyCode.DownArrow);
             h.Press(KeyCode.LeftArrow);
@@ -463,6 +466,14 @@ namespace Tests
             Assert.Equal(Color.white, LabelColor<O_SVol_Reg>());
             h.Press(KeyCode.RightArrow);
             Assert.Equal(Color.grey, LabelColor<O_SVol_Reg>());
+            // Music row: its second choice (0.25) taken; off the row, Med lights and High does not.
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.RightArrow);
+            h.Press(KeyCode.S);
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(0.25f, Game_State.MS_Vol);
+            Assert.Equal(Color.white, LabelColor<O_MVol_Med>());
+            Assert.Equal(Color.grey, LabelColor<O_MVol_High>());
         }
     }
 }
