@@ -37,6 +37,10 @@ public class O_MVol_Med : MonoBehaviour
 		{
 			MySprite.text = "Med/";
 		}
+		if(OV_MenuController.PositionState    > 7)
+		{
+			MySprite.text = string.Empty;
+		}
 		
 	}
 	/// <summary>
@@ -70,6 +74,10 @@ public class O_MVol_Med : MonoBehaviour
 		if(OV_MenuController.TabState ==4)
 		{
 			MySprite.text = "Med/";
+		}
+		if(OV_MenuController.PositionState    > 7)
+		{
+			MySprite.text = string.Empty;
 		}
 		
 	}

@@ -28,7 +28,7 @@ public class O_SVol_Reg : MonoBehaviour
 			MySprite.color = Color.grey;
 		}
 		
-		// Text shows on tab 4 only. This label has no PositionState limit.
+		// Text shows on tab 4 only, and rows above 7 hide it.
 		if(OV_MenuController.TabState != 4)
 		{
 			MySprite.text = string.Empty;
@@ -36,6 +36,10 @@ public class O_SVol_Reg : MonoBehaviour
 		if(OV_MenuController.TabState ==4)
 		{
 			MySprite.text = "Reg/";
+		}
+		if(OV_MenuController.PositionState    > 7)
+		{
+			MySprite.text = string.Empty;
 		}
 
 		
@@ -68,6 +72,10 @@ public class O_SVol_Reg : MonoBehaviour
 		if(OV_MenuController.TabState ==4)
 		{
 			MySprite.text = "Reg/";
+		}
+		if(OV_MenuController.PositionState    > 7)
+		{
+			MySprite.text = string.Empty;
 		}
 		
 	}

@@ -323,6 +323,22 @@ namespace Tests
             Assert.Empty(Engine.Errors);
         }
 
+        /// <summary>On a later map, the pause menu's options: up from the first row goes to the second page, where the volume choices hide.</summary>
+        [Fact]
+        public void PauseMenuOptionsSecondPageHidesTheVolumeChoices()
+        {
+            Harness h = DebugOnFifthMapWithApples();
+            h.Press(KeyCode.A);
+            h.Press(KeyCode.Q);
+            Assert.Equal(4, OV_MenuController.TabState);
+            h.Press(KeyCode.UpArrow);
+            Assert.Equal(9, OV_MenuController.PositionState);
+            Assert.Equal("", Object.FindObjectOfType<O_MVol_High>().GetComponent<UILabel>().text);
+            Assert.Equal("", Object.FindObjectOfType<O_MVol_Med>().GetComponent<UILabel>().text);
+            Assert.Equal("", Object.FindObjectOfType<O_SVol_Reg>().GetComponent<UILabel>().text);
+            Assert.Empty(Engine.Errors);
+        }
+
         /// <summary>A later episode's fight (TabState 2 from the map's load): the battle menu's third tab lists the items.</summary>
         [Fact]
         public void LaterEpisodeFightShowsTheItemTab()
