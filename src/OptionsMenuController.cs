@@ -122,12 +122,14 @@ public class OptionsMenuController : MonoBehaviour {
 			}
 		}
 		
-		// Display modes repeat at several refresh rates, so duplicates are removed here.
+		// Display modes repeat at several refresh rates, so repeated sizes are removed here; each
+		// width keeps its own height.
 		DisRez =  Rez.Distinct().ToList();
-		DisRezX =  RezX.Distinct().ToList();
-		DisRezY =  RezY.Distinct().ToList();
+		List<Vector2> DisSizes = RezX.Select((x, i) => new Vector2(x, RezY[i])).Distinct().ToList();
+		DisRezX =  DisSizes.Select(size => size.x).ToList();
+		DisRezY =  DisSizes.Select(size => size.y).ToList();
 		
-		// The cap counts widths only and is the bound for the resolution choice.
+		// The cap counts the kept sizes and is the bound for the resolution choice.
 		Game_State.ResolutionCap = DisRezX.Count;
 		
 		// Maps the held width to its list slot on the assumption of 640-wide steps: 1920 gives
@@ -231,8 +233,8 @@ public class OptionsMenuController : MonoBehaviour {
 					OV_MenuController.S_PositionState = Game_State.ResolutionCap - 1;
 				}
 				
-				// Throws when the index is past DisRezX or DisRezY, for example when two kept sizes
-				// share a height.
+				// DisRezX and DisRezY hold one entry per kept size, so one index gives a width and its
+				// own height.
 				HoldingX = (int)DisRezX[OV_MenuController.S_PositionState];
 				HoldingY = (int)DisRezY[OV_MenuController.S_PositionState];
 				

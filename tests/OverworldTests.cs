@@ -461,6 +461,33 @@ namespace Tests
             Assert.Empty(Engine.Errors);
         }
 
+        /// <summary>
+        /// A wide display (2560 x 1080, also offering 1920 x 1080): the title's options step right
+        /// from 1920 x 1080 to 2560 x 1080, each width with its own height.
+        /// </summary>
+        [Fact]
+        public void OptionsResolutionKeepsEachWidthWithItsHeight()
+        {
+            Harness h = Harness.Fresh();
+            Screen.currentResolution = new Resolution { width = 2560, height = 1080, refreshRate = 60 };
+            Screen.resolutions = new[]
+            {
+                new Resolution { width = 1280, height = 720, refreshRate = 60 },
+                new Resolution { width = 1920, height = 1080, refreshRate = 60 },
+                new Resolution { width = 2560, height = 1080, refreshRate = 60 },
+            };
+            h.Host.Boot();
+            h.Until(() => Harness.Scene == "04_Intro", 400);
+            h.Until(() => Harness.Live<Start_Screen>(), 200, KeyCode.S);
+            h.Frames(6);
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.S);
+            Assert.True(Harness.Live<OptionsMenuController>());
+            h.Press(KeyCode.RightArrow);
+            Assert.Contains("label O_ResolutionText: 2560 X 1080", h.Tail());
+            Assert.Empty(Engine.Errors);
+        }
+
         private static Color LabelColor<T>() where T : Component { return Object.FindObjectOfType<T>().GetComponent<UILabel>().color; }
 
         /// <summary>The volume choices light by the cursor on their own row only, elsewhere by the stored volume.</summary>

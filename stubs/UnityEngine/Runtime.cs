@@ -61,11 +61,13 @@ namespace UnityEngine
         public static int height { get; private set; } = 1080;
         public static bool fullScreen { get; set; }
         public static Resolution currentResolution { get; set; } = new Resolution { width = 1920, height = 1080, refreshRate = 60 };
+        /// <summary>The display's modes: a test may give the display others, until the next Reset.</summary>
         public static Resolution[] resolutions
         {
+            set { modes = value; }
             get
             {
-                return new[]
+                return modes ?? new[]
                 {
                     new Resolution { width = 640, height = 360, refreshRate = 60 },
                     new Resolution { width = 1280, height = 720, refreshRate = 60 },
@@ -74,8 +76,11 @@ namespace UnityEngine
             }
         }
 
+        private static Resolution[] modes;
+
         internal static void Reset()
         {
+            modes = null;
             SetResolution(1920, 1080, false);
             currentResolution = new Resolution { width = 1920, height = 1080, refreshRate = 60 };
         }
