@@ -323,6 +323,22 @@ namespace Tests
             Assert.Empty(Engine.Errors);
         }
 
+        /// <summary>On a later map, the pause menu's options: up from the first row goes to the second page, where the volume choices hide.</summary>
+        [Fact]
+        public void PauseMenuOptionsSecondPageHidesTheVolumeChoices()
+        {
+            Harness h = DebugOnFifthMapWithApples();
+            h.Press(KeyCode.A);
+            h.Press(KeyCode.Q);
+            Assert.Equal(4, OV_MenuController.TabState);
+            h.Press(KeyCode.UpArrow);
+            Assert.Equal(9, OV_MenuController.PositionState);
+            Assert.Equal("", Object.FindObjectOfType<O_MVol_High>().GetComponent<UILabel>().text);
+            Assert.Equal("", Object.FindObjectOfType<O_MVol_Med>().GetComponent<UILabel>().text);
+            Assert.Equal("", Object.FindObjectOfType<O_SVol_Reg>().GetComponent<UILabel>().text);
+            Assert.Empty(Engine.Errors);
+        }
+
         /// <summary>A later episode's fight (TabState 2 from the map's load): the battle menu's third tab lists the items.</summary>
         [Fact]
         public void LaterEpisodeFightShowsTheItemTab()
@@ -443,6 +459,64 @@ namespace Tests
             Assert.Equal(7, OV_MenuController.PositionState);
             Assert.False(Engine.QuitRequested);
             Assert.Empty(Engine.Errors);
+        }
+
+        /// <summary>
+        /// A wide display (2560 x 1080, also offering 1920 x 1080): the title's options step right
+        /// from 1920 x 1080 to 2560 x 1080, each width with its own height.
+        /// </summary>
+        [Fact]
+        public void OptionsResolutionKeepsEachWidthWithItsHeight()
+        {
+            Harness h = Harness.Fresh();
+            Screen.currentResolution = new Resolution { width = 2560, height = 1080, refreshRate = 60 };
+            Screen.resolutions = new[]
+            {
+                new Resolution { width = 1280, height = 720, refreshRate = 60 },
+                new Resolution { width = 1920, height = 1080, refreshRate = 60 },
+                new Resolution { width = 2560, height = 1080, refreshRate = 60 },
+            };
+            h.Host.Boot();
+            h.Until(() => Harness.Scene == "04_Intro", 400);
+            h.Until(() => Harness.Live<Start_Screen>(), 200, KeyCode.S);
+            h.Frames(6);
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.S);
+            Assert.True(Harness.Live<OptionsMenuController>());
+            h.Press(KeyCode.RightArrow);
+            Assert.Contains("label O_ResolutionText: 2560 X 1080", h.Tail());
+            Assert.Empty(Engine.Errors);
+        }
+
+        private static Color LabelColor<T>() where T : Component { return Object.FindObjectOfType<T>().GetComponent<UILabel>().color; }
+
+        /// <summary>The volume choices light by the cursor on their own row only, elsewhere by the stored volume.</summary>
+        [Fact]
+        public void OptionsVolumeLabelsFollowTheirRow()
+        {
+            Harness h = AtTitleOptions();
+            // Music stored at its first choice (0.5): High lights, Med does not.
+            Assert.Equal(Color.white, LabelColor<O_MVol_High>());
+            Assert.Equal(Color.grey, LabelColor<O_MVol_Med>());
+            // Full screen row, cursor on its first choice: the sound label stays on the stored volume.
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.LeftArrow);
+            Assert.Equal(Color.grey, LabelColor<O_SVol_Reg>());
+            // Sound row: its first choice lights, the next one does not.
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(0, OV_MenuController.S_PositionState);
+            Assert.Equal(Color.white, LabelColor<O_SVol_Reg>());
+            h.Press(KeyCode.RightArrow);
+            Assert.Equal(Color.grey, LabelColor<O_SVol_Reg>());
+            // Music row: its second choice (0.25) taken; off the row, Med lights and High does not.
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.RightArrow);
+            h.Press(KeyCode.S);
+            h.Press(KeyCode.DownArrow);
+            Assert.Equal(0.25f, Game_State.MS_Vol);
+            Assert.Equal(Color.white, LabelColor<O_MVol_Med>());
+            Assert.Equal(Color.grey, LabelColor<O_MVol_High>());
         }
     }
 }
