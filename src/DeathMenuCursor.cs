@@ -459,6 +459,9 @@ public class DeathMenuCursor : MonoBehaviour
                         BT_Spawn.Enemy4 = BT_Spawn.Enemy4_Hold;
                         BT_Spawn.Enemy5 = BT_Spawn.Enemy5_Hold;
                         BT_Spawn.Enemy6 = BT_Spawn.Enemy6_Hold;
+                        BT_Spawn.Enemy1_2 = BT_Spawn.Enemy1_2_Hold;
+                        BT_Spawn.Enemy2_2 = BT_Spawn.Enemy2_2_Hold;
+                        BT_Spawn.Enemy3_2 = BT_Spawn.Enemy3_2_Hold;
 
                         if (BattleSpawner.Enemy1 != "None" && Enemy1_BlockRespawn == true && BT_Spawn.Enemy1_2_Hold != "None")
                         { BT_Spawn.Enemy4 = BT_Spawn.Enemy1_2_Hold; }

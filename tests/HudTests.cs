@@ -370,6 +370,20 @@ namespace Tests
             Assert.Empty(Engine.Errors.Where(e => e.StackTrace.Contains("Death") || e.StackTrace.Contains("Line")));
         }
 
+        /// <summary>Continuing with Brad brings back the held second wave, as with Lisa or Bruce.</summary>
+        [Fact]
+        public void ContinuingWithBradKeepsTheSecondWave()
+        {
+            Harness h = Defeated("Lisa");
+            h.Press(KeyCode.UpArrow);
+            h.Press(KeyCode.S);
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.S);
+            h.Until(() => Harness.Scene == "02_Battle", 5);
+            Assert.Equal("Brad", BattleSpawner.Player);
+            Assert.Equal("Gene", BT_Spawn.Enemy3_2);
+        }
+
         /// <summary>Who may be picked: a fallen fighter is skipped by the cursor and refused on confirm; back leaves the picker.</summary>
         [Fact]
         public void FallenFightersCannotBePicked()
