@@ -13,12 +13,12 @@ public class DeathScreenCapFP_Brad : MonoBehaviour
         // is covered.
         if (DeathMenuCursor.BradAlive > 0)
         {
-            MyLabel.text = " " + (80 + PC_HUD.SV_BruceFP_Cap);
+            MyLabel.text = " " + (80 + PC_HUD.SV_BradFP_Cap);
             MyLabel.color = Color.grey;
         }
         if (DeathMenuCursor.BradAlive < 1)
         {
-            MyLabel.text = " " + (80 + PC_HUD.SV_BruceFP_Cap);
+            MyLabel.text = " " + (80 + PC_HUD.SV_BradFP_Cap);
             MyLabel.color = Color.white;
         }
     }
@@ -32,12 +32,12 @@ public class DeathScreenCapFP_Brad : MonoBehaviour
 
         if (DeathMenuCursor.BradAlive > 0)
         {
-            MyLabel.text = " " + (80 + PC_HUD.SV_BruceFP_Cap);
+            MyLabel.text = " " + (80 + PC_HUD.SV_BradFP_Cap);
             MyLabel.color = Color.grey;
         }
         if (DeathMenuCursor.BradAlive < 1)
         {
-            MyLabel.text = " " + (80 + PC_HUD.SV_BruceFP_Cap);
+            MyLabel.text = " " + (80 + PC_HUD.SV_BradFP_Cap);
             MyLabel.color = Color.white;
         }
     }

@@ -13,12 +13,12 @@ public class DeathScreenCapFP_Bruce : MonoBehaviour
         // is covered.
         if (DeathMenuCursor.BruceAlive > 0)
         {
-            MyLabel.text = " " + (60 + PC_HUD.SV_BradFP_Cap);
+            MyLabel.text = " " + (60 + PC_HUD.SV_BruceFP_Cap);
             MyLabel.color = Color.grey;
         }
         if (DeathMenuCursor.BruceAlive < 1)
         {
-            MyLabel.text = " " + (60 + PC_HUD.SV_BradFP_Cap);
+            MyLabel.text = " " + (60 + PC_HUD.SV_BruceFP_Cap);
             MyLabel.color = Color.white;
         }
     }
@@ -32,12 +32,12 @@ public class DeathScreenCapFP_Bruce : MonoBehaviour
 
         if (DeathMenuCursor.BruceAlive > 0)
         {
-            MyLabel.text = " " + (60 + PC_HUD.SV_BradFP_Cap);
+            MyLabel.text = " " + (60 + PC_HUD.SV_BruceFP_Cap);
             MyLabel.color = Color.grey;
         }
         if (DeathMenuCursor.BruceAlive < 1)
         {
-            MyLabel.text = " " + (60 + PC_HUD.SV_BradFP_Cap);
+            MyLabel.text = " " + (60 + PC_HUD.SV_BruceFP_Cap);
             MyLabel.color = Color.white;
         }
     }

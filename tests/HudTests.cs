@@ -384,6 +384,20 @@ namespace Tests
             Assert.Equal("Gene", BT_Spawn.Enemy3_2);
         }
 
+        /// <summary>The picker's FP caps: each fighter's base plus that fighter's own saved bonus.</summary>
+        [Fact]
+        public void PickerShowsEachFightersOwnFPCap()
+        {
+            Harness h = Defeated("Lisa");
+            PC_HUD.SV_BradFP_Cap = 5;
+            PC_HUD.SV_BruceFP_Cap = 10;
+            h.Press(KeyCode.UpArrow);
+            h.Press(KeyCode.S);
+            h.Frames(1);
+            Assert.Equal(" 85", Label("DeathScreenCapFP_Brad"));
+            Assert.Equal(" 70", Label("DeathScreenCapFP_Bruce"));
+        }
+
         /// <summary>Who may be picked: a fallen fighter is skipped by the cursor and refused on confirm; back leaves the picker.</summary>
         [Fact]
         public void FallenFightersCannotBePicked()
