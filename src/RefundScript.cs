@@ -429,14 +429,14 @@ public class RefundScript : MonoBehaviour {
 					
 					if (PC_HUD.NovGrapple) {
 
-						PC_HUD.RefundPool = Mathf.RoundToInt(PC_HUD.RefundPool * 1.2f);
+						PC_HUD.RefundMod *= 1.2f;
 
 					}
 					
 					
 					if (PC_HUD.ProGrapple) {
 						
-						PC_HUD.RefundPool = Mathf.RoundToInt(PC_HUD.RefundPool * 1.2f);
+						PC_HUD.RefundMod *= 1.2f;
 					
 					}
 
