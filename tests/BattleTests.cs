@@ -14,14 +14,7 @@ namespace Tests
         internal static Harness Fight(string player, string enemy1, string enemy2 = "None", string enemy3 = "None", string item = "None", bool debugBuild = false)
         {
             FreshWithDatabases();
-            if (debugBuild)
-            {
-                // A debug build's boot: its ConsoleCheck turns the debug keys on.
-                Harness boot = new Harness();
-                boot.Host.Options("--debug");
-                boot.Host.LoadFirst("03_ConsoleCheck");
-                boot.Until(() => PC_HUD.DebugOn, 300);
-            }
+            if (debugBuild) RouteBattleTests.DebugBuild();
             Harness h = new Harness();
             Node(player, enemy1, enemy2, enemy3, item);
             h.Host.LoadFirst("02_Battle");
@@ -463,7 +456,7 @@ namespace Tests
             UnityEngine.Random.InitState(8);
             Battle.RealTime(h, () => dan.AtCycle > 0, 400);
             Assert.Equal(5, dan.AtSet);
-            for (int i = 0; i < 300 && dan.CurrentAnimation != "Attack3"; i++) h.Host.Frame(PC_HUD.OpenMenu && i % 2 == 0 ? new[] { KeyCode.S } : new KeyCode[0]);
+            RouteBattleTests.FightOn(h, () => dan.CurrentAnimation == "Attack3", 300);
             Assert.Equal("Attack3", dan.CurrentAnimation);
             float gap = dan.GetComponent<Dan_Battle>().AtSet5;
             Assert.InRange(dan.transform.position.x - lisa.transform.position.x, gap - 1f, gap + 1f);

@@ -370,23 +370,12 @@ namespace Tests
             Assert.Empty(Engine.Errors.Where(e => e.StackTrace.Contains("Death") || e.StackTrace.Contains("Line")));
         }
 
-        /// <summary>Continuing with Brad brings back the held second wave, as with Lisa or Bruce.</summary>
+        /// <summary>
+        /// The picker's FP caps: each fighter's base plus that fighter's own saved bonus. Continuing
+        /// with Brad then brings back the held second wave, as with Lisa or Bruce.
+        /// </summary>
         [Fact]
-        public void ContinuingWithBradKeepsTheSecondWave()
-        {
-            Harness h = Defeated("Lisa");
-            h.Press(KeyCode.UpArrow);
-            h.Press(KeyCode.S);
-            h.Press(KeyCode.DownArrow);
-            h.Press(KeyCode.S);
-            h.Until(() => Harness.Scene == "02_Battle", 5);
-            Assert.Equal("Brad", BattleSpawner.Player);
-            Assert.Equal("Gene", BT_Spawn.Enemy3_2);
-        }
-
-        /// <summary>The picker's FP caps: each fighter's base plus that fighter's own saved bonus.</summary>
-        [Fact]
-        public void PickerShowsEachFightersOwnFPCap()
+        public void PickerShowsEachFightersOwnFPCapAndBradKeepsTheSecondWave()
         {
             Harness h = Defeated("Lisa");
             PC_HUD.SV_BradFP_Cap = 5;
@@ -396,6 +385,11 @@ namespace Tests
             h.Frames(1);
             Assert.Equal(" 85", Label("DeathScreenCapFP_Brad"));
             Assert.Equal(" 70", Label("DeathScreenCapFP_Bruce"));
+            h.Press(KeyCode.DownArrow);
+            h.Press(KeyCode.S);
+            h.Until(() => Harness.Scene == "02_Battle", 5);
+            Assert.Equal("Brad", BattleSpawner.Player);
+            Assert.Equal("Gene", BT_Spawn.Enemy3_2);
         }
 
         /// <summary>Who may be picked: a fallen fighter is skipped by the cursor and refused on confirm; back leaves the picker.</summary>

@@ -36,7 +36,7 @@ namespace Tests
         }
 
         /// <summary>A debug build's boot (TotalDebug set), which turns the game's debug keys on.</summary>
-        private static void DebugBuild()
+        internal static void DebugBuild()
         {
             Harness boot = new Harness();
             boot.Host.Options("--debug");
@@ -56,7 +56,7 @@ namespace Tests
         /// Frames in which the fighter stands; when an enemy's turn opens the defence menu, confirm takes the attack. (No
         /// strikes: the end of each hit on the enemy would roll his attack set again.)
         /// </summary>
-        private static void FightOn(Harness h, Func<bool> until, int limit)
+        internal static void FightOn(Harness h, Func<bool> until, int limit)
         {
             for (int i = 0; i < limit && !until(); i++) h.Host.Frame(PC_HUD.OpenMenu && i % 2 == 0 ? new[] { KeyCode.S } : new KeyCode[0]);
             Assert.True(until(), h.Tail());
